@@ -1,0 +1,123 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Mil_Angle : MonoBehaviour
+{
+
+	public float mil_Angle;
+
+	public float zeroing_N;
+	
+	public bool zeroing;
+	public bool zero_T;
+	
+	public GameObject fire_Prefab;
+	
+	public GameObject label_Mil_H_Prefab;
+	
+	public float label_Mil_H_Num;
+	
+	public GameObject label_Mil_V_Prefab;
+	
+	public float label_Mil_V_Num;
+
+	public Mil_Angle()
+	
+	{
+	mil_Angle = 0.11f;
+	zeroing_N = 0.28f;
+	}
+
+
+	// Use this for initialization
+	public IEnumerator Start ()
+	
+	{
+	fire_Prefab = GameObject.Find("Fire");
+	
+	label_Mil_H_Prefab = GameObject.Find("Label_Mil_H_Num");
+	
+	label_Mil_V_Prefab = GameObject.Find("Label_Mil_V_Num");
+	
+	yield return GetComponent<GameManage>().main_Bullet;
+	
+	zeroing_N = GetComponent<GameManage>().main_Bullet.GetComponent<Bullet_Ray_G>().zeroing;
+	}
+	
+	// Update is called once per frame
+	public void Update ()
+	
+	{
+	
+		if (zeroing == true)
+       {
+       if (zero_T == false)
+       {
+        float rx1 = fire_Prefab.transform.localEulerAngles.x - zeroing_N;
+		Vector3 rr1 =fire_Prefab.transform.localEulerAngles;rr1.x=rx1;fire_Prefab.transform.localEulerAngles = rr1;	
+	    zero_T = true;		
+ 	    }		
+       }
+	   else if (zero_T == true)
+       {
+       float rx1 = fire_Prefab.transform.localEulerAngles.x + zeroing_N;
+	   Vector3 rr1 =fire_Prefab.transform.localEulerAngles;rr1.x=rx1;fire_Prefab.transform.localEulerAngles = rr1;	
+	    zero_T = false;
+	   }
+
+		if (Input.GetKeyUp(KeyCode.UpArrow))
+		
+		MilCL_UP();
+		if (Input.GetKeyUp(KeyCode.DownArrow))
+		
+		MilCL_DN();
+		if (Input.GetKeyUp(KeyCode.LeftArrow))
+		
+		MilCL_LT();
+		if (Input.GetKeyUp(KeyCode.RightArrow))
+		
+		MilCL_RT();
+		
+		label_Mil_H_Prefab.GetComponent<UILabel>().text = label_Mil_H_Num.ToString("f1");
+		
+		label_Mil_V_Prefab.GetComponent<UILabel>().text = label_Mil_V_Num.ToString("f1");
+	
+	}
+	
+	public void MilCL_UP()
+	
+	{
+	float rx = fire_Prefab.transform.localEulerAngles.x - mil_Angle/10;
+	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.x=rx;fire_Prefab.transform.localEulerAngles = rr;
+	
+  	label_Mil_V_Num = label_Mil_V_Num + 0.1f;
+	}
+	
+	public void MilCL_DN()
+	
+	{
+	float rx = fire_Prefab.transform.localEulerAngles.x + mil_Angle/10;
+	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.x=rx;fire_Prefab.transform.localEulerAngles = rr;
+	
+  	label_Mil_V_Num = label_Mil_V_Num - 0.1f;
+	}
+	
+	public void MilCL_LT()
+	
+	{
+	float ry = fire_Prefab.transform.localEulerAngles.y - mil_Angle/10;
+	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.y=ry;fire_Prefab.transform.localEulerAngles = rr;
+	
+	label_Mil_H_Num = label_Mil_H_Num - 0.1f;
+	}
+	
+	public void MilCL_RT()
+	
+	{
+	float ry = fire_Prefab.transform.localEulerAngles.y + mil_Angle/10;
+	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.y=ry;fire_Prefab.transform.localEulerAngles = rr;
+	
+	label_Mil_H_Num = label_Mil_H_Num + 0.1f;
+	}	
+}

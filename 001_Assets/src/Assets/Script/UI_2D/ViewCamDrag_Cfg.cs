@@ -1,0 +1,17 @@
+using UnityEngine;
+	
+[System.Serializable]
+public class ViewCamDrag_Cfg : MonoBehaviour {
+	public string cam;
+
+	public virtual void Start () {
+		GameObject pl = GameObject.Find(cam + "View_Camera");
+		GetComponent<UIDragCamera>().draggableCamera=pl.GetComponent<UIDraggableCamera>();
+	}
+
+	public virtual void Update () {
+	}
+
+	public virtual void Main () {
+	}
+}

@@ -1,0 +1,13 @@
+[System.Serializable]
+public class Distance_Test : UnityEngine.MonoBehaviour {
+public UnityEngine.Transform object_B;
+ public Distance_Test() {}
+ public virtual void Start() {}
+ public virtual void Update() {
+ if ((bool)object_B) {
+float a = UnityEngine.Vector3.Distance(object_B.position, ((UnityEngine.Component)this).transform.position);
+UnityEngine.MonoBehaviour.print((object)Boo.Lang.Runtime.RuntimeServices.op_Addition("Distance to object_B: ", (object)a));
+}
+}
+ public virtual void Main() {}
+}

@@ -1,0 +1,499 @@
+using System;
+using System.Text;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class Level_CL : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GameObject gameManager;
+
+	public UnityEngine.GameObject main_Timer_Label;
+
+	public UnityEngine.GameObject main_Bullet_Label;
+
+	public UnityEngine.GameObject main_CompleteScores_Label;
+
+	public UnityEngine.GameObject rifle_fire;
+
+	public UnityEngine.GameObject target_body_Prefab;
+
+	public UnityEngine.GameObject target_body_Basic_Prefab;
+
+	public UnityEngine.GameObject target_body_Gold_Prefab;
+
+	public UnityScript.Lang.Array target_P_Update;
+
+	public UnityEngine.GameObject mission_Info_Label;
+
+	public string mission_Info;
+
+	public UnityEngine.Color main_Timer_Color;
+
+	public int level_Num;
+
+	public int level_Point;
+
+	public int target_P_Num;
+
+	public int targetNum_Max;
+
+	public int targetNum;
+
+	public int bulletNum_Max;
+
+	public int bulletNum;
+
+	public int fire_Times;
+
+	public float startTimer;
+
+	public bool start_Label;
+
+	public bool startReady;
+
+	public bool startGo;
+
+	public float gameTimer;
+
+	public float gameTimer_Max;
+
+	public bool gameTimer_T;
+
+	public bool target_Update;
+
+	public bool one_by_one;
+
+	public int completeScores;
+
+	public int ratingScores_S;
+
+	public int ratingScores_A;
+
+	public int ratingScores_B;
+
+	public int ratingScores_C;
+
+	public int teachMod;
+
+	public bool random_Target_T;
+
+	public int random_num;
+
+	public System.Collections.ArrayList mission_Targets;
+
+	public Level_CL()
+	{
+		this.target_P_Update = new UnityScript.Lang.Array(new object[] { typeof(UnityEngine.GameObject) });
+		this.targetNum_Max = 4;
+		this.startTimer = 12f;
+		this.start_Label = true;
+		this.startReady = true;
+		this.gameTimer_Max = 30f;
+		this.teachMod = -1;
+		this.mission_Targets = new System.Collections.ArrayList();
+	}
+
+	public virtual void Awake()
+	{
+	}
+
+	public virtual System.Collections.IEnumerator Start()
+	{
+		this.gameManager = UnityEngine.GameObject.Find("GameManager");
+		this.mission_Info_Label = UnityEngine.GameObject.Find("Start_Label");
+		if ((int)this.teachMod == 1)
+		{
+			System.Type type = typeof(LongRange_shooting_Teaching_part_1);
+			this.transform.gameObject.AddComponent(type);
+		}
+		else if ((int)this.teachMod == 2)
+		{
+			System.Type type2 = typeof(LongRange_shooting_Teaching_part_2);
+			this.transform.gameObject.AddComponent(type2);
+		}
+		if ((int)((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
+		{
+			this.mission_Info = new StringBuilder("TRAINING ").Append((object)this.level_Point).Append("\n").Append("Shoot all targets.").Append("\n").Append("Clearance conditions:\nCompleted or more than ")
+				.Append((object)this.completeScores)
+				.Append(" scores.")
+				.Append("\n").Append("End condition:\nThe bullet finished or timeout.")
+				.ToString();
+		}
+		else
+		{
+			this.mission_Info = new StringBuilder("训练 ").Append((object)this.level_Point).Append("\n").Append("射击所有目标.").Append("\n").Append("获胜条件:\n达到或超过 ")
+				.Append((object)this.completeScores)
+				.Append(" 分数.")
+				.Append("\n").Append("结束条件:\n时间或子弹耗尽.")
+				.ToString();
+		}
+		((UILabel)this.mission_Info_Label.GetComponent(typeof(UILabel))).text = this.mission_Info;
+		this.rifle_fire = UnityEngine.GameObject.Find("Cam");
+		((fire)this.rifle_fire.GetComponent(typeof(fire))).bullet_N_Max = this.bulletNum_Max;
+		this.main_Timer_Label = UnityEngine.GameObject.Find("Label_Timer_UI_Detail");
+		this.main_Bullet_Label = UnityEngine.GameObject.Find("Label_Bullet_UI_Detail");
+		this.main_CompleteScores_Label = UnityEngine.GameObject.Find("Label_CompleteScores_UI_Detail");
+		((Mission)this.GetComponent(typeof(Mission))).gameTimer_Max = this.gameTimer_Max;
+		this.main_Timer_Color = ((UIWidget)((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel)))).color;
+		((Mission)((UnityEngine.Component)this.transform).GetComponent(typeof(Mission))).level_Num = this.level_Num;
+		((Mission)((UnityEngine.Component)this.transform).GetComponent(typeof(Mission))).level_Point = this.level_Point;
+		if (this.random_Target_T)
+		{
+			this.random_num = UnityEngine.Random.Range(1, this.target_P_Num);
+			this.target_P_Update.length = 1;
+		}
+		else
+		{
+			this.target_P_Update.length = this.target_P_Num;
+		}
+		yield return UnityEngine.GameObject.FindWithTag("TargetP");
+		if (this.target_P_Num > 0)
+		{
+			for (int i = 1; i <= this.target_P_Num; i++)
+			{
+				int j = 0;
+				UnityEngine.GameObject[] array = UnityEngine.GameObject.FindGameObjectsWithTag("TargetP");
+				int length = array.Length;
+				while (j < length)
+				{
+					if (this.random_Target_T)
+					{
+						if ((int)((Target_P)array[j].GetComponent(typeof(Target_P))).target_Num == this.random_num)
+						{
+							((UnityScript.Lang.Array)this.target_P_Update)[0] = array[j];
+							break;
+						}
+					}
+					else if ((int)((Target_P)array[j].GetComponent(typeof(Target_P))).target_Num == i)
+					{
+						((UnityScript.Lang.Array)this.target_P_Update)[i - 1] = array[j];
+					}
+					j++;
+				}
+			}
+		}
+		if (!this.one_by_one)
+		{
+			this.target_Update = true;
+			this.StartTarget();
+		}
+		UnityEngine.Debug.Log(new StringBuilder().Append((object)this.target_P_Update).Append(" ").Append("target_P = ")
+			.Append((object)((UnityScript.Lang.Array)this.target_P_Update).length)
+			.ToString());
+		this.ratingScores_A = (int)((float)(this.ratingScores_S - this.completeScores) * 0.6f + (float)this.completeScores);
+		this.ratingScores_B = (int)((float)(this.ratingScores_S - this.completeScores) * 0.4f + (float)this.completeScores);
+		this.ratingScores_C = (int)((float)(this.ratingScores_S - this.completeScores) * 0.2f + (float)this.completeScores);
+	}
+
+	public virtual void Update()
+	{
+		this.StartReady();
+		if (this.startGo && this.one_by_one)
+		{
+			this.StartTarget();
+		}
+		if (this.gameTimer_Max != 0f)
+		{
+			((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel))).text = (this.gameTimer_Max - this.gameTimer).ToString("f2");
+			if (this.gameTimer_Max - this.gameTimer <= 10f)
+			{
+				((UIWidget)((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel)))).color = UnityEngine.Color.red;
+			}
+			else
+			{
+				((UIWidget)((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel)))).color = this.main_Timer_Color;
+			}
+			if (!((Mission)this.GetComponent(typeof(Mission))).pauseState)
+			{
+				this.GameTimer();
+			}
+		}
+		else if ((int)((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
+		{
+			((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel))).text = "Infinity";
+		}
+		else
+		{
+			((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel))).text = "无限";
+		}
+		((UILabel)this.main_Bullet_Label.GetComponent(typeof(UILabel))).text = new StringBuilder().Append((object)(this.bulletNum_Max - this.bulletNum)).Append("/").Append((object)this.bulletNum_Max)
+			.ToString();
+		((UILabel)this.main_CompleteScores_Label.GetComponent(typeof(UILabel))).text = new StringBuilder().Append((object)this.completeScores).Append(string.Empty).ToString();
+		if (((Mission)this.GetComponent(typeof(Mission))).targetNum == this.targetNum_Max || (int)this.bulletNum == (int)this.bulletNum_Max)
+		{
+			if (!((Mission)this.GetComponent(typeof(Mission))).gameOver && (int)((Mission)this.GetComponent(typeof(Mission))).shotFired == (int)this.bulletNum && this.gameTimer_T)
+			{
+				if ((int)this.teachMod == -1)
+				{
+					this.GameOver();
+				}
+				else if ((int)this.teachMod != 0)
+				{
+					if ((int)this.teachMod == 1)
+					{
+						((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).EasyGO();
+						this.teachMod = 0;
+					}
+					else if ((int)this.teachMod == 2)
+					{
+						((LongRange_shooting_Teaching_part_2)this.GetComponent(typeof(LongRange_shooting_Teaching_part_2))).EasyGO();
+						this.teachMod = 0;
+					}
+				}
+			}
+		}
+		if ((int)this.fire_Times == 0 && this.gameTimer_T)
+		{
+			if ((int)this.teachMod == -1)
+			{
+				this.GameOver();
+			}
+			else if ((int)this.teachMod != 0)
+			{
+				if ((int)this.teachMod == 1)
+				{
+					((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).EasyGO();
+					this.teachMod = 0;
+				}
+				else if ((int)this.teachMod == 2)
+				{
+					((LongRange_shooting_Teaching_part_2)this.GetComponent(typeof(LongRange_shooting_Teaching_part_2))).EasyGO();
+					this.teachMod = 0;
+				}
+			}
+		}
+		if (this.start_Label)
+		{
+			if (this.startTimer < 5 && this.startTimer > 2)
+			{
+				if ((int)((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
+				{
+					((UILabel)this.mission_Info_Label.GetComponent(typeof(UILabel))).text = "Get Ready...";
+				}
+				else
+				{
+					((UILabel)this.mission_Info_Label.GetComponent(typeof(UILabel))).text = "准备...";
+				}
+			}
+			else if (this.startTimer <= 1)
+			{
+				if ((int)((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
+				{
+					((UILabel)this.mission_Info_Label.GetComponent(typeof(UILabel))).text = "Start!!";
+				}
+				else
+				{
+					((UILabel)this.mission_Info_Label.GetComponent(typeof(UILabel))).text = "开始!!";
+				}
+				this.start_Label = false;
+			}
+		}
+	}
+
+	public virtual void StartTarget()
+	{
+		if ((int)((UnityScript.Lang.Array)this.target_P_Update).length > 0 && !((Sight_UI)((fire)this.rifle_fire.GetComponent(typeof(fire))).sight_Prefab.GetComponent(typeof(Sight_UI))).sight_Switch && this.target_Update)
+		{
+			this.target_Update = false;
+			
+			System.Collections.IEnumerator enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.target_P_Update);
+			while (enumerator.MoveNext())
+			{
+				object obj = enumerator.Current;
+				if (!(obj is UnityEngine.GameObject))
+				{
+					obj = RuntimeServices.Coerce(obj, typeof(UnityEngine.GameObject));
+				}
+				UnityEngine.GameObject gameObject = (UnityEngine.GameObject)obj;
+				if (!this.random_Target_T)
+				{
+					if ((int)((Target_P)gameObject.GetComponent(typeof(Target_P))).target_Num == (int)this.targetNum + 1)
+					{
+						UnityEngine.GameObject gameObject2 = null;
+						if (((UnityEngine.Object)gameObject).name == "Target_P_Basic")
+						{
+							gameObject2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Basic_Prefab, gameObject.transform.position, gameObject.transform.rotation);
+							UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+							((UnityEngine.Object)gameObject2).name = "Target_basic";
+							if ((int)this.teachMod == 1)
+							{
+								((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).teach_Target.Add(gameObject2);
+								((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).teach_GO = true;
+							}
+						}
+						if (((UnityEngine.Object)gameObject).name == "Target_P")
+						{
+							int num = UnityEngine.Random.Range(1, 1000);
+							if (num == 1)
+							{
+								gameObject2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Gold_Prefab, gameObject.transform.position, gameObject.transform.rotation);
+								UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+								((UnityEngine.Object)gameObject2).name = "Target_body_Gold";
+							}
+							else
+							{
+								gameObject2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Prefab, gameObject.transform.position, gameObject.transform.rotation);
+								UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+								((UnityEngine.Object)gameObject2).name = "Target_body";
+							}
+						}
+						gameObject2.collider.enabled = false;
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).prompt_Num = ((Target_P)gameObject.GetComponent(typeof(Target_P))).target_Num;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).moveInfo = ((Target_P)gameObject.GetComponent(typeof(Target_P))).moveInfo;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).startTimer = ((Target_P)gameObject.GetComponent(typeof(Target_P))).startTimer;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).delay = ((Target_P)gameObject.GetComponent(typeof(Target_P))).delay;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).prompt_T = ((Target_P)gameObject.GetComponent(typeof(Target_P))).prompt_T;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).moveX = ((Target_P)gameObject.GetComponent(typeof(Target_P))).moveX;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).time = ((Target_P)gameObject.GetComponent(typeof(Target_P))).time;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).restartTimer = ((Target_P)gameObject.GetComponent(typeof(Target_P))).restartTimer;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).random_Times = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Times;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).random_time_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_time_Min;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).random_time_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_time_Max;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).random_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Max;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).random_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Min;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).pos_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).pos_Max;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).pos_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).pos_Min;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						this.mission_Targets.Add(gameObject2);
+						this.targetNum = (int)((float)this.targetNum + 1f);
+					}
+				}
+				else
+				{
+					UnityEngine.GameObject gameObject3 = null;
+					if (((UnityEngine.Object)gameObject).name == "Target_P")
+					{
+						gameObject3 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Prefab, gameObject.transform.position, gameObject.transform.rotation);
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+						((UnityEngine.Object)gameObject3).name = "Target_body";
+					}
+					gameObject3.collider.enabled = false;
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).moveInfo = ((Target_P)gameObject.GetComponent(typeof(Target_P))).moveInfo;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).startTimer = ((Target_P)gameObject.GetComponent(typeof(Target_P))).startTimer;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).delay = ((Target_P)gameObject.GetComponent(typeof(Target_P))).delay;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator,gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).prompt_T = ((Target_P)gameObject.GetComponent(typeof(Target_P))).prompt_T;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).moveX = ((Target_P)gameObject.GetComponent(typeof(Target_P))).moveX;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).time = ((Target_P)gameObject.GetComponent(typeof(Target_P))).time;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).restartTimer = ((Target_P)gameObject.GetComponent(typeof(Target_P))).restartTimer;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).random_Times = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Times;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).random_time_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_time_Min;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).random_time_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_time_Max;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).random_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Max;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).random_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Min;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).pos_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).pos_Max;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).pos_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).pos_Min;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					this.targetNum = (int)((float)this.targetNum + 1f);
+				}
+				if (this.one_by_one)
+				{
+					break;
+				}
+			}
+		}
+	}
+
+	public virtual void MissionStart()
+	{
+	}
+
+	public virtual void StartReady()
+	{
+		if (!(this.startTimer <= 0f) && this.startReady)
+		{
+			this.startTimer = this.startTimer - UnityEngine.Time.deltaTime;
+		}
+		if (!(this.startTimer > 0f))
+		{
+			if (this.startReady)
+			{
+				this.mission_Info_Label.active = false;
+				this.startGo = true;
+				this.target_Update = true;
+				this.startReady = false;
+				this.gameTimer_T = true;
+			}
+		}
+	}
+
+	public virtual void GameTimer()
+	{
+		if (!(this.gameTimer >= this.gameTimer_Max) && this.gameTimer_T)
+		{
+			this.gameTimer += UnityEngine.Time.deltaTime;
+		}
+		if (!(this.gameTimer < this.gameTimer_Max) && this.gameTimer_T)
+		{
+			this.gameTimer = this.gameTimer_Max;
+			if ((int)this.teachMod == -1)
+			{
+				this.GameOver();
+			}
+			else if ((int)this.teachMod != 0)
+			{
+				if ((int)this.teachMod == 1)
+				{
+					((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).EasyGO();
+					this.teachMod = 0;
+				}
+				else if ((int)this.teachMod == 2)
+				{
+					((LongRange_shooting_Teaching_part_2)this.GetComponent(typeof(LongRange_shooting_Teaching_part_2))).EasyGO();
+					this.teachMod = 0;
+				}
+			}
+		}
+	}
+
+	public virtual void GameOver()
+	{
+		this.gameTimer_T = false;
+		((Mission)this.GetComponent(typeof(Mission))).gameTimer = this.gameTimer;
+		((Mission)this.GetComponent(typeof(Mission))).targetNum_Max = this.targetNum_Max;
+		((Mission)this.GetComponent(typeof(Mission))).bulletNum = this.bulletNum;
+		((Mission)this.GetComponent(typeof(Mission))).bulletNum_Max = this.bulletNum_Max;
+		((Mission)this.GetComponent(typeof(Mission))).completeScores = this.completeScores;
+		((Mission)this.GetComponent(typeof(Mission))).ratingScores_S = this.ratingScores_S;
+		((Mission)this.GetComponent(typeof(Mission))).ratingScores_A = this.ratingScores_A;
+		((Mission)this.GetComponent(typeof(Mission))).ratingScores_B = this.ratingScores_B;
+		((Mission)this.GetComponent(typeof(Mission))).ratingScores_C = this.ratingScores_C;
+		((Mission)this.GetComponent(typeof(Mission))).StartCoroutine_Auto(((Mission)this.GetComponent(typeof(Mission))).GameOver());
+	}
+
+	public virtual void BulletDestroy(int destroy)
+	{
+		this.bulletNum += destroy;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
