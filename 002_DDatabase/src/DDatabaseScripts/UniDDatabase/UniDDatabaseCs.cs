@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-public class UniDDatabaseCs : MonoBehaviour
+public static class UniDDatabaseCs
 {
 	
 	public static string debugPath; // variable to show where the DDatabase is opening from
@@ -4215,7 +4215,7 @@ public class UniDDatabaseCs : MonoBehaviour
 	
 	
 	/* get specfic data types from the database */
-	public static string GetStringWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static string GetStringWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4246,7 +4246,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static int GetIntWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static int GetIntWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4278,7 +4278,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static float GetFloatWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static float GetFloatWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4310,7 +4310,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static bool GetBoolWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static bool GetBoolWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4352,7 +4352,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static Vector3 GetPositionWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static Vector3 GetPositionWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4384,7 +4384,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static Quaternion GetRotationWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static Quaternion GetRotationWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4447,7 +4447,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static AudioClip GetAudioClipWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static AudioClip GetAudioClipWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4508,7 +4508,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static Texture2D GetTexture2DWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static Texture2D GetTexture2DWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4569,7 +4569,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static GameObject GetPrefabWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static GameObject GetPrefabWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4600,7 +4600,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static string GetWWWAddressWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static string GetWWWAddressWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4630,7 +4630,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static string GetDateWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static string GetDateWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4661,7 +4661,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static string GetTimeWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber)
+	public static string GetTimeWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4694,7 +4694,7 @@ public class UniDDatabaseCs : MonoBehaviour
 	/* end of get specfic data types from the database */
 	
 	/* set specfic data types from the database */
-	public static bool SetFloatWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, float floatInput)
+	public static bool SetFloatWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, float floatInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4733,7 +4733,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static bool SetIntWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, int intInput)
+	public static bool SetIntWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, int intInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4772,7 +4772,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static bool SetStringWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, string stringInput)
+	public static bool SetStringWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, string stringInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4811,7 +4811,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static bool SetBoolWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, bool boolInput)
+	public static bool SetBoolWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, bool boolInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4850,7 +4850,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static bool SetPositionWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, Vector3 positionInput)
+	public static bool SetPositionWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, Vector3 positionInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4889,7 +4889,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static bool SetRotationWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, string rotationInput)
+	public static bool SetRotationWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, string rotationInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4928,7 +4928,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static bool SetAudioClipPathWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, string audioPathInput)
+	public static bool SetAudioClipPathWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, string audioPathInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -4975,7 +4975,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static bool SetTexture2DPathWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, string texturePathInput)
+	public static bool SetTexture2DPathWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, string texturePathInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -5022,7 +5022,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static bool SetPrefabStringPathWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, string texturePathInput)
+	public static bool SetPrefabStringPathWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, string texturePathInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -5071,7 +5071,7 @@ public class UniDDatabaseCs : MonoBehaviour
 	
 	
 	
-	public static bool SetDateWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, string dateInput)
+	public static bool SetDateWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, string dateInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
@@ -5125,7 +5125,7 @@ public class UniDDatabaseCs : MonoBehaviour
 		}
 	}
 	
-	public static bool SetTimeWhereColumnRowEquals(TextAsset ddatabase, int columnNumber, int rowNumber, string timeInput)
+	public static bool SetTimeWhereColumnRowEquals(this TextAsset ddatabase, int columnNumber, int rowNumber, string timeInput)
 	{
 		if(OpenDDatabase(ddatabase))
 		{
