@@ -839,17 +839,20 @@ namespace UnityEngine
 			}
 		}
 
+		// Unity calls OnDestroy on each awoken behaviour of what is destroyed, before it is gone.
 		internal static void Kill (Object o) {
 			if (o.destroyed_T) return;
-			o.destroyed_T = true;
 			var go = o as GameObject;
 			if (go != null) {
 				foreach (Transform child in go.transform.children.ToList()) Kill(child.gameObject);
+				foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().Where(b => b.awoken_T && !b.destroyed_T).ToList()) Call(b, "OnDestroy");
 				foreach (Component c in go.components) c.destroyed_T = true;
 				if (go.transform.parent_Transform != null) go.transform.parent_Transform.children.Remove(go.transform);
 				objects.Remove(go);
 			}
 			var comp = o as Component;
+			if (comp is MonoBehaviour && ((MonoBehaviour)comp).awoken_T) Call((MonoBehaviour)comp, "OnDestroy");
+			o.destroyed_T = true;
 			if (comp != null && comp.gameObject != null) comp.gameObject.components.Remove(comp);
 		}
 

@@ -211,7 +211,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 					rotation.eulerAngles = (Vector3)(eulerAngles = (Vector3)vector);
 					Quaternion quaternion;
 					cam.transform.rotation = (Quaternion)(quaternion = (Quaternion)rotation);
-					((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).default_Shake = (float)((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).item_Shake[(int)(((int)(0)))];
+					((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).default_Shake = ((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).item_Shake[(int)(((int)(0)))];
 					if ((bool)(((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).sight_Switch))
 					{
 						((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).StartCoroutine_Auto((IEnumerator)((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).Action());

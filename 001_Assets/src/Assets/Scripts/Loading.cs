@@ -9,6 +9,7 @@ public class Loading : MonoBehaviour {
 
 	public virtual void Start () {
 		progress_Bar = transform.Find("Loading_ProgressBar");
+		StartCoroutine(Load_Level());
 	}
 	
 	// Update is called once per frame

@@ -104,6 +104,9 @@ public class GameManage : MonoBehaviour {
 		public int scores;
 		public int gold;
 		
+		public int scores_temp;
+		public float exp_Current_temp;
+		
 		public int lv_Num;
 		public float exp_Current;
 		public float exp_Max;

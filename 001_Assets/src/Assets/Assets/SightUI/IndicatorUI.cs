@@ -13,25 +13,31 @@ public class Indicator_UI : MonoBehaviour
 	
 	}
 	
-	void Itween_PP()
+	public void Itween_Del()
+	{
+		foreach (Component tween in GetComponentsInChildren(typeof(iTween)))
+			Destroy(tween);
+	}
+	
+	public void Itween_PP()
 	{
 		iTween.ScaleAdd(gameObject, iTween.Hash("x", 0.01f,"y", 0.01f,"time", 0.5f, "easeType", "linear", 
         "looptype", "pingPong")); 
 	}
 	
-	void Itween_Loop()
+	public void Itween_Loop()
 	{
 		iTween.ScaleAdd(gameObject, iTween.Hash("x", 0.1f,"y", 0.1f,"time", 1, "easeType", "linear", 
         "looptype", "loop")); 
 	}
 	
-	void Itween_Move()
+	public void Itween_Move()
 	{
 		iTween.MoveTo(gameObject, iTween.Hash("x", 0.75f,"y", 0.15f, "time", 1, "easeType", "easeInOutBack", 
         "looptype", "loop", "delay", 0.5f)); 
 	}
 	
-	IEnumerator Itween_Rot_X_Up()
+	public IEnumerator Itween_Rot_X_Up()
 	{
 		GameObject camCL = GameObject.Find("Cam_CL");
 		
@@ -45,7 +51,7 @@ public class Indicator_UI : MonoBehaviour
 	
 	}
 	
-	IEnumerator Itween_Rot_X_Dn()
+	public IEnumerator Itween_Rot_X_Dn()
 	{
 		GameObject camCL = GameObject.Find("Cam_CL");
 	iTween.RotateTo(camCL,  iTween.Hash("x", 0f,"time", 3, "easeType", "easeOutBack")); 
@@ -58,7 +64,7 @@ public class Indicator_UI : MonoBehaviour
 	
 	}
 	
-	IEnumerator Itween_Rot_Y_Lt()
+	public IEnumerator Itween_Rot_Y_Lt()
 	{
 		GameObject camCL = GameObject.Find("Cam_CL");
 	iTween.RotateTo(camCL, iTween.Hash("y", -15f,"time", 3, "easeType", "easeOutBack")); 
@@ -71,7 +77,7 @@ public class Indicator_UI : MonoBehaviour
 	
 	}
 	
-	IEnumerator Itween_Rot_Y_Rt()
+	public IEnumerator Itween_Rot_Y_Rt()
 	{
 		GameObject camCL = GameObject.Find("Cam_CL");
 	iTween.RotateTo(camCL,  iTween.Hash("y", 0f,"time", 3, "easeType", "easeOutBack")); 

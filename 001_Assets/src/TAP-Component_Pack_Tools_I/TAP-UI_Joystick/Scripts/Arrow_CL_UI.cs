@@ -42,7 +42,7 @@ public class Arrow_CL_UI : MonoBehaviour {
 		}
 	}
 
-	void Arrow_Display () {
+	public void Arrow_Display () {
 		if (transTpye == "Cross") {
 			iTween.MoveAdd(gameObject, iTween.Hash("y", 0.275f, "time", 0.5f, "EaseType", "easeOutBack"));
 		}

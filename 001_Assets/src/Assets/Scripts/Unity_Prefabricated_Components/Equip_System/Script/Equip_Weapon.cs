@@ -100,6 +100,7 @@ public partial class Equip_Weapon : MonoBehaviour
 			UniDDatabaseCs.SetIntWhereColumnRowEquals (ddatabase_WeaponUnlock, 3, j, 0);
 		}
 		UniDDatabaseCs.SetIntWhereColumnRowEquals (ddatabase_WeaponUnlock, 3, weapon_Num - 1, 1);
+		UniDDatabaseCs.SetFloatWhereColumnRowEquals (ddatabase_Data, 2, 11, weapon_Num);
 	}
 
 }

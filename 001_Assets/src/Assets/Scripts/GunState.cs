@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable()]
+public class GunState : MonoBehaviour {
+
+    public bool isAiming;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Wind : MonoBehaviour {
+	public float windSpeed;
+	public Vector3 windDirection;
+}
