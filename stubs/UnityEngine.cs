@@ -721,7 +721,7 @@ namespace UnityEngine
 		public static bool Button (Texture image, params GUILayoutOption[] options) { return Host.Gui_Clicked.Remove(image); }
 	}
 
-	// ---------------------------------------------------------------- the device (Android's Java side records the calls)
+	// ---------------------------------------------------------------- the device (Android's Java side records the calls; off Android there is none)
 	public class AndroidJavaObject
 	{
 		internal string java_Name;
@@ -731,7 +731,7 @@ namespace UnityEngine
 			return (FieldType)o;
 		}
 		public void Call (string methodName, params object[] args) {
-			Host.Device_Calls.Add(java_Name + "." + methodName + "(" + string.Join(", ", args) + ")");
+			if (Application.platform == RuntimePlatform.Android) Host.Device_Calls.Add(java_Name + "." + methodName + "(" + string.Join(", ", args) + ")");
 		}
 	}
 	public class AndroidJavaClass : AndroidJavaObject { public AndroidJavaClass (string className) : base(className) { } }
@@ -772,13 +772,15 @@ namespace UnityEngine
 		}
 		static bool awake_Done (this GameObject go) { return go.components.OfType<MonoBehaviour>().All(b => b.awoken_T); }
 
-		internal static MethodInfo Method (Type t, string name, int args) {
-			for (; t != null && t != typeof(MonoBehaviour); t = t.BaseType) {
-				MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		internal static MethodInfo Method (Type type, string name, int args) {
+			string key = type.FullName + ":" + name + ":" + args;
+			MethodInfo found;
+			if (methods.TryGetValue(key, out found)) return found;
+			for (Type t = type; t != null && t != typeof(MonoBehaviour) && found == null; t = t.BaseType)
+				found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
 					.FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args);
-				if (m != null) return m;
-			}
-			return null;
+			return methods[key] = found;
 		}
 		internal static void Call (MonoBehaviour b, string name) {
 			MethodInfo m = Method(b.GetType(), name, 0);
@@ -986,10 +988,13 @@ namespace UnityEngine
 
 		// NGUI's part: a touch on an object that shows (active, its collider on) is OnPress(true), OnPress(false), OnClick.
 		static bool Touchable (GameObject go) { return go && go.active && (go.collider == null || go.collider.enabled); }
+		// The touch ends where the mouse is: during the click the left button is seen going up there.
 		public static bool Click (GameObject go) {
 			if (!Touchable(go)) return false;
 			Press(go); Release(go);
-			UnityEngine.Scene.Send(go, "OnClick", new object[0]);
+			bool up = Input.mouse_Up[0];
+			Input.mouse_Up[0] = true;
+			try { UnityEngine.Scene.Send(go, "OnClick", new object[0]); } finally { Input.mouse_Up[0] = up; }
 			return true;
 		}
 		public static bool Press (GameObject go) { if (!Touchable(go)) return false; UnityEngine.Scene.Send(go, "OnPress", new object[] { true }); return true; }

@@ -9,6 +9,7 @@ public class iTween : MonoBehaviour
 {
 	enum Kind { Move_Add, Move_To, Rotate_Add, Rotate_To, Scale_Add, Scale_From }
 	Kind kind;
+	Hashtable args;
 	Vector3 from, to;
 	float time = 1, delay, elapsed;
 	string loop = "none";
@@ -42,17 +43,32 @@ public class iTween : MonoBehaviour
 		return new Vector3(Number(args, "x", given.x), Number(args, "y", given.y), Number(args, "z", given.z));
 	}
 
+	// A tween called again with the same arguments while the first runs (as from an Update) is not added again;
+	// with other arguments it replaces the running one of its kind.
 	static void Launch (GameObject target, Hashtable args, Kind kind) {
+		foreach (Component c in target.GetComponentsInChildren(typeof(iTween))) {
+			var running = (iTween)c;
+			if (running.gameObject != target || running.kind != kind || Scene.Is_Doomed(running)) continue;
+			if (Same(running.args, args)) return;
+			Destroy(running);
+		}
 		var tween = (iTween)target.AddComponent(typeof(iTween));
+		tween.args = args;
 		tween.kind = kind;
 		tween.time = Number(args, "time", 1);
 		tween.delay = Number(args, "delay", 0);
 		object loop = Arg(args, "looptype");
-		if (loop != null) tween.loop = loop.ToString();
+		if (loop != null) tween.loop = loop.ToString().Trim();
 		tween.to = Values(args, kind == Kind.Move_Add || kind == Kind.Move_To ? (kind == Kind.Move_Add ? "amount" : "position")
 			: kind == Kind.Rotate_Add || kind == Kind.Rotate_To ? (kind == Kind.Rotate_Add ? "amount" : "rotation") : (kind == Kind.Scale_Add ? "amount" : "scale"),
 			kind == Kind.Move_To ? target.transform.position : kind == Kind.Rotate_To ? target.transform.rotation.eulerAngles
 			: kind == Kind.Scale_From ? target.transform.localScale : Vector3.zero);
+	}
+
+	static bool Same (Hashtable a, Hashtable b) {
+		if (a.Count != b.Count) return false;
+		foreach (DictionaryEntry e in a) if (!b.ContainsKey(e.Key) || !Equals(b[e.Key], e.Value)) return false;
+		return true;
 	}
 
 	Vector3 Current () {
@@ -96,8 +112,8 @@ public class iTween : MonoBehaviour
 		elapsed += dt;
 		if (elapsed >= time) {
 			Apply(before, backward_T ? 0 : 1);
-			if (loop == "loop") { elapsed = 0; Apply(1, 0); }
-			else if (loop == "pingPong") { elapsed = 0; backward_T = !backward_T; }
+			if (string.Equals(loop, "loop", StringComparison.OrdinalIgnoreCase)) { elapsed = 0; Apply(1, 0); }
+			else if (string.Equals(loop, "pingPong", StringComparison.OrdinalIgnoreCase)) { elapsed = 0; backward_T = !backward_T; }
 			else Destroy(this);
 			return;
 		}

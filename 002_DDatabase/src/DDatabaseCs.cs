@@ -2420,7 +2420,8 @@ public class DDatabaseCs {
 
 		for (int i = 0; i < totalRecordsCount; i++) {
 				
-					queueOfAllData = EnQueueColumnOfData(databaseName, tableName, i);
+					queueOfAllData = new Queue();
+					EnQueueLineOfData(databaseName, tableName, i, ref queueOfAllData);
 					queueOfAllTypesOfData = EnQueueColumnTypeOfData(databaseName, tableName, i);
 
 				//	before sending the queue, we must convert the queue to GUIContent[] arrays.
@@ -2963,7 +2964,7 @@ public class DDatabaseCs {
       int lastColumnNumberInt = userSelectedContent;
       int totalDataInRowInt = intTotalDataInRow;
 
-      while(lastColumnNumberInt > totalDataInRowInt) {
+      while(lastColumnNumberInt >= totalDataInRowInt) {
         lastColumnNumberInt = lastColumnNumberInt -totalDataInRowInt;
         currentColumnNumberInt++;
       }

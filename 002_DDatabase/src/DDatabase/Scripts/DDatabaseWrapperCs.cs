@@ -83,11 +83,9 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 		GUIContent[] rowNumberOfCellData = DDatabaseCs.GetKeyForPseudoCellData ();
 		GUIContent[] listOfCellData = DDatabaseCs.GetCellData ();
 
-		if (!PlayerPrefs.HasKey (ddatabaseName)) {
 				
 			string currentDDabaseInf = "[AT]_tableName_[AT]" + currentTableName + ",[AT]_totalColumns_[AT]" + totalFields + ",[AT]_totalRows_[AT]" + totalRecords;
 			PlayerPrefs.SetString (ddatabaseName, currentDDabaseInf);
-		}
 		
 		for (int i = 0; i < totalFields; i++) {
 			
@@ -399,7 +397,7 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 			if (totalColumn == totalFields || cellDataIndex == tempTableData - 1) {
 				if (rowTypeofDataInCell == "INT") {
 					tempQueueCellData.Enqueue ("0");
-				} else if (rowTypeofDataInCell == "DOUBLE") {
+				} else if (rowTypeofDataInCell == "FLOAT") {
 					tempQueueCellData.Enqueue ("0");
 				} else if (rowTypeofDataInCell == "BOOL") {
 					tempQueueCellData.Enqueue ("FALSE");
@@ -415,8 +413,10 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 					tempQueueCellData.Enqueue ("@_Audio_Uni_@NULL");
 				} else if (rowTypeofDataInCell == "ScriptFile_Uni") {
 					tempQueueCellData.Enqueue ("@_ScriptFile_Uni_@NULL");
-				} else if (rowTypeofDataInCell == "ThreeD_X_Y_Z_Uni") {
-					tempQueueCellData.Enqueue ("@_ThreeD_X_Y_Z_Uni_@(0,0,0)Position");
+				} else if (rowTypeofDataInCell == "Position_Uni") {
+					tempQueueCellData.Enqueue ("@_Position_Uni_@(0,0,0)Position");
+				} else if (rowTypeofDataInCell == "Rotation_Uni") {
+					tempQueueCellData.Enqueue ("@_Rotation_Uni_@(0,0,0)Rotation");
 				} else if (rowTypeofDataInCell == "INTEGER_PRIMARY_KEY") {
 					int integerPrimaryKeyInt = DDatabaseCs.GetIntegerPrimaryKeyStatic () + 1;
 					DDatabaseCs.SetIntegerPrimaryKeyStatic (integerPrimaryKeyInt);
@@ -477,7 +477,7 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 		int totalFields = DDatabaseCs.GetTotalFields ();
 		
 		int tempCellDataRowNumber = 0;
-		int tempCellDataColumnNumber = DDatabaseCs.GetCurrentDataColumnStatic ();
+		int tempCellDataColumnNumber = 0;
 		
 		int total = 0;
 		
@@ -1102,6 +1102,8 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 				pseudoDb.SetPseudoCellData (cellDataKeyString, valueOfData);
 			}
 		}
+		pseudoDb.SetCurrentDataColumn (totalRows);
+		DDatabaseCs.ResetIntegerPrimaryKey (currentTableName);
 		
 		return true;
 	}

@@ -102,7 +102,7 @@ public static class UniDDatabaseCs
 		string relativePath = string.Empty;
 		
 		int startLocation = tempTextGps.LastIndexOf("Assets/");
-		tempTextGps =  tempTextGps.Replace("Assets",string.Empty);
+		if (startLocation != -1) tempTextGps =  tempTextGps.Remove(startLocation, 6);
 		
 		int endLocation = tempTextGps.LastIndexOf("/"+ddatabase.name + ".txt");	
 		String needString = string.Empty;
@@ -137,7 +137,7 @@ public static class UniDDatabaseCs
 		string doubleSlash = @"\";
 		
 		int startLocation = tempTextGps.LastIndexOf(doubleSlash+"Assets"+doubleSlash);
-		tempTextGps =  tempTextGps.Replace("Assets",string.Empty);
+		if (startLocation != -1) tempTextGps =  tempTextGps.Remove(startLocation + 1, 6);
 		
 		int endLocation = tempTextGps.LastIndexOf(doubleSlash+ddatabase.name + ".txt");	
 		String needString = string.Empty;
@@ -2342,11 +2342,10 @@ public static class UniDDatabaseCs
 	
 	public static AudioClip[] GetArrayOfAudioInColumnByKey(TextAsset ddatabase, string columnName, Enum typeOfOperation,int lowerLimit, int upperLimit)
 	{
-		string tableName = DDatabaseCs.GetDatabaseName();
 		string typeOfOperationString = typeOfOperation.ToString();
 		if(OpenDDatabase(ddatabase))
 		{
-			
+			string tableName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -3325,7 +3324,7 @@ public static class UniDDatabaseCs
 	
 	public static void InstantiateOne(GameObject prefab, Vector3  position, string tagString)
 	{
-		UnityEngine.Object.Instantiate(prefab, position, Quaternion.identity);
+		prefab = (GameObject)UnityEngine.Object.Instantiate(prefab, position, Quaternion.identity);
 		prefab.tag = tagString;
 	}
 	
@@ -3355,8 +3354,8 @@ public static class UniDDatabaseCs
 	{
 		for(int i = 0; i < arrayOfPrefab.Length; i++)
 		{
-			UnityEngine.Object.Instantiate(arrayOfPrefab[i], arrayOfPostion[i],Quaternion.identity);
-			arrayOfPrefab[i].tag = arrayOfTagNames[i];
+			GameObject copy = (GameObject)UnityEngine.Object.Instantiate(arrayOfPrefab[i], arrayOfPostion[i],Quaternion.identity);
+			copy.tag = arrayOfTagNames[i];
 		}
 	}
 	
@@ -3364,8 +3363,8 @@ public static class UniDDatabaseCs
 	{
 		for(int i = 0; i < arrayOfPrefab.Length; i++)
 		{
-			UnityEngine.Object.Instantiate(arrayOfPrefab[i], arrayOfPostion[i],arrayOfRotation[i]);
-			arrayOfPrefab[i].tag = arrayOfTagNames[i];
+			GameObject copy = (GameObject)UnityEngine.Object.Instantiate(arrayOfPrefab[i], arrayOfPostion[i],arrayOfRotation[i]);
+			copy.tag = arrayOfTagNames[i];
 		}
 	}
 	
@@ -3631,7 +3630,7 @@ public static class UniDDatabaseCs
 			
 			if(cellTypeOfData == "Audio_Uni")
 			{
-				string audioFileString = DDatabaseCs.GetCellData(tKeyCellData);
+				string audioFileString = "@_Audio_Uni_@Assets/Resources/" + audioFile.name;
 				if(audioFileString != "NULL")
 				{
 					Debug.Log("audioFileString="+audioFileString);
@@ -3709,7 +3708,7 @@ public static class UniDDatabaseCs
 			
 			if(cellTypeOfData == "Texture2D_Uni")
 			{
-				string textureFileString = DDatabaseCs.GetCellData(tKeyCellData);
+				string textureFileString = "@_Texture2D_Uni_@Assets/Resources/" + textureFile.name;
 				if(textureFileString != "NULL")
 				{
 					return UpdateCellLogic(ddatabase, tKeyCellData, textureFileString);
@@ -3787,7 +3786,7 @@ public static class UniDDatabaseCs
 			
 			if(cellTypeOfData == "Prefab_uni")
 			{
-				string pathString = System.IO.Path.GetFullPath(prefabFile.name);
+				string pathString = "Assets/Resources/" + prefabFile.name;
 				
 				if(prefabFile)
 				{
@@ -3879,6 +3878,10 @@ public static class UniDDatabaseCs
 					currentIntegerPrimaryKey = currentIntegerPrimaryKey + 1;
 					DDatabaseCs.SetIntegerPrimaryKeyStatic(currentIntegerPrimaryKey);
 					queueOfCellData.Enqueue(currentIntegerPrimaryKey.ToString());
+				}
+				else
+				{
+					queueOfCellData.Enqueue("NULL");
 				}
 			}// end of for loop
 			AddRecordButtonTask(queueOfCellData,listOfFieldTypeOfData,ddatabase);
@@ -4061,7 +4064,7 @@ public static class UniDDatabaseCs
 		{
 			DDatabaseWrapperCs.SetPseudoLinqTransactionStatus(true);
 			string currentDdatabaseTable = DDatabaseCs.GetCurrentTableName();
-			string Bool = "Bool";
+			string Bool = "BOOL";
 			DDatabaseWrapperCs.InsertNewFieldIntoTable(currentDdatabaseTable, newColumnName, Bool);
 			string finalDDatabasePath = DDatabaseCs.GetCurrentDDatabasePathStatic();
 			DDatabaseWrapperCs.CommitPseudoDataseTransaction(finalDDatabasePath);
@@ -4089,7 +4092,7 @@ public static class UniDDatabaseCs
 			}
 			else
 			{
-				writeToDatabaseJson.SetPseudoDatabaseName(ddatabaseName+ ".uddb");
+				writeToDatabaseJson.SetPseudoDatabaseName(ddatabaseName+ ".uddbf");
 			}
 			
 			writeToDatabaseJson.SetPseudoTableName(currentTableName);
@@ -4194,10 +4197,10 @@ public static class UniDDatabaseCs
 		{
 			if(arrayOfTextures[i] == null)
 			{
-				return false;
+				return true;
 			}
 		}
-		return true;
+		return false;
 	}
 	
 	public static bool IsAnyNullAudioClip(AudioClip[] arrayOfAudioClips)
@@ -4206,10 +4209,10 @@ public static class UniDDatabaseCs
 		{
 			if(arrayOfAudioClips[i] == null)
 			{
-				return false;
+				return true;
 			}
 		}
-		return true;
+		return false;
 	}
 	/* End of Uni Gui test and other functions */
 	
@@ -5089,7 +5092,7 @@ public static class UniDDatabaseCs
 				string tempTime = "00:00:00 AM";
 				string oldDateInput = dateInput.Replace("AD", string.Empty);
 				oldDateInput = oldDateInput.Replace("BC", string.Empty);
-				oldDateInput = oldDateInput.Replace("/", "|");
+				oldDateInput = oldDateInput.Replace("|", "/");
 				oldDateInput = oldDateInput+tempTime;
 				DateTime tempDate;
 				if(DateTime.TryParse(oldDateInput, out tempDate))
@@ -5141,7 +5144,7 @@ public static class UniDDatabaseCs
 			{
 				string tempDate = "01/01/0001";
 				string oldDateInput = tempDate +" "+timeInput;
-				oldDateInput = oldDateInput.Replace("/", "|");
+				oldDateInput = oldDateInput.Replace("|", "/");
 				DateTime tempDateTime;
 				if(DateTime.TryParse(oldDateInput, out tempDateTime))
 				{

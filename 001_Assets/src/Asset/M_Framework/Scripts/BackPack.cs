@@ -2,7 +2,8 @@ using UnityEngine;
 	[System.Serializable]
 		// A backpack cell (tag "ItemUI": item_Index_Name is the item there, item_Index_Num its record in the backpack
 		// data) or an equip slot (tag "ItemEquip", named "Equip_Item_" + item_Equip_Num). An equip slot keeps the item
-		// put in it in record item_Equip_Num - 1 of the backpack index, where the mission's item buttons (Item_Use_UI) read it.
+		// put in it in record item_Equip_Num - 1 of the backpack index ("None" when empty), where the mission's item
+		// buttons (Item_Use_UI) read it.
 		public class BackPack : MonoBehaviour {
 			public TextAsset ddatabase_BackPack_Index ;
 			
@@ -21,6 +22,7 @@ using UnityEngine;
 				
 				if(tag=="ItemEquip"){
 					item_Index_Name = UniDDatabaseCs.GetStringWhereColumnRowEquals(ddatabase_BackPack_Index,0,item_Equip_Num-1);
+					if(item_Index_Name=="None") item_Index_Name = "";
 					item_Equip_T = item_Index_Name!="";
 				}
 			}
@@ -29,13 +31,13 @@ using UnityEngine;
 				
 				for(int i = 0; i < UniDDatabaseCs.GetTotalRows(ddatabase_BackPack_Index); i++){
 					if(i!=item_Equip_Num-1&&UniDDatabaseCs.GetStringWhereColumnRowEquals(ddatabase_BackPack_Index,0,i)==item_Index_Name)
-					UniDDatabaseCs.SetStringWhereColumnRowEquals(ddatabase_BackPack_Index,0,i,"");
+					UniDDatabaseCs.SetStringWhereColumnRowEquals(ddatabase_BackPack_Index,0,i,"None");
 				}
 				UniDDatabaseCs.SetStringWhereColumnRowEquals(ddatabase_BackPack_Index,0,item_Equip_Num-1,item_Index_Name);
 			}
 			
 			public virtual void Item_UnEquip_Data(){
 				
-				UniDDatabaseCs.SetStringWhereColumnRowEquals(ddatabase_BackPack_Index,0,item_Equip_Num-1,"");
+				UniDDatabaseCs.SetStringWhereColumnRowEquals(ddatabase_BackPack_Index,0,item_Equip_Num-1,"None");
 			}
 		}

@@ -216,7 +216,7 @@ public virtual void  ChangeSC() {
 		if (ChangeSC_T) {
 			if (!back_T) {
 				//切换背景UI、调下黑幕
-				if (ChangeSCTime < 0) {
+				if (ChangeSCTime <= 0 && ChangeSC_B_T) {
 					ChangeSC_T = false;
 					ChangeSCTime = 0;
 					button_01.transform.localPosition = button_01_pos;
@@ -242,7 +242,7 @@ public virtual void  ChangeSC() {
 			
 			else {
 				//调上黑幕
-				if (ChangeSCTime < 0) {
+				if (ChangeSCTime <= 0 && ! ChangeSC_B_T) {
 					ChangeSC_T = false;
 					back_T = false;
 					ChangeSCTime = 0;

@@ -37,6 +37,7 @@ public partial class Item_Button_UI : MonoBehaviour {
 		label = gameObject.transform.Find("Label").gameObject;
 			
 		equip_T_N = UniDDatabaseCs.GetIntWhereColumnRowEquals(ddatabase_Item_Data, 3, pendant_Num-1);
+		unlock = UniDDatabaseCs.GetIntWhereColumnRowEquals(ddatabase_Item_Data, 2, pendant_Num-1) == 1;
 	
 		}
 
@@ -57,6 +58,7 @@ public partial class Item_Button_UI : MonoBehaviour {
 			else UnlockUpdata();
 				
 			}
+		else UnlockUpdata();
 		}
 	
 		public void OnClick()

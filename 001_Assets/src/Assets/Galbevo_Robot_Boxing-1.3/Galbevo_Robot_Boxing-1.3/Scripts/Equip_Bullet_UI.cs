@@ -13,7 +13,10 @@ unlock = unlock_T_N == 1;
 }
 UnlockUI();
 }
- public virtual void Update() => UnlockUpdata();
+ public virtual void Update() {
+UnlockUpdata();
+UnlockUI();
+}
  public virtual void UnlockUI() {
 Item_Button_UI.Equip_Show(label, unlock && equip_T_N != 0, "EQUIP");
 if (unlock) ((UIWidget)(object)background.GetComponent(typeof(UISprite))).color = background_Color_D;

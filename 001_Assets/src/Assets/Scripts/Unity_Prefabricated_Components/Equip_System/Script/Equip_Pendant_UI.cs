@@ -23,6 +23,7 @@ public partial class Equip_Pendant : MonoBehaviour
 	public virtual void Update ()
 	{
 		UnlockUpdata ();
+		UnlockUI ();
 	}
 
 	//函数：显示解锁 / 装备状态

@@ -96,11 +96,14 @@ public partial class Equip_Weapon : MonoBehaviour
 		}
 		yield return null;
 
-		for (int j = 0; j <= 2; j++) {
+		for (int j = 0; j <= 4; j++) {
 			UniDDatabaseCs.SetIntWhereColumnRowEquals (ddatabase_WeaponUnlock, 3, j, 0);
 		}
 		UniDDatabaseCs.SetIntWhereColumnRowEquals (ddatabase_WeaponUnlock, 3, weapon_Num - 1, 1);
 		UniDDatabaseCs.SetFloatWhereColumnRowEquals (ddatabase_Data, 2, 11, weapon_Num);
+		foreach (Equip_Weapon weapon in transform.parent.GetComponentsInChildren (typeof(Equip_Weapon)))
+			weapon.equip_T_N = 0;
+		equip_T_N = 1;
 	}
 
 }

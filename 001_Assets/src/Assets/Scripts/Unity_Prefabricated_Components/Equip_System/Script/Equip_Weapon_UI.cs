@@ -21,6 +21,7 @@ public partial class Equip_Weapon : MonoBehaviour
 	public virtual void Update ()
 	{
 		UnlockUpdata ();
+		UnlockUI ();
 	}
 
 	//函数：显示解锁 / 装备状态
