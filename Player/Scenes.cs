@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
@@ -16,7 +17,10 @@ public static partial class Scenes
 		return Path.Combine(Directory.GetCurrentDirectory(), "001_Assets", "src");
 	}
 
-	public static void Register () { Host.Scene_Builder = Build; }
+	public static void Register () {
+		Host.Scene_Builder = Build;
+		Host.Scene_Names = new HashSet<string> { "Boot", "LoadMainSC", "MainSC", "LoadSC", "Mission" };
+	}
 
 	public static void Build (string scene) {
 		switch (scene) {

@@ -95,10 +95,10 @@ public static partial class Scenes
 		level_CL.level_Point = point;
 		level_CL.teachMod = teach;
 		level_CL.target_P_Num = level_CL.targetNum_Max = 3;
-		level_CL.bulletNum_Max = 5;
+		level_CL.bulletNum_Max = teach == 1 ? 0 : 5; // the tutorial part 1 starts when its (no) bullets are spent and hands out 3
 		level_CL.fire_Times = 1;
 		level_CL.one_by_one = true;
-		level_CL.gameTimer_Max = 60;
+		level_CL.gameTimer_Max = teach == 1 ? 0 : 60; // no clock in part 1: the mission goes on after the lesson
 		level_CL.completeScores = 150;
 		level_CL.ratingScores_S = 400;
 		level_CL.target_body_Prefab = Target("Target_body");
@@ -141,7 +141,7 @@ public static partial class Scenes
 		Label("Label_Lv_Detail", anchor, "");
 		Panel("reward_UI", anchor, 0);
 		Button("Skip", Panel("Select_Panel", anchor, 0), typeof(Skip_Level));
-		Panel("Phone_UI", anchor, 0);
+		Panel("Phone_UI", anchor, 0).AddComponent(typeof(Indicator_UI));
 		GameObject hands = Panel("Hands_UI", anchor, 1);
 		foreach (string name in new[] { "Indicator", "Wireframe", "Wireframe_Round" }) Make(name, hands, typeof(Indicator_UI));
 		GameObject teach_Sight = Panel("Teach_Sight_UI", anchor, 0);

@@ -292,7 +292,7 @@ namespace UnityEngine
 		public static GameObject Find (string name) {
 			if (name.Contains("/")) {
 				string[] parts = name.TrimStart('/').Split(new[] { '/' }, 2);
-				foreach (GameObject root in Scene.Live().Where(g => g.transform.parent == null && g.name == parts[0])) {
+				foreach (GameObject root in Scene.Live().Where(g => (g.transform.parent == null || !name.StartsWith("/")) && g.name == parts[0])) {
 					Transform t = root.transform.Find(parts[1]);
 					if (t != null && t.gameObject.active) return t.gameObject;
 				}
@@ -864,6 +864,7 @@ namespace UnityEngine
 			return p.operation;
 		}
 		internal static void Build (string scene, bool additive) {
+			if (!Host.Scene_Names.Contains(scene)) { Debug.Log("Level '" + scene + "' couldn't be loaded because it has not been added to the build settings."); return; }
 			if (!additive) foreach (GameObject go in objects.Where(g => g.transform.parent == null && !g.keep_T).ToList()) Kill(go);
 			Host.Scene = scene;
 			building++;
@@ -911,7 +912,8 @@ namespace UnityEngine
 	// What a host (the Player, the tests) uses to do Unity's part: make scene objects, load scenes, step frames, give input.
 	public static class Host
 	{
-		public static Action<string> Scene_Builder = name => { throw new InvalidOperationException("no scene builder for " + name); };
+		public static Action<string> Scene_Builder;
+		public static HashSet<string> Scene_Names = new HashSet<string>();
 		public static string Scene = "";
 		public static float Frame_Time = 0.02f;
 		public static bool Quit;
@@ -926,7 +928,7 @@ namespace UnityEngine
 			PlayerPrefs.strings.Clear(); Resources.Forget();
 			Time.current_Time = 0; Time.time_Scale = 1; Time.delta_Time = 0; Time.frame = 0;
 			Input.held.Clear(); Input.down.Clear(); Input.up.Clear(); input.Clear();
-			Input.mouse_Held = new bool[3]; Input.tilt = new Vector3(0, 0, -1);
+			Input.mouse_Held = new bool[3]; Input.mouse_Position = Input.mouse_Delta = Vector3.zero; Input.tilt = new Vector3(0, 0, -1);
 			Application.current_Platform = platform; Application.data_Path = data_Path;
 			Screen.screen_Width = 800; Screen.screen_Height = 480;
 			QualitySettings.currentLevel = QualityLevel.Good;
@@ -988,22 +990,23 @@ namespace UnityEngine
 
 		// NGUI's part: a touch on an object that shows (active, its collider on) is OnPress(true), OnPress(false), OnClick.
 		static bool Touchable (GameObject go) { return go && go.active && (go.collider == null || go.collider.enabled); }
-		// The touch ends where the mouse is: during the click the left button is seen going up there.
-		public static bool Click (GameObject go) {
-			if (!Touchable(go)) return false;
-			Press(go); Release(go);
+		public static bool Click (GameObject go) { return Press(go) && Release(go); }
+		public static bool Press (GameObject go) { if (!Touchable(go)) return false; UnityEngine.Scene.Send(go, "OnPress", new object[] { true }); return true; }
+		// A touch that ends on the object: OnPress(false), then OnClick, where the mouse is (the left button is seen going up there).
+		public static bool Release (GameObject go) {
+			if (!go) return false;
+			UnityEngine.Scene.Send(go, "OnPress", new object[] { false });
 			bool up = Input.mouse_Up[0];
 			Input.mouse_Up[0] = true;
-			try { UnityEngine.Scene.Send(go, "OnClick", new object[0]); } finally { Input.mouse_Up[0] = up; }
+			try { if (Touchable(go)) UnityEngine.Scene.Send(go, "OnClick", new object[0]); } finally { Input.mouse_Up[0] = up; }
 			return true;
 		}
-		public static bool Press (GameObject go) { if (!Touchable(go)) return false; UnityEngine.Scene.Send(go, "OnPress", new object[] { true }); return true; }
-		public static bool Release (GameObject go) { if (!go) return false; UnityEngine.Scene.Send(go, "OnPress", new object[] { false }); return true; }
 		public static void Hover (GameObject go, bool over) { if (Touchable(go)) UnityEngine.Scene.Send(go, "OnHover", new object[] { over }); }
 		public static void Gui_Click (Texture button) { Gui_Clicked.Add(button); }
+		// "Name" or "Name/child/...": an object of that name (shown ones first, hidden ones too), then its child by path.
 		public static GameObject Find_Any (string path) {
 			string[] parts = path.TrimStart('/').Split(new[] { '/' }, 2);
-			foreach (GameObject root in UnityEngine.Scene.objects.Where(g => g.name == parts[0] && (parts.Length == 1 || g.transform.parent == null))) {
+			foreach (GameObject root in UnityEngine.Scene.objects.Where(g => g.name == parts[0]).OrderBy(g => g.active ? 0 : 1)) {
 				if (parts.Length == 1) return root;
 				Transform t = root.transform.Find(parts[1]);
 				if (t != null) return t.gameObject;

@@ -1,58 +1,320 @@
 using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 // The mission (shared/JOBS.md G20-G27, G36), played in the Player's "Mission" scene.
-public class Mission_Tests
+public class Mission_Tests : IDisposable
 {
+	// The device has its expansion file (as the Player's), so that leaving a mission loads the menu again.
+	public Mission_Tests () { Environment.SetEnvironmentVariable("EXPANSION_FILE_PATH", Path.Combine(Stage.Repo, "Player", "Device", "obb")); }
+	public void Dispose () { Environment.SetEnvironmentVariable("EXPANSION_FILE_PATH", null); }
+
 	static GameObject Find (string path) { return Host.Find_Any(path); }
-	static string Text (string path) { return Find(path).GetComponent<UILabel>().text; }
+	static T Get<T> (string path) where T : Component { return Find(path).GetComponent<T>(); }
+	static string Text (string path) { return Get<UILabel>(path).text; }
+	static float Alpha (string path) { return Get<UIPanelAlpha>(path).alpha; }
+	static TextAsset Table (string name) { return (TextAsset)Resources.Load("Data/" + name); }
+	static float Saved (int row) { return UniDDatabaseCs.GetFloatWhereColumnRowEquals(Table("DATA_Data"), 2, row); }
+	static int Finished () { return UniDDatabaseCs.GetIntWhereColumnRowEquals(Table("LEVEL_P_Finish"), 2, 0); }
+	static Mission Mission { get { return Get<Mission>("GameMission"); } }
+	static Level_CL Level { get { return Get<Level_CL>("GameMission"); } }
+	static fire Rifle { get { return Get<fire>("Cam"); } }
+	static void Click (string path) { Assert.True(Host.Click(Find(path))); Host.Frame(); }
+	// The floating texts under the "ScoresUI" object: reload prompts, scores, distance bonuses, gold.
+	static string[] Floating () { return GameObject.FindWithTag("ScoresUI").GetComponentsInChildren(typeof(UILabel)).Select(l => ((UILabel)l).text).ToArray(); }
 
-	static void Start_Mission (int level, int point) {
+	// As a point button of the menu leaves it: the NoteBook names level 1 and the point, its Start loads LoadSC,
+	// which loads the mission (on the data as `saved` leaves it).
+	static void Start_Mission (int point, Action saved = null) {
 		Stage.Fresh(RuntimePlatform.Android);
+		if (saved != null) saved();
 		Scenes.Register();
-		Scenes.Mission_Level = level;
-		Scenes.Mission_Point = point;
-		Host.Load("Mission");
-	}
-
-	[Fact]
-	public void G21_Mission_counts_down_then_runs_the_clock () {
-		Start_Mission(1, 3);
-		Host.Wait(1);
-		Assert.StartsWith("TRAINING 3", Text("Start_Label"));
-		Host.Wait(8.5f);
-		Assert.Equal("Get Ready...", Text("Start_Label"));
-		Host.Wait(3);
-		Assert.Equal("Start!!", Text("Start_Label"));
-		Host.Wait(2);
-		Assert.Equal("5/5", Text("Label_Bullet_UI_Detail"));
-		Assert.Equal("150", Text("Label_CompleteScores_UI_Detail"));
-		Assert.InRange(float.Parse(Text("Label_Timer_UI_Detail")), 57f, 59f);
+		GameNotes note = Stage.Make<GameNotes>("NoteBook");
+		note.level_Num = 1;
+		note.point_Num = point;
+		Host.Wait(0.2f);
+		Assert.Equal("Mission", Host.Scene);
 	}
 
 	// Taps the screen where the standing target's centre is: the scope opens turned to it.
-	static void Aim_At_Target () {
-		GameObject target = GameObject.Find("Target_body");
-		Vector3 centre = target.transform.Find("Target_10/target_Niceshoot").position;
-		Vector3 screen = GameObject.Find("Cam").GetComponent<Camera>().WorldToScreenPoint(centre);
+	static void Aim () {
+		GameObject target = (GameObject)Level.mission_Targets[Level.mission_Targets.Count - 1];
+		Vector3 screen = Get<Camera>("Cam").WorldToScreenPoint(target.transform.Find("Target_10/target_Niceshoot").position);
 		Host.Mouse(screen.x, screen.y, 0);
-		Host.Click(GameObject.Find("Sight_Button"));
+		Click("Sight_Button");
 		Host.Wait(1.5f);
+	}
+	// Closes the scope and works the bolt (R): the next target stands up.
+	static void Next_Target () {
+		Click("Sight_Button");
+		Host.Key(KeyCode.R);
+		Host.Wait(2.5f);
 	}
 
 	[Fact]
-	public void G25_A_shot_at_the_nice_shot_ring_scores_and_brings_the_target_down () {
-		Start_Mission(1, 3);
+	public void G20_Load_out_the_equipped_weapon_sight_bullet_and_pendant_from_the_tables () {
+		Start_Mission(3, () => {
+			UniDDatabaseCs.SetFloatWhereColumnRowEquals(Table("DATA_Data"), 2, 11, 3);
+			foreach (string[] t in new[] { new[] { "PENDANT_1_Unlock_Weapon_3", "2" }, new[] { "PENDANT_2_Unlock_Weapon_3", "2" }, new[] { "Bullet_1_Unlock_Weapon_3", "1" } })
+				for (int r = 0; r < 5; r++) UniDDatabaseCs.SetIntWhereColumnRowEquals(Table(t[0]), 3, r, r == int.Parse(t[1]) ? 1 : 0);
+		});
+		Host.Frame();
+		GameObject rifle = GameObject.Find("Rifle_3");
+		Assert.Equal(GameObject.Find("Player_Position").transform.position, rifle.transform.position);
+		Assert.True(Find("Rifle_3/All_Rig/Rifle_Rig/Rig_root/Laser_P/Laser").active);
+		Assert.False(Find("Rifle_3/All_Rig/Rifle_Rig/Rig_root/SD_P/SD").active);
+		Assert.False(Find("Rifle_3/All_Rig/Rifle_Rig/Rig_root/Bipod_P").active);
+		Assert.Equal("Bullet_2", Rifle.bullet_Prefab.name);
+		Assert.Equal(10, Rifle.bullet_D);
+		Assert.Equal(string.Concat(Rifle.bullet_Prefab.GetComponent<Bullet_Ray_G>().mil_H.Select(m => m + "\n")), Text("Label_ElevationMil_m"));
+		Assert.StartsWith("0\n0.2\n0.5\n", Text("Label_ElevationMil_m"));
 		Host.Wait(13);
-		Aim_At_Target();
-		Mission mission = GameObject.Find("GameMission").GetComponent<Mission>();
-		System.Console.Error.WriteLine("cam " + GameObject.Find("Cam_CL").transform.rotation.eulerAngles + " sight " + GameObject.Find("Sight_Button").GetComponent<Sight_UI>().sight_Switch);
+		Assert.Equal(5, Rifle.bullet_N);
+		Assert.Equal(0, Rifle.magazine_N);
+		Click("Sight_Button");
+		Host.Wait(1.5f);
+		Assert.Equal(4f, Get<Camera>("Cam").fieldOfView);
+		Assert.Equal(1, Alpha("Laser_UI"));
+	}
+
+	[Fact]
+	public void G21_Countdown_then_targets_one_by_one_the_clock_and_bullets_and_a_timeout_ends_it () {
+		Start_Mission(3);
+		Host.Wait(1);
+		Assert.StartsWith("TRAINING 3\nShoot all targets.", Text("Start_Label"));
+		Assert.Empty(Level.mission_Targets);
+		Host.Wait(7.5f);
+		Assert.Equal("Get Ready...", Text("Start_Label"));
+		Host.Wait(3);
+		Assert.Equal("Start!!", Text("Start_Label"));
+		Assert.Equal("60.00", Text("Label_Timer_UI_Detail"));
+		Host.Wait(1.5f);
+		Assert.False(Find("Start_Label").active);
+		GameObject first = (GameObject)Assert.Single(Level.mission_Targets);
+		Assert.Equal(new Vector3(-5, 1, 100), first.transform.position);
+		Assert.Equal(0, first.transform.rotation.eulerAngles.x, 1);
+		Assert.InRange(float.Parse(Text("Label_Timer_UI_Detail")), 58.5f, 59.2f);
+		Assert.Equal("5/5", Text("Label_Bullet_UI_Detail"));
+		Assert.Equal("150", Text("Label_CompleteScores_UI_Detail"));
+		Host.Key(KeyCode.Space);  // straight ahead: the backstop
+		Host.Wait(1);
+		Assert.Equal("4/5", Text("Label_Bullet_UI_Detail"));
+		Assert.Equal(0, Alpha("GameOver_UI"));
+		Host.Wait(58);
+		Assert.Equal("0.00", Text("Label_Timer_UI_Detail"));
+		Assert.Equal(1, Alpha("GameOver_UI"));
+		Assert.Single(Level.mission_Targets);
+	}
+
+	[Fact]
+	public void G21_Spending_every_bullet_ends_the_mission_before_the_clock_and_the_rifle_has_no_ammo () {
+		Start_Mission(3);
+		Host.Wait(13);
+		for (int i = 0; i < 5; i++) { Host.Key(KeyCode.Space); Host.Key(KeyCode.R); Host.Wait(2.1f); }
+		Assert.Equal("0/5", Text("Label_Bullet_UI_Detail"));
+		Host.Wait(0.2f);
+		Assert.True(Mission.gameOver);
+		Assert.Equal(1, Alpha("GameOver_UI"));
+		Assert.InRange(float.Parse(Text("Label_Timer_UI_Detail")), 45, 50);
+		Host.Key(KeyCode.Space);
+		Assert.Equal(new[] { "No Ammo" }, Floating());
+	}
+
+	[Fact]
+	public void G22_A_target_moves_as_its_point_says_with_a_prompt_mark () {
+		Start_Mission(3);
+		Target_P point = GameObject.FindGameObjectsWithTag("TargetP").Select(p => p.GetComponent<Target_P>()).Single(p => p.target_Num == 1);
+		point.transform.localEulerAngles = Vector3.zero;  // standing, moving sideways 4 m in 2 s and back
+		point.moveInfo = "MT H Loop";
+		point.moveX = 4;
+		point.time = 2;
+		point.prompt_T = true;
+		Host.Wait(12);
+		Transform target = ((GameObject)Level.mission_Targets[0]).transform;
+		Assert.NotNull(GameObject.Find("Prompt_Point(Clone)"));
+		Host.Wait(1);
+		Assert.Equal(-3, target.position.x, 0);
+		Host.Wait(1);
+		Assert.Equal(-1, target.position.x, 0);
+		Host.Wait(2);
+		Assert.Equal(-5, target.position.x, 0);
+		Host.Wait(1.1f);
+		Assert.Null(GameObject.Find("Prompt_Point(Clone)"));
+	}
+
+	[Fact]
+	public void G23_Fire_by_Space_and_the_button_counts_shots_and_prompts_a_reload () {
+		Start_Mission(3, () => UniDDatabaseCs.SetIntWhereColumnRowEquals(Table("WEAPON_Unlock"), 5, 0, 2));  // 2-round magazines
+		Host.Wait(13);
+		Host.Key(KeyCode.Space);
+		Assert.Equal(1, Mission.shotFired);
+		Assert.Equal(1, Rifle.bullet_N);
+		Assert.NotNull(GameObject.Find("Bullet_1(Clone)"));
+		Host.Key(KeyCode.Space);
+		Assert.Equal(new[] { "RELOAD Bullet" }, Floating());
+		Assert.Equal(1, Mission.shotFired);
+		Host.Wait(0.6f);
+		Assert.Empty(Floating());
+		Host.Key(KeyCode.R);
+		Host.Wait(2.1f);
+		Click("Fire_Button");
+		Assert.Equal(2, Mission.shotFired);
+		Assert.Equal(0, Rifle.bullet_N);
+		Host.Wait(1);
+		Click("Fire_Button");
+		Assert.Equal(new[] { "RELOAD Magazine" }, Floating());
+		Assert.Equal(2, Mission.shotFired);
+	}
+
+	[Fact]
+	public void G24_Reload_works_the_bolt_by_R_and_a_swipe_and_changes_the_magazine_by_the_button () {
+		Start_Mission(3, () => UniDDatabaseCs.SetIntWhereColumnRowEquals(Table("WEAPON_Unlock"), 5, 0, 2));
+		Host.Wait(13);
+		Host.Key(KeyCode.Space);
+		Host.Key(KeyCode.R);
+		Host.Frame();
+		Assert.True(Rifle.reload_T);
+		Host.Wait(2.1f);
+		Assert.False(Rifle.fire_T);
 		Host.Key(KeyCode.Space);
 		Host.Wait(1);
-		System.Console.Error.WriteLine("scores " + mission.scores + " hits " + mission.hitTimes + " down " + mission.targetNum + " shots " + mission.shotFired + " destroyed " + GameObject.Find("GameMission").GetComponent<Level_CL>().bulletNum);
-		foreach (var l in Host.Log.Where(x => x.StartsWith("Hit") || x.Contains("Distance"))) System.Console.Error.WriteLine(l);
-		Assert.Equal(1, mission.hitTimes);
+		Click("Reload_Button");
+		Host.Wait(2.5f);
+		Assert.Equal(2, Rifle.bullet_N);
+		Assert.Equal(1, Rifle.magazine_N);  // the last round, a magazine of its own
+		Assert.Equal(1, Rifle.bullet_D);
+		Assert.True(Rifle.fire_T);  // the bolt still back
+		Host.Mouse(100, 200, 1);
+		Host.Frame();
+		Host.Mouse(400, 200, 2);
+		Host.Frame();
+		Host.Wait(2.1f);
+		Assert.False(Rifle.fire_T);
+		Host.Key(KeyCode.Space);
+		Assert.Equal(1, Rifle.bullet_N);
+	}
+
+	[Fact]
+	public void G25_A_shot_at_the_nice_shot_ring_scores_with_its_distance_bonus_and_the_next_target_stands () {
+		Start_Mission(3);
+		Host.Wait(13);
+		Aim();
+		GameObject first = (GameObject)Level.mission_Targets[0];
+		Host.Key(KeyCode.Space);
+		Host.Wait(0.2f);
+		Assert.Equal(1, Mission.hitTimes);
+		Assert.Equal(100, Mission.scores);
+		Assert.Contains("100", Floating());
+		Assert.Equal(1, Level.bulletNum);
+		Host.Wait(1);
+		Assert.Contains("+22", Floating());
+		Assert.Equal(122, Mission.scores);
+		Assert.Equal(270, first.transform.rotation.eulerAngles.x, 0);
+		Assert.Equal(1, Mission.targetNum);
+		Next_Target();
+		GameObject second = (GameObject)Level.mission_Targets[1];
+		Assert.Equal(new Vector3(0, 1, 150), second.transform.position);
+		Assert.Equal(0, second.transform.rotation.eulerAngles.x, 1);
+		Assert.Equal("Scores : 122", Text("Label_Scores"));
+		Host.Key(KeyCode.Space);  // not aimed: the backstop
+		Host.Wait(1);
+		Assert.Equal(2, Level.bulletNum);
+		Assert.Equal(1, Mission.hitTimes);
+		Assert.Equal(122, Mission.scores);
+	}
+
+	[Fact]
+	public void G26_Game_over_shows_the_results_saves_them_and_the_menu_opens_the_next_point () {
+		Start_Mission(3);
+		Host.Wait(13);
+		for (int i = 0; i < 3; i++) {
+			if (i > 0) Next_Target();
+			Aim();
+			Host.Key(KeyCode.Space);
+			Host.Wait(1.2f);
+		}
+		Host.Wait(9);
+		Assert.Equal("3", Text("Label_Hits_Detail"));
+		Assert.Equal(" 0", Text("Label_SpentBullets_Detail"));
+		Assert.InRange(int.Parse(Text("Label_TotalScores_Detail")), 300, 399);
+		Assert.Equal(" A", Text("Label_Rating_Detail"));
+		Assert.Equal(" 150", Text("Label_CompleteScores_Detail"));
+		string scores = Text("Label_Scores"), gold = Text("Label_TotalGold_Detail");
+		Click("GameOver_UI/MissionState_UI/Quit");
+		Host.Wait(1);
+		Assert.Equal("MainSC", Host.Scene);
+		Assert.Equal(new float[] { 3, 100, 3 }, new[] { 0, 4, 9 }.Select(Saved));
+		Assert.Equal("Scores : " + Saved(7), scores);
+		Assert.Equal(" " + (Saved(8) - 1000), gold);
+		Assert.Equal(3, Finished());
+		Assert.Equal(3, UniDDatabaseCs.GetIntWhereColumnRowEquals(Table("Level_Rating"), 4, 0));
+		Assert.Equal("4", Text("Level_button_1/Point_4/Label"));
+		Assert.Equal("", Text("Level_button_1/Point_5/Label"));
+		Assert.Equal("A", Text("Level_button_1/Point_3/Rating"));
+	}
+
+	[Fact]
+	public void G26_A_mission_without_a_hit_ends_incomplete_and_opens_nothing () {
+		Start_Mission(3);
+		Host.Wait(13);
+		Host.Key(KeyCode.Space);
+		Host.Wait(70);
+		Assert.Equal("0", Text("Label_Hits_Detail"));
+		Assert.Equal(" -10", Text("Label_TotalScores_Detail"));
+		Assert.Equal("", Text("Label_Rating_Detail"));
+		Assert.False(Mission.missionComplete);
+		Assert.Equal(1, Saved(0));
+		Assert.Equal(2, Finished());
+		Assert.False(Find("Sight_Button").active);
+		Host.Key(KeyCode.Escape);  // back: to the menu
+		Host.Wait(1);
+		Assert.Equal("", Text("Level_button_1/Point_4/Label"));
+	}
+
+	[Fact]
+	public void G27_Escape_pauses_and_resumes_the_menu_cancels_restarts_and_G_goes_to_the_next_point () {
+		Start_Mission(3);
+		Host.Wait(13);
+		Assert.False(Host.Click(Find("GameOver_UI/MissionState_UI/Next")));
+		Host.Key(KeyCode.Escape);
+		Assert.Equal(1, Alpha("GameMenu_UI"));
+		Assert.Equal(0, Alpha("UI_3D/Camera/Anchor/Panel"));
+		Assert.True(Mission.pauseState);
+		string clock = Text("Label_Timer_UI_Detail");
+		Host.Wait(1);
+		Assert.Equal(clock, Text("Label_Timer_UI_Detail"));
+		Host.Key(KeyCode.Escape);
+		Assert.Equal(0, Alpha("GameMenu_UI"));
+		Assert.False(Mission.pauseState);
+		Host.Wait(1);
+		Assert.NotEqual(clock, Text("Label_Timer_UI_Detail"));
+		Host.Key(KeyCode.Escape);
+		Click("GameMenu_UI/Cancal");
+		Assert.Equal(0, Alpha("GameMenu_UI"));
+		Assert.Equal(1, Alpha("UI_3D/Camera/Anchor/Panel"));
+		Assert.False(Mission.pauseState);
+		Host.Key(KeyCode.Escape);
+		Click("GameMenu_UI/Restart");
+		Host.Wait(0.3f);
+		Assert.Equal("Mission", Host.Scene);
+		Assert.StartsWith("TRAINING 3", Text("Start_Label"));
+		Assert.Equal("60.00", Text("Label_Timer_UI_Detail"));
+		Host.Key(KeyCode.G);
+		Host.Wait(0.3f);
+		Assert.StartsWith("TRAINING 4", Text("Start_Label"));
+	}
+
+	[Fact]
+	public void G36_Play_time_is_saved_every_10_seconds () {
+		Start_Mission(3);
+		float before = Saved(10);
+		Host.Wait(9.5f);
+		Assert.Equal(before, Saved(10));
+		Host.Wait(1);
+		Assert.Equal(before + 10, Saved(10), 0);
+		Host.Wait(10);
+		Assert.Equal(before + 20, Saved(10), 0);
 	}
 }

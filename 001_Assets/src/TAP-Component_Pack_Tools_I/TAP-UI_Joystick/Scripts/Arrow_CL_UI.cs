@@ -48,7 +48,7 @@ public class Arrow_CL_UI : MonoBehaviour {
 		}
 	}
 
-	void Arrow_Hide () {
+	public void Arrow_Hide () {
 		if (transTpye == "Cross") {
 			iTween.MoveAdd(gameObject, iTween.Hash("y", -0.275f, "time", 0.5f, "EaseType", "easeOutQuart"));
 		}

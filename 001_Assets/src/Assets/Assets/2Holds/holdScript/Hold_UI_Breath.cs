@@ -36,9 +36,11 @@ public partial class Hold_UI : MonoBehaviour
 				bipodding_T = false;
 				((AccelerationLook)camCL.GetComponent(typeof(AccelerationLook))).enabled = true;
 				((UIPanelAlpha)arrow_Gp.GetComponent(typeof(UIPanelAlpha))).alpha = 0;
+				foreach (Component arrow in arrow_Gp.GetComponentsInChildren(typeof(Arrow_CL_UI)))
+				((Arrow_CL_UI)arrow).Arrow_Hide();
 				Shake_Default();
-				Bipod_Ready();
 			}
+			if (bipod_G_T == 2) Bipod_Ready();
 		}
 	
 		//hold the breath: the sway calms (item_Shake[0]) while it lasts
@@ -48,6 +50,9 @@ public partial class Hold_UI : MonoBehaviour
 			shakeGoOn = true;
 			collider.enabled = false;
 			((GameManage)gameManager.GetComponent(typeof(GameManage))).default_Shake = item_Shake[0];
+			//the sway stops at once: its next change is drawn from the calm ranges
+			ShakeLook_G shake = (ShakeLook_G)cam.GetComponent(typeof(ShakeLook_G));
+			shake.shakeX = shake.shakeY = 0;
 		}
 	
 		//set the bipod down: the tilt look stops, the sway is steady (item_Shake[1]) and the arrows aim
