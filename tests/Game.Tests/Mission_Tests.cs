@@ -306,6 +306,51 @@ public class Mission_Tests : IDisposable
 		Assert.StartsWith("TRAINING 4", Text("Start_Label"));
 	}
 
+	// The backpack's count of an item (BackPack_Data: name, count).
+	static int Left (string item) {
+		for (int r = 0; ; r++) if (UniDDatabaseCs.GetStringWhereColumnRowEquals(Table("BackPack_Data"), 0, r) == item) return UniDDatabaseCs.GetIntWhereColumnRowEquals(Table("BackPack_Data"), 1, r);
+	}
+	static void Slots (params string[] items) {
+		for (int i = 0; i < 4; i++) UniDDatabaseCs.SetStringWhereColumnRowEquals(Table("BackPack_Index"), 0, i, items[i]);
+	}
+
+	[Fact]
+	public void G19_Each_item_in_its_slot_does_its_work_and_its_count_goes_down () {
+		Start_Mission(3, () => Slots("Sedative", "Target_mark", "Superbullet_2", "Additionalbullet"));
+		Host.Wait(13);
+		GameManage manage = Get<GameManage>("GameManager");
+		Click("Item_1");
+		Assert.Equal(1, manage.item_Shake_lv);
+		Assert.Equal("Shake_Sedative", manage.default_Shake.name);
+		Click("Item_2");
+		Assert.NotNull(GameObject.Find("Prompt_Point(Clone)"));
+		Click("Item_3");
+		Assert.True(manage.item_Superbullet_2_T);
+		Assert.Equal(3, Left("Superbullet_2"));
+		Aim();
+		Host.Key(KeyCode.Space);
+		Host.Wait(1);
+		Assert.Equal(2, Left("Superbullet_2"));
+		Assert.Equal(300, Mission.scores);
+		Click("Item_4");
+		Assert.Equal(10, Level.bulletNum_Max);
+		Assert.Equal(new[] { 2, 2, 2 }, new[] { Left("Sedative"), Left("Target_mark"), Left("Additionalbullet") });
+		Assert.Equal("2", Text("Item_1/Label"));
+		Host.Wait(60);
+		Assert.Equal(0, manage.item_Shake_lv);
+
+		Start_Mission(3, () => Slots("Rambler", "SuperLuckybullet", "None", "None"));
+		Host.Wait(13);
+		Click("Item_1");
+		Assert.Equal("Infinity", Text("Label_Timer_UI_Detail"));
+		Click("Item_2");
+		Click("Item_2");
+		Assert.Equal(2, Get<GameManage>("GameManager").lucky_Point);
+		Assert.Equal(1, Left("SuperLuckybullet"));
+		Click("Item_3");
+		Assert.Equal("0", Text("Item_3/Label"));
+	}
+
 	[Fact]
 	public void G36_Play_time_is_saved_every_10_seconds () {
 		Start_Mission(3);
