@@ -51,7 +51,7 @@ public static partial class Scenes
 		GameObject[] main = new GameObject[5];
 		for (int b = 0; b < 5; b++) main[b] = At(Face(Button(title[b], sc1, b < 4 ? new[] { acts[b] } : new Type[0]), title[b].Substring(7)), 1.25f, 0.4f - 0.25f * b, 0).transform.Find("Label").gameObject;
 		C<SC_Main_Button_Back>(main[0].transform.parent.gameObject).start_Button_T = true;
-		language.main_Label_1 = main[0]; language.main_Label_2 = main[1]; language.main_Label_3 = main[2];
+		language.main_Label_2 = main[0]; language.main_Label_3 = main[2];
 		GameObject options = Panel("Options_Panel", ui, 0);
 		for (int q = 1; q <= 3; q++) {
 			Quality_Select quality = C<Quality_Select>(Face(Button("Quality_" + q, options, typeof(Quality_Select)), "" + q));
@@ -84,6 +84,7 @@ public static partial class Scenes
 
 		// Group_1: the levels (Level_1 open from the start) and each level's 12 points.
 		language.missionLabel = Label("Label_Mission", group[1], "Mission");
+		language.main_Label_1 = language.missionLabel; // the same text (Text_Language row 9)
 		GameObject levels = Panel("Level_Group", group[1], 1);
 		GameObject note = Prefab("NoteBook", typeof(GameNotes));
 		for (int l = 1; l <= 2; l++) {

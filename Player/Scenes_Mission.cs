@@ -131,7 +131,9 @@ public static partial class Scenes
 		Make("Start_EaseIn", anchor, typeof(UISprite));
 		Panel("System_Label", anchor, 0);
 		Panel("Loading_Panel", anchor, 0);
-		Make("Label_Scores", anchor, typeof(UILabel), typeof(LanguageSwitchGame)).GetComponent<LanguageSwitchGame>().language_CN = "当前得分";
+		LanguageSwitchGame scores_Label = Make("Label_Scores", anchor, typeof(UILabel), typeof(LanguageSwitchGame)).GetComponent<LanguageSwitchGame>();
+		scores_Label.language_CN = "当前得分";
+		scores_Label.cn_Font = manage.cn_Font;
 		Make("Label_Back", anchor, typeof(UISprite));
 		Make("Scores_UI", anchor).tag = "ScoresUI";
 		Label("Label_Timer_UI_Detail", anchor, "");

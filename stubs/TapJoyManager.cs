@@ -1,11 +1,15 @@
-// Stand-in for the Tapjoy ad plug-in's manager object: no ad network is reached; each call is recorded in
-// Host.Device_Calls.
+// Stand-in for the Tapjoy ad plug-in's manager object: no ad network is reached; each call is logged and recorded
+// in Host.Device_Calls.
 using UnityEngine;
 
 public class TapJoyManager : MonoBehaviour
 {
-	public void GetDailyRewardAd () { Host.Device_Calls.Add("TapJoy.GetDailyRewardAd()"); }
-	public void ShowOffers () { Host.Device_Calls.Add("TapJoy.ShowOffers()"); }
-	public void GetFullScreenAd () { Host.Device_Calls.Add("TapJoy.GetFullScreenAd()"); }
-	public void GetTapPoints () { Host.Device_Calls.Add("TapJoy.GetTapPoints()"); }
+	public void GetDailyRewardAd () { Ad("GetDailyRewardAd"); }
+	public void ShowOffers () { Ad("ShowOffers"); }
+	public void GetFullScreenAd () { Ad("GetFullScreenAd"); }
+	public void GetTapPoints () { Ad("GetTapPoints"); }
+	static void Ad (string call) {
+		Host.Device_Calls.Add("TapJoy." + call + "()");
+		Debug.Log("TapJoy." + call + "(): no ad network");
+	}
 }

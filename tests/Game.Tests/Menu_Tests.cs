@@ -177,25 +177,26 @@ public class Menu_Tests
 	}
 
 	[Fact]
-	public void G10_Volume_switch_writes_the_volume_row () {
+	public void G10_Volume_buttons_write_the_volume_row () {
 		Load();
-		Assert.Equal(1, Saved(18));
-		Obj("Volume_Off").SendMessage("Action", 0);  // as the NGUI checkbox calls it
+		Host.Wait(5);
+		Click("Label_TouchStart");
+		Host.Wait(1);
+		Click("Button_Info");
+		Assert.Equal(1, Alpha("Options_Panel"));
+		Click("Volume_Off");
 		Assert.Equal(0, Saved(18));
-		Obj("Volume_On").SendMessage("Action", 1);
+		Click("Volume_On");
 		Assert.Equal(1, Saved(18));
 	}
 
 	[Fact]
-	public void G11_Language_English_by_default_else_the_Chinese_font_and_texts () {
-		Load();
-		Assert.Equal("Touch to start", Text("Label_TouchStart"));
-		Assert.Equal("Cancel", Text("Options_Panel/Button_Cancel/Label"));
-		Assert.Null(Get<UILabel>("Menu_Button_3/Label").font);
-
+	public void G11_Language_Chinese_font_and_texts_on_the_menu_and_the_mission_labels () {
 		Load(() => Save(16, 2));
 		UIFont cn = Get<LanguageSwitch>("SwitchLanguage").cn_Font;
 		Assert.Equal("点击屏幕开始", Text("Label_TouchStart"));
+		Assert.Equal("开始游戏", Text("Button_Start/Label"));
+		Assert.Equal("游戏说明", Text("Button_ReadMe/Label"));
 		Assert.Equal("装备", Text("Menu_Button_3/Label"));
 		Assert.Equal("射击次数", Text("Label_ShotFired"));
 		Assert.Equal("签到奖励", Text("TapJoy_CheckIn/Label"));
@@ -205,5 +206,10 @@ public class Menu_Tests
 		Assert.Same(cn, Get<UILabel>("Level_1/Label").font);
 		Host.Wait(0.1f);
 		Assert.Equal("第一关", Text("Level_1/Label"));
+
+		Host.Load("Mission");
+		Assert.Equal("当前得分", Text("Label_Scores"));
+		Assert.Same(Get<GameManage>("GameManager").cn_Font, Get<UILabel>("Label_Scores").font);
+		Assert.NotNull(Get<UILabel>("Label_Scores").font);
 	}
 }

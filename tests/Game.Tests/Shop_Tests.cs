@@ -148,8 +148,8 @@ public class Shop_Tests
 		Enter_Menu();
 		Click("Menu_Button_5");
 		foreach (string ad in new[] { "TapJoy_CheckIn", "TapJoy_Offers", "TapJoy_FullAD", "TapJoy_GetPoints" }) Click(ad);
-		Assert.Equal(new[] { "TapJoy.GetDailyRewardAd()", "TapJoy.ShowOffers()", "TapJoy.GetFullScreenAd()", "TapJoy.GetTapPoints()" },
-			Host.Device_Calls.FindAll(c => c.StartsWith("TapJoy")));
+		Assert.Equal(new[] { "TapJoy.GetDailyRewardAd(): no ad network", "TapJoy.ShowOffers(): no ad network", "TapJoy.GetFullScreenAd(): no ad network", "TapJoy.GetTapPoints(): no ad network" },
+			Host.Log.FindAll(c => c.StartsWith("TapJoy")));
 	}
 
 	// Drags with the mouse from one object of the backpack to another (or to the screen point `to`).

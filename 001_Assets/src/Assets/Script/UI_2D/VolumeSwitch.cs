@@ -11,6 +11,11 @@ public class VolumeSwitch : MonoBehaviour {
 	public virtual void Update () {
 	}
 
+	public virtual void OnClick () {
+		if (trigger == Trigger.OnClick)
+			Action(label_Num);
+	}
+
 	public virtual void Action (int status) {
 		UniDDatabaseCs.SetFloatWhereColumnRowEquals(ddatabase, 2, 18, status);
 	}
