@@ -80,7 +80,7 @@ public class Mission_Tests : IDisposable
 	}
 
 	[Fact]
-	public void G21_Countdown_then_targets_one_by_one_the_clock_and_bullets_and_a_timeout_ends_it () {
+	public void G21_Countdown_then_targets_one_by_one_the_clock_and_bullets_and_a_timeout_ends_it_incomplete () {
 		Start_Mission(3);
 		Host.Wait(1);
 		Assert.StartsWith("TRAINING 3\nShoot all targets.", Text("Start_Label"));
@@ -106,6 +106,17 @@ public class Mission_Tests : IDisposable
 		Assert.Equal("0.00", Text("Label_Timer_UI_Detail"));
 		Assert.Equal(1, Alpha("GameOver_UI"));
 		Assert.Single(Level.mission_Targets);
+		Host.Wait(12);  // without a hit: incomplete, nothing opens
+		Assert.Equal("0", Text("Label_Hits_Detail"));
+		Assert.Equal(" -10", Text("Label_TotalScores_Detail"));
+		Assert.Equal("", Text("Label_Rating_Detail"));
+		Assert.False(Mission.missionComplete);
+		Assert.Equal(1, Saved(0));
+		Assert.Equal(2, Finished());
+		Assert.False(Find("Sight_Button").active);
+		Host.Key(KeyCode.Escape);  // back: to the menu
+		Host.Wait(1);
+		Assert.Equal("", Text("Level_button_1/Point_4/Label"));
 	}
 
 	[Fact]
@@ -226,7 +237,7 @@ public class Mission_Tests : IDisposable
 	}
 
 	[Fact]
-	public void G26_Game_over_shows_the_results_saves_them_and_the_menu_opens_the_next_point () {
+	public void G26_Game_over_shows_the_results_saves_them_with_the_experience_and_level_and_the_menu_opens_the_next_point () {
 		Start_Mission(3);
 		Host.Wait(13);
 		for (int i = 0; i < 3; i++) {
@@ -242,10 +253,15 @@ public class Mission_Tests : IDisposable
 		Assert.Equal(" A", Text("Label_Rating_Detail"));
 		Assert.Equal(" 150", Text("Label_CompleteScores_Detail"));
 		string scores = Text("Label_Scores"), gold = Text("Label_TotalGold_Detail");
+		int total = int.Parse(Text("Label_TotalScores_Detail"));
+		Assert.Equal("1", Text("Label_Lv_Detail"));
+		Host.Wait(6);  // the exp bar fills level 1 (200), the level rises, the bar goes on in level 2 (600)
+		Assert.Equal("2", Text("Label_Lv_Detail"));
+		Assert.Equal((total - 200) / 600f, Get<UISlider>("Label_Exp_Detail").sliderValue, 3);
 		Click("GameOver_UI/MissionState_UI/Quit");
 		Host.Wait(1);
 		Assert.Equal("MainSC", Host.Scene);
-		Assert.Equal(new float[] { 3, 100, 3 }, new[] { 0, 4, 9 }.Select(Saved));
+		Assert.Equal(new float[] { 3, 100, 2, total, 3 }, new[] { 0, 4, 5, 6, 9 }.Select(Saved));
 		Assert.Equal("Scores : " + Saved(7), scores);
 		Assert.Equal(" " + (Saved(8) - 1000), gold);
 		Assert.Equal(3, Finished());
@@ -253,24 +269,6 @@ public class Mission_Tests : IDisposable
 		Assert.Equal("4", Text("Level_button_1/Point_4/Label"));
 		Assert.Equal("", Text("Level_button_1/Point_5/Label"));
 		Assert.Equal("A", Text("Level_button_1/Point_3/Rating"));
-	}
-
-	[Fact]
-	public void G26_A_mission_without_a_hit_ends_incomplete_and_opens_nothing () {
-		Start_Mission(3);
-		Host.Wait(13);
-		Host.Key(KeyCode.Space);
-		Host.Wait(70);
-		Assert.Equal("0", Text("Label_Hits_Detail"));
-		Assert.Equal(" -10", Text("Label_TotalScores_Detail"));
-		Assert.Equal("", Text("Label_Rating_Detail"));
-		Assert.False(Mission.missionComplete);
-		Assert.Equal(1, Saved(0));
-		Assert.Equal(2, Finished());
-		Assert.False(Find("Sight_Button").active);
-		Host.Key(KeyCode.Escape);  // back: to the menu
-		Host.Wait(1);
-		Assert.Equal("", Text("Level_button_1/Point_4/Label"));
 	}
 
 	[Fact]

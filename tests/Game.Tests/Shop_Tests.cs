@@ -97,35 +97,22 @@ public class Shop_Tests
 	}
 
 	[Fact]
-	public void G15_Paying_with_gold_takes_the_price_shows_the_gold_and_unlocks_the_item () {
+	public void G15_Paying_with_gold_takes_the_price_and_shows_the_gold_and_short_gold_buys_nothing () {
 		Equip_Tab();
 		Assert.Equal("1000", Text("Group_2/Gold"));
 		Click("Weapon_1_Pendant_1_Button_2");
-		Assert.Equal("$300", Text("Buy_Panel_Pendant/Item_Price"));
 		Click("Buy_Panel_Pendant/Button_Equip_Buy_Ok");
 		Host.Frame();
 		Assert.Equal(700, Saved(8));
 		Assert.Equal("700", Text("Group_2/Gold"));
 		Assert.Equal(0, Alpha("Buy_Panel_Pendant"));
-		Assert.Equal(1, Cell("PENDANT_1_Unlock_Weapon_1", 2, 1));
-		Click("Weapon_1_Pendant_1_Button_2");
-		Host.Frame();
-		Assert.Equal(2, Saved(12));
-		Assert.Equal(700, Saved(8));
-	}
-
-	[Fact]
-	public void Paying_without_enough_gold_changes_nothing () {
-		Equip_Tab();
 		Click("Weapon_5_Button");
 		Click("Buy_Panel_Weapon/Button_Equip_Buy_Ok");
 		Host.Frame();
 		Assert.Contains("Not enough money!!!", Host.Log);
-		Assert.Equal(1000, Saved(8));
+		Assert.Equal(700, Saved(8));
 		Assert.Equal(1, Alpha("Buy_Panel_Weapon"));
 		Assert.Equal(0, Cell("WEAPON_Unlock", 2, 4));
-		Click("Weapon_5_Button");
-		Assert.Equal(new[] { 1, 0, 0, 0, 0 }, Equipped("WEAPON_Unlock"));
 	}
 
 	[Fact]

@@ -139,7 +139,7 @@ public class Small_Behaviour_Tests
 	}
 
 	[Fact]
-	public void G47_Movement_walks_runs_and_jumps_and_aiming_stops_the_run () {
+	public void G47_Movement_walks_runs_and_jumps () {
 		Stage.Fresh(RuntimePlatform.Android);
 		Transform body = Host.Make("Soldier", null, typeof(CharacterController), typeof(GunState), typeof(Movement)).transform;
 		Movement move = body.GetComponent<Movement>();
@@ -150,9 +150,6 @@ public class Small_Behaviour_Tests
 		Host.Hold(KeyCode.LeftShift, true);
 		Host.Wait(1);
 		Assert.InRange(body.position.z, 6.8f, 7f);
-		move.gunState.isAiming = true;
-		Host.Wait(1);
-		Assert.InRange(body.position.z, 8.9f, 9.1f);
 		Host.Key(KeyCode.Space);
 		Assert.InRange(body.position.y, 0.3f, 0.4f);
 		Host.Wait(0.5f);

@@ -52,7 +52,8 @@ public partial class Hold_UI : MonoBehaviour
 			((GameManage)gameManager.GetComponent(typeof(GameManage))).default_Shake = item_Shake[0];
 			//the sway stops at once: its next change is drawn from the calm ranges
 			ShakeLook_G shake = (ShakeLook_G)cam.GetComponent(typeof(ShakeLook_G));
-			shake.shakeX = shake.shakeY = 0;
+			shake.shakeX = 0;
+			shake.shakeY = 0;
 		}
 	
 		//set the bipod down: the tilt look stops, the sway is steady (item_Shake[1]) and the arrows aim
