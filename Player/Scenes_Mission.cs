@@ -223,12 +223,14 @@ public static partial class Scenes
 	}
 
 	// A target 1 m wide, 2 m high, lying (it stands up when it starts): its score rings are thin boxes on layer 10,
-	// the inner ones a little in front so that a shot to the centre meets the nice shot first.
+	// the inner ones a little in front so that a shot to the centre meets the nice shot first; behind them its body
+	// (named as the target, as GameScores scores it), also on layer 10.
 	static GameObject Target (string name) {
 		GameObject target = Sized(Prefab(name, typeof(Collider), typeof(Target_Move), typeof(Target_Hited), typeof(AudioSource)), 1, 1, 1);
 		GameObject rings = At(Part("Target_10", target), 0, 0.5f, 0);
 		string[] ring = { "target_Niceshoot", "target_Good", "target_Nobad" };
 		for (int i = 0; i < 3; i++) Sized(At(Part(ring[i], rings, typeof(Collider)), 0, 0, -0.06f + 0.02f * i), 0.3f + 0.35f * i, 0.3f + 0.35f * i, 0.02f).layer = 10;
+		Sized(At(Part(name, target, typeof(Collider)), 0, 1, 0.01f), 1, 2, 0.02f).layer = 10;
 		target.GetComponent<Target_Move>().prompt_Point = Prefab("Prompt_Point");
 		return target;
 	}

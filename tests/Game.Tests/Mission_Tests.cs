@@ -38,10 +38,10 @@ public class Mission_Tests : IDisposable
 		Assert.Equal("Mission", Host.Scene);
 	}
 
-	// Taps the screen where the standing target's centre is: the scope opens turned to it.
-	static void Aim () {
+	// Taps the screen where the standing target's centre is (or `above` it): the scope opens turned to it.
+	static void Aim (float above = 0) {
 		GameObject target = (GameObject)Level.mission_Targets[Level.mission_Targets.Count - 1];
-		Vector3 screen = Get<Camera>("Cam").WorldToScreenPoint(target.transform.Find("Target_10/target_Niceshoot").position);
+		Vector3 screen = Get<Camera>("Cam").WorldToScreenPoint(target.transform.Find("Target_10/target_Niceshoot").position + new Vector3(0, above, 0));
 		Host.Mouse(screen.x, screen.y, 0);
 		Click("Sight_Button");
 		Host.Wait(1.5f);
@@ -208,7 +208,7 @@ public class Mission_Tests : IDisposable
 	}
 
 	[Fact]
-	public void G25_A_shot_at_the_nice_shot_ring_scores_with_its_distance_bonus_and_the_next_target_stands () {
+	public void G25_A_shot_at_the_nice_shot_ring_scores_with_its_distance_bonus_the_body_scores_50_and_the_next_target_stands () {
 		Start_Mission(3);
 		Host.Wait(13);
 		Aim();
@@ -229,11 +229,20 @@ public class Mission_Tests : IDisposable
 		Assert.Equal(new Vector3(0, 1, 150), second.transform.position);
 		Assert.Equal(0, second.transform.rotation.eulerAngles.x, 1);
 		Assert.Equal("Scores : 122", Text("Label_Scores"));
-		Host.Key(KeyCode.Space);  // not aimed: the backstop
+		Aim(1.3f);  // the body above the rings
+		Host.Key(KeyCode.Space);
+		Host.Wait(0.2f);
+		Assert.Equal(2, Mission.hitTimes);
+		Assert.Equal(172, Mission.scores);
+		Assert.Contains("50", Floating());
+		Next_Target();
+		Host.Mouse(300, 240, 0);  // left of the target: the backstop
+		Click("Sight_Button");
+		Host.Wait(1.5f);
+		Host.Key(KeyCode.Space);
 		Host.Wait(1);
-		Assert.Equal(2, Level.bulletNum);
-		Assert.Equal(1, Mission.hitTimes);
-		Assert.Equal(122, Mission.scores);
+		Assert.Equal(3, Level.bulletNum);
+		Assert.Equal(2, Mission.hitTimes);
 	}
 
 	[Fact]

@@ -32,10 +32,10 @@ public class Tutorial_Tests
 		Assert.Equal(text, Text("Start_Label"));
 	}
 
-	// Taps the screen where the newest target's bull's-eye is: the scope opens turned to it.
-	static void Aim_At_Newest () {
+	// Taps the screen where the newest target's bull's-eye is (or `above` it): the scope opens turned to it.
+	static void Aim_At_Newest (float above = 0) {
 		var targets = Find("GameMission").GetComponent<Level_CL>().mission_Targets;
-		Vector3 centre = ((GameObject)targets[targets.Count - 1]).transform.Find("Target_10/target_Niceshoot").position;
+		Vector3 centre = ((GameObject)targets[targets.Count - 1]).transform.Find("Target_10/target_Niceshoot").position + new Vector3(0, above, 0);
 		Vector3 screen = Find("Cam").GetComponent<Camera>().WorldToScreenPoint(centre);
 		Host.Mouse(screen.x, screen.y, 0);
 		Tap("Sight_Button");
@@ -86,10 +86,11 @@ public class Tutorial_Tests
 		Assert.Equal(0, Alpha("Select_Panel"));
 		Assert.Equal(1, Alpha("Panel"));
 		Assert.Equal("3/3", Text("Label_Bullet_UI_Detail"));
-		Aim_At_Newest();
+		Aim_At_Newest(1.3f);  // the basic target's body above the rings
 		Host.Key(KeyCode.Space);
 		Host.Wait(1);
 		Assert.Equal(1, mission.hitTimes);
+		Assert.Equal(10, mission.scores);
 		Assert.Equal("2/3", Text("Label_Bullet_UI_Detail"));
 		Assert.False(mission.gameOver);
 	}
