@@ -67,11 +67,6 @@ public static partial class Scenes
 		return go;
 	}
 	public static TextAsset Data (string name) { return (TextAsset)Resources.Load("Data/" + name); }
-	public static TextAsset[] Data_Set (string name) {
-		var set = new TextAsset[5];
-		for (int i = 1; i <= 5; i++) set[i - 1] = Data(name + i);
-		return set;
-	}
 
 	// ---------------------------------------------------------------- Boot, LoadMainSC, LoadSC
 	static void Boot () {

@@ -13,11 +13,11 @@ using System.Reflection;
 namespace UnityEngine
 {
 	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, OSXWebPlayer, OSXDashboardPlayer, WindowsWebPlayer, WindowsEditor, IPhonePlayer, Android, NaCl }
-	public enum KeyCode { None, A, D, F, G, R, S, T, W, Space, Escape, LeftShift, UpArrow, DownArrow, LeftArrow, RightArrow, Mouse3, Mouse4 }
+	public enum KeyCode { A, D, F, G, R, S, T, W, Space, Escape, LeftShift, UpArrow, DownArrow, LeftArrow, RightArrow, Mouse3, Mouse4 }
 	public enum QueueMode { CompleteOthers, PlayNow }
-	public enum WrapMode { Default, Once, Loop, PingPong, ClampForever }
-	public enum QualityLevel { Fastest, Fast, Simple, Good, Beautiful, Fantastic }
-	[Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4, CollidedSides = 1, CollidedAbove = 2, CollidedBelow = 4 }
+	public enum WrapMode { Loop }
+	public enum QualityLevel { Fastest, Good, Fantastic }
+	[Flags] public enum CollisionFlags { None = 0, CollidedAbove = 2, CollidedBelow = 4 }
 
 	// ---------------------------------------------------------------- maths
 	public struct Vector2
@@ -234,8 +234,18 @@ namespace UnityEngine
 	}
 
 	public class TextAsset : Object { internal string content; public string text { get { return content; } } }
-	public class Texture : Object { }
-	public class Texture2D : Texture { }
+	public class Texture : Object { internal int image_Width, image_Height; }
+	public class Texture2D : Texture
+	{
+		// The size a PNG file's header holds (width at bytes 16-19, height at 20-23, big-endian); else 0 x 0.
+		internal Texture2D Sized (string file) {
+			byte[] b = File.ReadAllBytes(file);
+			if (b.Length < 24 || System.Text.Encoding.ASCII.GetString(b, 12, 4) != "IHDR") return this;
+			image_Width = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(b.AsSpan(16));
+			image_Height = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(b.AsSpan(20));
+			return this;
+		}
+	}
 	public class AudioClip : Object { }
 	public class AssetBundle : Object { }
 	public class AnimationClip : Object { internal float clip_Length = 1; public float length { get { return clip_Length; } } }
@@ -543,7 +553,7 @@ namespace UnityEngine
 		internal override void Cloned () { states = states.ToDictionary(p => p.Key, p => p.Value); }
 	}
 
-	public class AudioSource : Behaviour { internal AudioClip last_Clip; public void PlayOneShot (AudioClip clip) { last_Clip = clip; } }
+	public class AudioSource : Behaviour { public void PlayOneShot (AudioClip clip) { } }
 
 	public class Material { public Color color = Color.white; internal Dictionary<string, Texture> textures = new Dictionary<string, Texture>(); public void SetTexture (string propertyName, Texture texture) { textures[propertyName] = texture; } }
 	public class Renderer : Component { public Material material = new Material(); internal override void Cloned () { material = new Material { color = material.color }; } }
@@ -632,7 +642,7 @@ namespace UnityEngine
 			string name = Path.GetFileNameWithoutExtension(file);
 			switch (Path.GetExtension(file).ToLowerInvariant()) {
 				case ".txt": case ".bytes": case ".xml": case ".csv": asset = new TextAsset { content = File.ReadAllText(file) }; break;
-				case ".png": case ".jpg": case ".psd": case ".tga": asset = new Texture2D(); break;
+				case ".png": case ".jpg": case ".psd": case ".tga": asset = new Texture2D().Sized(file); break;
 				case ".wav": case ".mp3": case ".ogg": asset = new AudioClip(); break;
 				case ".prefab": asset = Host.Make_Prefab(name); break;
 				default: return null;
@@ -693,7 +703,7 @@ namespace UnityEngine
 		T Asset<T> () where T : Object, new() { if (!done_T || file == null) return null; return new T { name = Path.GetFileNameWithoutExtension(file) }; }
 		public AssetBundle assetBundle { get { return Asset<AssetBundle>(); } }
 		public AudioClip audioClip { get { return Asset<AudioClip>(); } }
-		public Texture2D texture { get { return Asset<Texture2D>(); } }
+		public Texture2D texture { get { Texture2D t = Asset<Texture2D>(); return t ? t.Sized(file) : t; } }
 	}
 
 	// ---------------------------------------------------------------- IMGUI (nothing drawn; a host may mark a button clicked)
@@ -704,20 +714,23 @@ namespace UnityEngine
 		public GUIContent (string text) { this.text = text; }
 		public GUIContent (Texture image) { this.image = image; }
 	}
-	public class GUILayoutOption { internal float width = -1, height = -1; }
+	public class GUILayoutOption { }
 	public class GUIStyle
 	{
+		internal int padding_Left, padding_Right, padding_Top, padding_Bottom;
+		// The image's size plus the style's padding.
 		public Vector2 CalcSize (GUIContent content) {
-			if (content.image != null) return new Vector2(64 + 12, 64 + 6);
-			return new Vector2(content.text.Length * 7 + 12, 21);
+			Texture t = content.image ?? new Texture();
+			return new Vector2(t.image_Width + padding_Left + padding_Right, t.image_Height + padding_Top + padding_Bottom);
 		}
 	}
-	public class GUISkin { GUIStyle style = new GUIStyle(); public GUIStyle GetStyle (string styleName) { return style; } }
+	// The one style asked for is "Button", with Unity's default button padding.
+	public class GUISkin { GUIStyle style = new GUIStyle { padding_Left = 6, padding_Right = 6, padding_Top = 3, padding_Bottom = 3 }; public GUIStyle GetStyle (string styleName) { return style; } }
 	public static class GUI { public static GUISkin skin = new GUISkin(); }
 	public static class GUILayout
 	{
-		public static GUILayoutOption Width (float width) { return new GUILayoutOption { width = width }; }
-		public static GUILayoutOption Height (float height) { return new GUILayoutOption { height = height }; }
+		public static GUILayoutOption Width (float width) { return new GUILayoutOption(); }
+		public static GUILayoutOption Height (float height) { return new GUILayoutOption(); }
 		public static bool Button (Texture image, params GUILayoutOption[] options) { return Host.Gui_Clicked.Remove(image); }
 	}
 
@@ -872,8 +885,6 @@ namespace UnityEngine
 			try { Host.Scene_Builder(scene); } finally { building--; }
 			foreach (GameObject go in objects.Where(g => !before.Contains(g)).ToList()) Wake(go);
 		}
-		internal static void Begin_Build () { building++; }
-		internal static void End_Build () { building--; }
 
 		internal static void Frame () {
 			Time.frame++;
@@ -956,13 +967,6 @@ namespace UnityEngine
 			UnityEngine.Scene.loads.Clear();
 			UnityEngine.Scene.Build(scene, false);
 		}
-		// Objects made between Begin and End wake together, as a scene's objects do.
-		public static void Begin () { UnityEngine.Scene.Begin_Build(); }
-		public static void End () {
-			UnityEngine.Scene.End_Build();
-			foreach (GameObject go in UnityEngine.Scene.objects.ToList()) UnityEngine.Scene.Wake(go);
-		}
-
 		public static void Frame () {
 			if (input.Count > 0) input.Dequeue()();
 			UnityEngine.Scene.Frame();
@@ -1001,7 +1005,6 @@ namespace UnityEngine
 			try { if (Touchable(go)) UnityEngine.Scene.Send(go, "OnClick", new object[0]); } finally { Input.mouse_Up[0] = up; }
 			return true;
 		}
-		public static void Hover (GameObject go, bool over) { if (Touchable(go)) UnityEngine.Scene.Send(go, "OnHover", new object[] { over }); }
 		public static void Gui_Click (Texture button) { Gui_Clicked.Add(button); }
 		// "Name" or "Name/child/...": an object of that name (shown ones first, hidden ones too), then its child by path.
 		public static GameObject Find_Any (string path) {
@@ -1014,6 +1017,5 @@ namespace UnityEngine
 			return null;
 		}
 		public static string Playing (Animation animation) { return animation.playing; }
-		public static AudioClip Last_Sound (AudioSource source) { return source.last_Clip; }
 	}
 }

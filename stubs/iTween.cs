@@ -35,12 +35,11 @@ public class iTween : MonoBehaviour
 		object v = Arg(args, name);
 		return v == null ? otherwise : Convert.ToSingle(v);
 	}
-	// The vector named by "amount" / "position" / "rotation" / "scale", else x, y, z over the given base.
-	static Vector3 Values (Hashtable args, string whole, Vector3 given) {
-		object v = Arg(args, whole);
+	// ScaleFrom's "scale" (a Vector3), else x, y over the given base.
+	static Vector3 Values (Hashtable args, Kind kind, Vector3 given) {
+		object v = kind == Kind.Scale_From ? Arg(args, "scale") : null;
 		if (v is Vector3) return (Vector3)v;
-		if (v is Transform) return ((Transform)v).position;
-		return new Vector3(Number(args, "x", given.x), Number(args, "y", given.y), Number(args, "z", given.z));
+		return new Vector3(Number(args, "x", given.x), Number(args, "y", given.y), given.z);
 	}
 
 	// A tween called again with the same arguments while the first runs (as from an Update) is not added again;
@@ -59,9 +58,7 @@ public class iTween : MonoBehaviour
 		tween.delay = Number(args, "delay", 0);
 		object loop = Arg(args, "looptype");
 		if (loop != null) tween.loop = loop.ToString().Trim();
-		tween.to = Values(args, kind == Kind.Move_Add || kind == Kind.Move_To ? (kind == Kind.Move_Add ? "amount" : "position")
-			: kind == Kind.Rotate_Add || kind == Kind.Rotate_To ? (kind == Kind.Rotate_Add ? "amount" : "rotation") : (kind == Kind.Scale_Add ? "amount" : "scale"),
-			kind == Kind.Move_To ? target.transform.position : kind == Kind.Rotate_To ? target.transform.rotation.eulerAngles
+		tween.to = Values(args, kind, kind == Kind.Move_To ? target.transform.position : kind == Kind.Rotate_To ? target.transform.rotation.eulerAngles
 			: kind == Kind.Scale_From ? target.transform.localScale : Vector3.zero);
 	}
 

@@ -372,9 +372,9 @@ public class DDatabase_Tests
 
 	[Fact]
 	public void D17_texture_buttons_answer_the_click_of_that_frame () {
-		Host.Reset(RuntimePlatform.Android, Path.GetTempPath());
-		Texture button = new Texture2D();
-		Assert.Equal(76f, UniDDatabaseCs.GetButtonTextureWidth(button));
+		Units(RuntimePlatform.Android);
+		Texture button = Resources.Load("button") as Texture;
+		Assert.Equal(20f + 6 + 6, UniDDatabaseCs.GetButtonTextureWidth(button));   // a 20 x 10 PNG and the button's padding
 		Assert.False(UniDDatabaseCs.IsClickedGuilayoutTexture(button));
 		Host.Gui_Click(button);
 		Assert.True(UniDDatabaseCs.IsClickedGuilayoutTexture(button));
