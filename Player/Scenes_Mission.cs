@@ -70,6 +70,18 @@ public static partial class Scenes
 			t.target_Num = i + 1;
 			t.moveInfo = "FT N";
 			t.time = 0.5f;
+			if (level == 1 && point >= 4 && i == 1) { // from point 4 on the second target stands, crossing 4 m and back, with its prompt mark
+				p.transform.localEulerAngles = Vector3.zero;
+				t.moveInfo = "MT H Loop";
+				t.moveX = 4;
+				t.time = 2;
+				t.prompt_T = true;
+			}
+			if (level == 1 && point >= 4 && i == 2) { // and the third pops up and down
+				t.moveInfo = "FT N Loop";
+				t.time = 1;
+				t.delay = 2;
+			}
 		}
 		At(Make("Teach_Target_P", null), 0, 1, 300);
 

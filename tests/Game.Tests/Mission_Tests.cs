@@ -134,25 +134,38 @@ public class Mission_Tests : IDisposable
 	}
 
 	[Fact]
-	public void G22_A_target_moves_as_its_point_says_with_a_prompt_mark () {
-		Start_Mission(3);
-		Target_P point = GameObject.FindGameObjectsWithTag("TargetP").Select(p => p.GetComponent<Target_P>()).Single(p => p.target_Num == 1);
-		point.transform.localEulerAngles = Vector3.zero;  // standing, moving sideways 4 m in 2 s and back
-		point.moveInfo = "MT H Loop";
-		point.moveX = 4;
-		point.time = 2;
-		point.prompt_T = true;
-		Host.Wait(12);
-		Transform target = ((GameObject)Level.mission_Targets[0]).transform;
+	public void G22_From_point_4_the_second_target_crosses_and_comes_back_with_a_prompt_mark_the_third_pops_up_and_down () {
+		Start_Mission(4);
+		Host.Wait(13);
+		Aim();
+		Host.Key(KeyCode.Space);
+		Host.Wait(1);
+		Next_Target();
+		Transform second = ((GameObject)Level.mission_Targets[1]).transform;
 		Assert.NotNull(GameObject.Find("Prompt_Point(Clone)"));
-		Host.Wait(1);
-		Assert.Equal(-3, target.position.x, 0);
-		Host.Wait(1);
-		Assert.Equal(-1, target.position.x, 0);
-		Host.Wait(2);
-		Assert.Equal(-5, target.position.x, 0);
-		Host.Wait(1.1f);
+		float near = 9, far = -9;
+		for (int f = 0; f < 225; f++) {  // 4.5 s: out to 4 m and back to where it stood
+			Host.Frame();
+			near = Math.Min(near, second.position.x);
+			far = Math.Max(far, second.position.x);
+		}
+		Assert.Equal(0, near, 1);
+		Assert.Equal(4, far, 1);
 		Assert.Null(GameObject.Find("Prompt_Point(Clone)"));
+		Aim();
+		Host.Key(KeyCode.Space);
+		Host.Wait(1);
+		Next_Target();
+		Transform third = ((GameObject)Level.mission_Targets[2]).transform;
+		float up = 90, down = 0;
+		for (int f = 0; f < 200; f++) {  // 4 s: it stands up and lies down again
+			Host.Frame();
+			float x = third.rotation.eulerAngles.x;
+			up = Math.Min(up, x > 180 ? x - 360 : x);
+			down = Math.Max(down, x > 180 ? x - 360 : x);
+		}
+		Assert.Equal(0, up, 0);
+		Assert.Equal(90, down, 0);
 	}
 
 	[Fact]
