@@ -21,6 +21,19 @@ public static partial class Scenes
 		var sights = new GameObject[5];
 		var bullets = new GameObject[5];
 		GameObject hit_Point = Prefab("HitPoint");
+		// Each bullet's flight (Bullet_Ray: speed, speed_i, speed_s, speed_i_i, Damp_i_i), its zeroing (the sight set for
+		// 436 m) and its range card (Bullet_Ray_G.mil_H: the elevation in mils to hit at 100 m, 200 m, ... 2500 m with the
+		// sight zeroed), as the bullet prefabs hold them; the range card follows from how far each bullet drops.
+		float[][] flight = {
+			new[] { 896f, 300, 886, 800, 10.62f, 0.4248f }, new[] { 850f, 300, 840, 750, 11.5f, 0.5225f },
+			new[] { 950f, 300, 940, 850, 10f, 0.3482f }, new[] { 910f, 300, 900, 820, 9.5f, 0.3644f },
+			new[] { 1000f, 300, 990, 900, 10f, 0.3082f } };
+		float[][] mil_H = {
+			new[] { -3.38f, -2.46f, -1.44f, -0.38f, 0.69f, 1.76f, 2.83f, 3.9f, 4.98f, 6.05f, 7.12f, 8.2f, 9.27f, 10.35f, 11.42f, 12.5f, 13.57f, 14.64f, 15.72f, 16.79f, 17.87f, 18.94f, 20.01f, 21.09f, 22.16f },
+			new[] { -4.15f, -3.02f, -1.77f, -0.47f, 0.84f, 2.14f, 3.45f, 4.76f, 6.07f, 7.38f, 8.69f, 10f, 11.31f, 12.62f, 13.93f, 15.24f, 16.55f, 17.86f, 19.17f, 20.48f, 21.79f, 23.1f, 24.41f, 25.71f, 27.02f },
+			new[] { -2.78f, -2.03f, -1.19f, -0.32f, 0.56f, 1.45f, 2.33f, 3.22f, 4.1f, 4.99f, 5.88f, 6.76f, 7.65f, 8.54f, 9.42f, 10.31f, 11.2f, 12.08f, 12.97f, 13.86f, 14.74f, 15.63f, 16.52f, 17.41f, 18.29f },
+			new[] { -2.9f, -2.11f, -1.23f, -0.33f, 0.58f, 1.49f, 2.41f, 3.32f, 4.23f, 5.15f, 6.06f, 6.98f, 7.89f, 8.8f, 9.72f, 10.63f, 11.55f, 12.46f, 13.38f, 14.29f, 15.21f, 16.12f, 17.03f, 17.95f, 18.86f },
+			new[] { -2.48f, -1.8f, -1.06f, -0.28f, 0.5f, 1.29f, 2.08f, 2.87f, 3.66f, 4.45f, 5.24f, 6.03f, 6.82f, 7.61f, 8.4f, 9.19f, 9.98f, 10.77f, 11.57f, 12.36f, 13.15f, 13.94f, 14.73f, 15.52f, 16.31f } };
 		for (int i = 0; i < 5; i++) {
 			rifles[i] = Rifle("Rifle_" + (i + 1));
 			sights[i] = Prefab("Sight_" + (i + 1), typeof(Item_Sight01));
@@ -29,9 +42,14 @@ public static partial class Scenes
 			bullets[i] = Prefab("Bullet_" + (i + 1), typeof(Bullet_Ray), typeof(Bullet_Ray_G));
 			Bullet_Ray ray = bullets[i].GetComponent<Bullet_Ray>();
 			ray.hitPoint_Prefab = ray.hitPoint_Prefab_P_Prefab = ray.bullet_HitEffect_Prefab = hit_Point;
+			ray.speed = flight[i][0];
+			ray.speed_i = flight[i][1];
+			ray.speed_s = flight[i][2];
+			ray.speed_i_i = flight[i][3];
+			ray.Damp_i_i = flight[i][4];
 			Bullet_Ray_G bullet = bullets[i].GetComponent<Bullet_Ray_G>();
-			bullet.zeroing = 0.28f;
-			for (int m = 0; m < 25; m++) bullet.mil_H[m] = (float)Math.Round(0.03f * m * m + 0.2f * m, 1);
+			bullet.zeroing = flight[i][5];
+			bullet.mil_H = mil_H[i];
 		}
 		GameObject shake = Shake("Shake_Normal", 0.35f, 0.2f), sedative = Shake("Shake_Sedative", 0.05f, 0.03f);
 		GameObject hold = Shake("Shake_Hold", 0.02f, 0.01f), bipod = Shake("Shake_Bipod", 0.01f, 0.01f);
@@ -83,7 +101,7 @@ public static partial class Scenes
 				t.delay = 2;
 			}
 		}
-		At(Make("Teach_Target_P", null), 0, 1, 300);
+		At(Make("Teach_Target_P", null), 750, 1, 0); // part 2's target, 750 m to the right (the lesson turns it to face the camera)
 
 		// the game's managers
 		GameObject manager = Make("GameManager", null, typeof(GameManage), typeof(GameScores), typeof(Mil_Angle));

@@ -69,7 +69,7 @@ public class Mission_Tests : IDisposable
 		Assert.Equal("Bullet_2", Rifle.bullet_Prefab.name);
 		Assert.Equal(10, Rifle.bullet_D);
 		Assert.Equal(string.Concat(Rifle.bullet_Prefab.GetComponent<Bullet_Ray_G>().mil_H.Select(m => m + "\n")), Text("Label_ElevationMil_m"));
-		Assert.StartsWith("0\n0.2\n0.5\n", Text("Label_ElevationMil_m"));
+		Assert.StartsWith("-4.15\n-3.02\n", Text("Label_ElevationMil_m"));  // bullet 2's card, not bullet 1's (-3.38, -2.46, ...)
 		Host.Wait(13);
 		Assert.Equal(5, Rifle.bullet_N);
 		Assert.Equal(0, Rifle.magazine_N);
@@ -233,20 +233,20 @@ public class Mission_Tests : IDisposable
 		Assert.Contains("100", Floating());
 		Assert.Equal(1, Level.bulletNum);
 		Host.Wait(1);
-		Assert.Contains("+22", Floating());
-		Assert.Equal(122, Mission.scores);
+		Assert.Contains("+21", Floating());
+		Assert.Equal(121, Mission.scores);
 		Assert.Equal(270, first.transform.rotation.eulerAngles.x, 0);
 		Assert.Equal(1, Mission.targetNum);
 		Next_Target();
 		GameObject second = (GameObject)Level.mission_Targets[1];
 		Assert.Equal(new Vector3(0, 1, 150), second.transform.position);
 		Assert.Equal(0, second.transform.rotation.eulerAngles.x, 1);
-		Assert.Equal("Scores : 122", Text("Label_Scores"));
+		Assert.Equal("Scores : 121", Text("Label_Scores"));
 		Aim(1.3f);  // the body above the rings
 		Host.Key(KeyCode.Space);
 		Host.Wait(0.2f);
 		Assert.Equal(2, Mission.hitTimes);
-		Assert.Equal(172, Mission.scores);
+		Assert.Equal(171, Mission.scores);
 		Assert.Contains("50", Floating());
 		Next_Target();
 		Host.Mouse(300, 240, 0);  // left of the target: the backstop

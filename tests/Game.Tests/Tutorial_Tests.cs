@@ -99,6 +99,7 @@ public class Tutorial_Tests
 	public void G35_Tutorial_part_2_teaches_drop_mils_range_card_and_zeroing () {
 		Mission mission = Start_Mission(2);
 		Host.Wait(13);
+		string[] card = Text("Label_ElevationMil_m").Split('\n');  // bullet 1's range card: 100 m, 200 m, ...
 		for (int i = 0; i < 3; i++) {
 			Aim_At_Newest();
 			Host.Key(KeyCode.Space);
@@ -113,8 +114,10 @@ public class Tutorial_Tests
 		Step("You have aimed at the target \naccurately.");
 		Assert.Equal(1, Alpha("Teach_Sight_UI"));
 		Waits("Tap the red button to fire.");
+		int hits = mission.hitTimes;
 		Tap("Fire_Button");
 		Step("The bullet did not hit the target\nas expected.");
+		Assert.Equal(hits, mission.hitTimes);
 		Waits("Please tap the 'Fire' button \nto shot again.");
 		Tap("Fire_Button");
 		Step("Great, you hit the target by \nusing the bullet’s parabola.");
@@ -126,6 +129,7 @@ public class Tutorial_Tests
 		Tap("RangeCard_Button");
 		Step("Elevation number for 700m and \n800m is '2.83'Mil and '3.9'Mil\nrespectively, and then we can \nestimate '3.4'Mil for 750m.");
 		Assert.Contains("700M 2.83  800M 3.9", Text("Label_ElevationMil_m"));
+		Assert.Contains("700M " + card[6] + "  800M " + card[7], Text("Label_ElevationMil_m"));
 		Waits("Please click 'Range Card' panel \nand back to main view.");
 		Tap("RangeCard_Button_UI");
 		Waits("Now please tap the 'Zeroing' \nButton.");
@@ -137,8 +141,11 @@ public class Tutorial_Tests
 		Host.Release(Find("Mil_V_Up_Button"));
 		Assert.Equal("3.4", Text("Label_Mil_V_Num"));
 		Waits("Tap the 'Fire' button to shot.");
+		hits = mission.hitTimes;
 		Tap("Fire_Button");
 		Step("Great, we shoot the target accurately\nthis time.");
+		Assert.Equal(hits + 1, mission.hitTimes);
+		Assert.Contains(Host.Log, l => l.StartsWith("Hit target_Niceshoot (Collider)at74"));  // 3.4 mil and the zeroing: the bull's-eye at 750 m
 		Step("Please tap the 'Skip' Button \nto End.");
 		Assert.Equal(1, Alpha("Select_Panel"));
 		Tap("Select_Panel/Skip");
