@@ -80,6 +80,7 @@ public static partial class Scenes
 		Sized(At(Make("BackWall", null, typeof(Collider)), 0, 1, 400), 400, 100, 1).layer = 10;
 		Sized(At(Make("Range_Look", null, typeof(Collider)), 0, 1, 600), 4000, 2000, 1).layer = 11;
 		float[] distances = teach > 0 ? new float[] { 100, 200, 300 } : new float[] { 100, 150, 200 };
+		bool moving = level == 1 && point >= 4; // from point 4 on the targets move
 		for (int i = 0; i < 3; i++) {
 			GameObject p = At(Make(teach == 1 ? "Target_P_Basic" : "Target_P", null, typeof(Target_P)), (i - 1) * 5, 1, distances[i]);
 			p.tag = "TargetP";
@@ -88,14 +89,14 @@ public static partial class Scenes
 			t.target_Num = i + 1;
 			t.moveInfo = "FT N";
 			t.time = 0.5f;
-			if (level == 1 && point >= 4 && i == 1) { // from point 4 on the second target stands, crossing 4 m and back, with its prompt mark
+			if (moving && i == 1) { // the second stands, crossing 4 m and back, with its prompt mark
 				p.transform.localEulerAngles = Vector3.zero;
 				t.moveInfo = "MT H Loop";
 				t.moveX = 4;
 				t.time = 2;
 				t.prompt_T = true;
 			}
-			if (level == 1 && point >= 4 && i == 2) { // and the third pops up and down
+			if (moving && i == 2) { // the third pops up and down
 				t.moveInfo = "FT N Loop";
 				t.time = 1;
 				t.delay = 2;
