@@ -89,6 +89,9 @@ public class Controls_Tests
 		Assert.Equal("0.1", Text("Label_Mil_V_Num"));
 		Host.Wait(0.85f);
 		Assert.Equal("-0.1", Text("Label_Mil_V_Num"));
+		Find("Mil_V_Dn_Button").GetComponent<Mil_CL_UI>().OnPress(false);   // let go after a drag off the button: no OnClick
+		Host.Wait(1);
+		Assert.Equal("-0.1", Text("Label_Mil_V_Num"));
 		Tap("Mil_CL_Button/Zeroing_Button");
 		Assert.Equal(0f, Alpha("Panel_Mil"));
 		Assert.Equal(0.011f, Turn(fire.localEulerAngles.x), 4);

@@ -264,7 +264,7 @@ public class Mission_Tests : IDisposable
 		Host.Wait(13);
 		for (int i = 0; i < 3; i++) {
 			if (i > 0) Next_Target();
-			Aim();
+			Aim(i == 2 ? 0.4f : 0);  // the last (200 m) a little over, for the drop and the sway
 			Host.Key(KeyCode.Space);
 			Host.Wait(1.2f);
 		}

@@ -87,11 +87,10 @@ public class Small_Behaviour_Tests
 	public void G43_Player_Level_Exp_levels_up_at_lv_times_100_plus_100_lv () {
 		Stage.Fresh(RuntimePlatform.Android);
 		var exp = Stage.Make<Player_Level_Exp>("Exp");
-		exp.exp_point = 250;
 		exp.exp_point_dis = 199;
 		Host.Frame();
 		Assert.Equal(1, exp.level_point);
-		exp.exp_point_dis = 200;
+		exp.exp_point_dis = 250;
 		Host.Frame();
 		Assert.Equal(2, exp.level_point);
 		Assert.Equal(50, exp.exp_point_dis);

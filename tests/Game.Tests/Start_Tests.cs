@@ -33,10 +33,12 @@ public class Start_Tests
 			Boot(RuntimePlatform.Android, obb);
 			Assert.Equal("Downloading...", Label());
 			Assert.Contains("GooglePlayDownloader.FetchOBB()", Host.Device_Calls);
-			Host.Wait(0.2f);
+			Host.Wait(2);
+			Assert.Equal("Boot", Host.Scene);   // the menu waits for the downloaded expansion
+			File.WriteAllText(Path.Combine(obb, "main.1.com.TorlaNia.TargetInSight.obb"), "obb");
+			Host.Wait(0.8f);
 			Assert.NotNull(GameObject.Find("MainSC_Manager"));
 
-			File.WriteAllText(Path.Combine(obb, "main.1.com.TorlaNia.TargetInSight.obb"), "obb");
 			Boot(RuntimePlatform.Android, obb);
 			Assert.Equal("LoadMainSC", Host.Scene);
 			Assert.Empty(Host.Device_Calls);
@@ -65,13 +67,20 @@ public class Start_Tests
 
 	[Fact]
 	public void G2_LoadSC2_F_key_downloads_the_asset_bundle_then_asks_for_its_scene () {
-		string bundle = Path.Combine(Path.GetDirectoryName(Stage.Fresh(RuntimePlatform.Android)), "Level_Test.unity3d");
+		string bundle = Path.Combine(Path.GetDirectoryName(Stage.Fresh(RuntimePlatform.WindowsEditor)), "Level_Test.unity3d");
 		File.WriteAllText(bundle, "bundle");
 		LoadSC2 loader = Stage.Make<LoadSC2>("Loader");
 		loader.url = "file://" + bundle;
 		Host.Key(KeyCode.F);
 		Host.Wait(0.1f);
 		Assert.Equal("Level_Test", loader.assetBundle.name);
-		Assert.Contains("Level 'file://" + bundle + "' couldn't be loaded because it has not been added to the build settings.", Host.Log);
+		Assert.Contains("Level 'Level_Test' couldn't be loaded because it has not been added to the build settings.", Host.Log);
+
+		Stage.Fresh(RuntimePlatform.Android);   // the default url, no bundle address on the device: the level by its name
+		loader = Stage.Make<LoadSC2>("Loader");
+		Host.Key(KeyCode.F);
+		Host.Wait(0.1f);
+		Assert.Null(loader.assetBundle);
+		Assert.Contains("Level 'Level_Test' couldn't be loaded because it has not been added to the build settings.", Host.Log);
 	}
 }

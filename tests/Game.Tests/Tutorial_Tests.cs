@@ -47,6 +47,7 @@ public class Tutorial_Tests
 		Mission mission = Start_Mission(1);
 		Step("Next we will explain the basic shooting skills,\nif you have the related knowledge, press'Skip'Button to End.");
 		Assert.InRange(Time.time, 12, 20);
+		Assert.True(Find("Start_EaseIn").GetComponent<UISprite>().color.a <= 0);   // the black fade is gone
 		Assert.Equal(1, Alpha("Select_Panel"));
 		Assert.Equal(0, Alpha("Panel"));
 		Waits("Please click the location of target for aiming.");

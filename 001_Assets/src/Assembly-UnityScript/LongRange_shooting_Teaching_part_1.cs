@@ -198,7 +198,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 					Color color2;
 					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = (Color)(color2 = (Color)color);
 				}
-				if (!(!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a < 1)))
+				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a < 1))
 				{
 					easyIn_Switch = true;
 					look_Lock = true;
@@ -229,7 +229,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 					Color color4;
 					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = (Color)(color4 = (Color)color3);
 				}
-				if (!(!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a > 0)))
+				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a > 0))
 				{
 					start_Label.active = true;
 					easyIn_T = false;

@@ -16,18 +16,20 @@ public class LoadSC2 : MonoBehaviour {
 			download = new WWW(url);
 			
 		}
-		if(Application.platform == RuntimePlatform.OSXWebPlayer || Application.platform ==  RuntimePlatform.WindowsWebPlayer){
+		else if(Application.platform == RuntimePlatform.OSXWebPlayer || Application.platform ==  RuntimePlatform.WindowsWebPlayer){
 			
 			download = new WWW("../AssetBundles/"+url+".unity3d");
 			
 		}else if(Application.platform == RuntimePlatform.OSXEditor || Application.platform == RuntimePlatform.WindowsEditor){
 			download = new WWW("file://"+Application.dataPath+"/../AssetBundle/"+url+".unity3d");
 		}
+		if(download != null){	//no bundle address on this platform: the level is in the build
 		yield return download;
 		
 		assetBundle = download.assetBundle;
+		}
 		
-		Application.LoadLevelAsync(url);
+		Application.LoadLevelAsync(System.IO.Path.GetFileNameWithoutExtension(url));	//the bundle is named as its level
 		
 	}
 

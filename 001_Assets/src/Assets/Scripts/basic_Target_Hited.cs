@@ -27,7 +27,7 @@ public class Target_Hited : MonoBehaviour
         yield return null; 
 
         Destroy(GetComponent<Target_Move>()); 
-        if (name.IndexOf("basic") > 0)
+        if (name.IndexOf("basic") >= 0)
         {
             Hashtable args624=new Hashtable();
             args624.Add("x", 90);
@@ -35,7 +35,7 @@ public class Target_Hited : MonoBehaviour
             args624.Add("easetype", "easeOutElastic");
             iTween.RotateAdd(gameObject, args624);
         }
-        else if (name.IndexOf("body") > 0)
+        else if (name.IndexOf("body") >= 0)
         {
             Hashtable args901=new Hashtable();
             args901.Add("x", -90);

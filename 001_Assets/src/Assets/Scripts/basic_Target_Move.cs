@@ -219,6 +219,7 @@ public class Target_Move : MonoBehaviour
                 iTween.RotateAdd(gameObject, args1339);
             }
             startGo = false;
+            StartCoroutine_Auto(RestartTimer());
             if(prompt_T)
             {
              StartCoroutine_Auto(Prompt_Mark());
@@ -226,8 +227,6 @@ public class Target_Move : MonoBehaviour
         }
 
         StartTimer(); 
-
-        StartCoroutine_Auto(RestartTimer());
     }
 
     public virtual void StartTimer ()

@@ -140,7 +140,7 @@ public class Level_CL : UnityEngine.MonoBehaviour
 		((Mission)((UnityEngine.Component)this.transform).GetComponent(typeof(Mission))).level_Point = this.level_Point;
 		if (this.random_Target_T)
 		{
-			this.random_num = UnityEngine.Random.Range(1, this.target_P_Num);
+			this.random_num = UnityEngine.Random.Range(1, this.target_P_Num + 1);
 			this.target_P_Update.length = 1;
 		}
 		else

@@ -264,10 +264,10 @@ IEnumerator Start () {
 						shell.transform.localScale=Vector3.one*2;
 					
 					float y;
-					y = shell.transform.localRotation.y + 90;
+					y = shell.transform.localRotation.eulerAngles.y + 90;
 					Quaternion Rotate_E_Vector;
 					Rotate_E_Vector= shell.transform.localRotation;
-			      Rotate_E_Vector.y = y;
+			      Rotate_E_Vector.eulerAngles = new Vector3(Rotate_E_Vector.eulerAngles.x, y, Rotate_E_Vector.eulerAngles.z);
 			     shell.transform.localRotation = Rotate_E_Vector;
 					shell.rigidbody.maxAngularVelocity=720;
 					Destroy(shell,1);

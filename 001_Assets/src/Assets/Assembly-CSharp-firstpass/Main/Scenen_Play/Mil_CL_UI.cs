@@ -71,6 +71,12 @@ public class Mil_CL_UI : MonoBehaviour
 	   pressed = true;
 	   pressTimer_T = true;
 	   }
+	     else		//松开(也包括拖出按钮后松开, 此时没有OnClick)
+	   {
+	   pressed = false;
+	   press_run = false;
+	   pressTimer = 0;
+	   }
 
 	}
 	
