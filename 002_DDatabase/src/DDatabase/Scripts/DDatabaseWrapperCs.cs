@@ -843,7 +843,7 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 	                                 int columnNumberTypeOfData, int totalCellTypeOfData, string nullInput, ref DDatabaseCs pseudoDb) {
 		string cellTypeOfData = ExractDataFromInputLine (lineOfInputString);
 		string keyCellTypeOfData = pseudoDb.GetCellTypeOfDataKey (currentDatabaseName, currentTableName, rowNumberTypeOfData, columnNumberTypeOfData);
-		if (keyCellTypeOfData == string.Empty) {
+		if (cellTypeOfData == string.Empty) {
 			Debug.Log (currentDatabaseName + " is an invalid DDatabase file");
 			pseudoDb.CloseDDatabase ();
 			return nullInput;

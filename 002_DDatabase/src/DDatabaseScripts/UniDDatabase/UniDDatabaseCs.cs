@@ -730,7 +730,7 @@ public static class UniDDatabaseCs
 		Hashtable urlHashtable = new Hashtable();
 		for(int i = 0; i < arrayOfUrls.Length; i++)
 		{
-			urlHashtable.Add(arrayOfUrls[i],i);
+			urlHashtable[arrayOfUrls[i]] = i;
 		}
 		return urlHashtable;
 	}
@@ -3786,10 +3786,9 @@ public static class UniDDatabaseCs
 			
 			if(cellTypeOfData == "Prefab_uni")
 			{
-				string pathString = "Assets/Resources/" + prefabFile.name;
-				
 				if(prefabFile)
 				{
+					string pathString = "Assets/Resources/" + prefabFile.name;
 					string inputPathString = "@_Prefab_uni_@" + pathString;
 					return UpdateCellLogic(ddatabase, tKeyCellData, inputPathString);
 				}
