@@ -102,17 +102,17 @@ public class Level_CL : UnityEngine.MonoBehaviour
 	{
 		this.gameManager = UnityEngine.GameObject.Find("GameManager");
 		this.mission_Info_Label = UnityEngine.GameObject.Find("Start_Label");
-		if ((int)this.teachMod == 1)
+		if (this.teachMod == 1)
 		{
 			System.Type type = typeof(LongRange_shooting_Teaching_part_1);
 			this.transform.gameObject.AddComponent(type);
 		}
-		else if ((int)this.teachMod == 2)
+		else if (this.teachMod == 2)
 		{
 			System.Type type2 = typeof(LongRange_shooting_Teaching_part_2);
 			this.transform.gameObject.AddComponent(type2);
 		}
-		if ((int)((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
+		if (((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
 		{
 			this.mission_Info = new StringBuilder("TRAINING ").Append((object)this.level_Point).Append("\n").Append("Shoot all targets.").Append("\n").Append("Clearance conditions:\nCompleted or more than ")
 				.Append((object)this.completeScores)
@@ -135,9 +135,9 @@ public class Level_CL : UnityEngine.MonoBehaviour
 		this.main_Bullet_Label = UnityEngine.GameObject.Find("Label_Bullet_UI_Detail");
 		this.main_CompleteScores_Label = UnityEngine.GameObject.Find("Label_CompleteScores_UI_Detail");
 		((Mission)this.GetComponent(typeof(Mission))).gameTimer_Max = this.gameTimer_Max;
-		this.main_Timer_Color = ((UIWidget)((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel)))).color;
-		((Mission)((UnityEngine.Component)this.transform).GetComponent(typeof(Mission))).level_Num = this.level_Num;
-		((Mission)((UnityEngine.Component)this.transform).GetComponent(typeof(Mission))).level_Point = this.level_Point;
+		this.main_Timer_Color = ((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel))).color;
+		((Mission)this.transform.GetComponent(typeof(Mission))).level_Num = this.level_Num;
+		((Mission)this.transform.GetComponent(typeof(Mission))).level_Point = this.level_Point;
 		if (this.random_Target_T)
 		{
 			this.random_num = UnityEngine.Random.Range(1, this.target_P_Num + 1);
@@ -159,15 +159,15 @@ public class Level_CL : UnityEngine.MonoBehaviour
 				{
 					if (this.random_Target_T)
 					{
-						if ((int)((Target_P)array[j].GetComponent(typeof(Target_P))).target_Num == this.random_num)
+						if (((Target_P)array[j].GetComponent(typeof(Target_P))).target_Num == this.random_num)
 						{
-							((UnityScript.Lang.Array)this.target_P_Update)[0] = array[j];
+							this.target_P_Update[0] = array[j];
 							break;
 						}
 					}
-					else if ((int)((Target_P)array[j].GetComponent(typeof(Target_P))).target_Num == i)
+					else if (((Target_P)array[j].GetComponent(typeof(Target_P))).target_Num == i)
 					{
-						((UnityScript.Lang.Array)this.target_P_Update)[i - 1] = array[j];
+						this.target_P_Update[i - 1] = array[j];
 					}
 					j++;
 				}
@@ -178,8 +178,8 @@ public class Level_CL : UnityEngine.MonoBehaviour
 			this.target_Update = true;
 			this.StartTarget();
 		}
-		UnityEngine.Debug.Log(new StringBuilder().Append((object)this.target_P_Update).Append(" ").Append("target_P = ")
-			.Append((object)((UnityScript.Lang.Array)this.target_P_Update).length)
+		UnityEngine.Debug.Log(new StringBuilder().Append(this.target_P_Update).Append(" ").Append("target_P = ")
+			.Append((object)this.target_P_Update.length)
 			.ToString());
 		this.ratingScores_A = (int)((float)(this.ratingScores_S - this.completeScores) * 0.6f + (float)this.completeScores);
 		this.ratingScores_B = (int)((float)(this.ratingScores_S - this.completeScores) * 0.4f + (float)this.completeScores);
@@ -198,18 +198,18 @@ public class Level_CL : UnityEngine.MonoBehaviour
 			((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel))).text = (this.gameTimer_Max - this.gameTimer).ToString("f2");
 			if (this.gameTimer_Max - this.gameTimer <= 10f)
 			{
-				((UIWidget)((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel)))).color = UnityEngine.Color.red;
+				((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel))).color = UnityEngine.Color.red;
 			}
 			else
 			{
-				((UIWidget)((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel)))).color = this.main_Timer_Color;
+				((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel))).color = this.main_Timer_Color;
 			}
 			if (!((Mission)this.GetComponent(typeof(Mission))).pauseState)
 			{
 				this.GameTimer();
 			}
 		}
-		else if ((int)((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
+		else if (((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
 		{
 			((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel))).text = "Infinity";
 		}
@@ -220,22 +220,22 @@ public class Level_CL : UnityEngine.MonoBehaviour
 		((UILabel)this.main_Bullet_Label.GetComponent(typeof(UILabel))).text = new StringBuilder().Append((object)(this.bulletNum_Max - this.bulletNum)).Append("/").Append((object)this.bulletNum_Max)
 			.ToString();
 		((UILabel)this.main_CompleteScores_Label.GetComponent(typeof(UILabel))).text = new StringBuilder().Append((object)this.completeScores).Append(string.Empty).ToString();
-		if (((Mission)this.GetComponent(typeof(Mission))).targetNum == this.targetNum_Max || (int)this.bulletNum == (int)this.bulletNum_Max)
+		if (((Mission)this.GetComponent(typeof(Mission))).targetNum == this.targetNum_Max || this.bulletNum == this.bulletNum_Max)
 		{
-			if (!((Mission)this.GetComponent(typeof(Mission))).gameOver && (int)((Mission)this.GetComponent(typeof(Mission))).shotFired == (int)this.bulletNum && this.gameTimer_T)
+			if (!((Mission)this.GetComponent(typeof(Mission))).gameOver && ((Mission)this.GetComponent(typeof(Mission))).shotFired == this.bulletNum && this.gameTimer_T)
 			{
-				if ((int)this.teachMod == -1)
+				if (this.teachMod == -1)
 				{
 					this.GameOver();
 				}
-				else if ((int)this.teachMod != 0)
+				else if (this.teachMod != 0)
 				{
-					if ((int)this.teachMod == 1)
+					if (this.teachMod == 1)
 					{
 						((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).EasyGO();
 						this.teachMod = 0;
 					}
-					else if ((int)this.teachMod == 2)
+					else if (this.teachMod == 2)
 					{
 						((LongRange_shooting_Teaching_part_2)this.GetComponent(typeof(LongRange_shooting_Teaching_part_2))).EasyGO();
 						this.teachMod = 0;
@@ -243,20 +243,20 @@ public class Level_CL : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if ((int)this.fire_Times == 0 && this.gameTimer_T)
+		if (this.fire_Times == 0 && this.gameTimer_T)
 		{
-			if ((int)this.teachMod == -1)
+			if (this.teachMod == -1)
 			{
 				this.GameOver();
 			}
-			else if ((int)this.teachMod != 0)
+			else if (this.teachMod != 0)
 			{
-				if ((int)this.teachMod == 1)
+				if (this.teachMod == 1)
 				{
 					((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).EasyGO();
 					this.teachMod = 0;
 				}
-				else if ((int)this.teachMod == 2)
+				else if (this.teachMod == 2)
 				{
 					((LongRange_shooting_Teaching_part_2)this.GetComponent(typeof(LongRange_shooting_Teaching_part_2))).EasyGO();
 					this.teachMod = 0;
@@ -267,7 +267,7 @@ public class Level_CL : UnityEngine.MonoBehaviour
 		{
 			if (this.startTimer < 5 && this.startTimer > 2)
 			{
-				if ((int)((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
+				if (((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
 				{
 					((UILabel)this.mission_Info_Label.GetComponent(typeof(UILabel))).text = "Get Ready...";
 				}
@@ -278,7 +278,7 @@ public class Level_CL : UnityEngine.MonoBehaviour
 			}
 			else if (this.startTimer <= 1)
 			{
-				if ((int)((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
+				if (((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
 				{
 					((UILabel)this.mission_Info_Label.GetComponent(typeof(UILabel))).text = "Start!!";
 				}
@@ -293,7 +293,7 @@ public class Level_CL : UnityEngine.MonoBehaviour
 
 	public virtual void StartTarget()
 	{
-		if ((int)((UnityScript.Lang.Array)this.target_P_Update).length > 0 && !((Sight_UI)((fire)this.rifle_fire.GetComponent(typeof(fire))).sight_Prefab.GetComponent(typeof(Sight_UI))).sight_Switch && this.target_Update)
+		if (this.target_P_Update.length > 0 && !((Sight_UI)((fire)this.rifle_fire.GetComponent(typeof(fire))).sight_Prefab.GetComponent(typeof(Sight_UI))).sight_Switch && this.target_Update)
 		{
 			this.target_Update = false;
 			
@@ -308,34 +308,34 @@ public class Level_CL : UnityEngine.MonoBehaviour
 				UnityEngine.GameObject gameObject = (UnityEngine.GameObject)obj;
 				if (!this.random_Target_T)
 				{
-					if ((int)((Target_P)gameObject.GetComponent(typeof(Target_P))).target_Num == (int)this.targetNum + 1)
+					if (((Target_P)gameObject.GetComponent(typeof(Target_P))).target_Num == this.targetNum + 1)
 					{
 						UnityEngine.GameObject gameObject2 = null;
-						if (((UnityEngine.Object)gameObject).name == "Target_P_Basic")
+						if (gameObject.name == "Target_P_Basic")
 						{
 							gameObject2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Basic_Prefab, gameObject.transform.position, gameObject.transform.rotation);
 							UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-							((UnityEngine.Object)gameObject2).name = "Target_basic";
-							if ((int)this.teachMod == 1)
+							gameObject2.name = "Target_basic";
+							if (this.teachMod == 1)
 							{
 								((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).teach_Target.Add(gameObject2);
 								((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).teach_GO = true;
 							}
 						}
-						if (((UnityEngine.Object)gameObject).name == "Target_P")
+						if (gameObject.name == "Target_P")
 						{
 							int num = UnityEngine.Random.Range(1, 1000);
 							if (num == 1)
 							{
 								gameObject2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Gold_Prefab, gameObject.transform.position, gameObject.transform.rotation);
 								UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-								((UnityEngine.Object)gameObject2).name = "Target_body_Gold";
+								gameObject2.name = "Target_body_Gold";
 							}
 							else
 							{
 								gameObject2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Prefab, gameObject.transform.position, gameObject.transform.rotation);
 								UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-								((UnityEngine.Object)gameObject2).name = "Target_body";
+								gameObject2.name = "Target_body";
 							}
 						}
 						gameObject2.collider.enabled = false;
@@ -376,11 +376,11 @@ public class Level_CL : UnityEngine.MonoBehaviour
 				else
 				{
 					UnityEngine.GameObject gameObject3 = null;
-					if (((UnityEngine.Object)gameObject).name == "Target_P")
+					if (gameObject.name == "Target_P")
 					{
 						gameObject3 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Prefab, gameObject.transform.position, gameObject.transform.rotation);
 						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((UnityEngine.Object)gameObject3).name = "Target_body";
+						gameObject3.name = "Target_body";
 					}
 					gameObject3.collider.enabled = false;
 					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).moveInfo = ((Target_P)gameObject.GetComponent(typeof(Target_P))).moveInfo;
@@ -453,18 +453,18 @@ public class Level_CL : UnityEngine.MonoBehaviour
 		if (!(this.gameTimer < this.gameTimer_Max) && this.gameTimer_T)
 		{
 			this.gameTimer = this.gameTimer_Max;
-			if ((int)this.teachMod == -1)
+			if (this.teachMod == -1)
 			{
 				this.GameOver();
 			}
-			else if ((int)this.teachMod != 0)
+			else if (this.teachMod != 0)
 			{
-				if ((int)this.teachMod == 1)
+				if (this.teachMod == 1)
 				{
 					((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).EasyGO();
 					this.teachMod = 0;
 				}
-				else if ((int)this.teachMod == 2)
+				else if (this.teachMod == 2)
 				{
 					((LongRange_shooting_Teaching_part_2)this.GetComponent(typeof(LongRange_shooting_Teaching_part_2))).EasyGO();
 					this.teachMod = 0;
