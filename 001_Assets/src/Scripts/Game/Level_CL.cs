@@ -485,7 +485,7 @@ public class Level_CL : UnityEngine.MonoBehaviour
 		((Mission)this.GetComponent(typeof(Mission))).ratingScores_A = this.ratingScores_A;
 		((Mission)this.GetComponent(typeof(Mission))).ratingScores_B = this.ratingScores_B;
 		((Mission)this.GetComponent(typeof(Mission))).ratingScores_C = this.ratingScores_C;
-		((Mission)this.GetComponent(typeof(Mission))).StartCoroutine_Auto(((Mission)this.GetComponent(typeof(Mission))).GameOver());
+		((Mission)this.GetComponent(typeof(Mission))).StartCoroutine(((Mission)this.GetComponent(typeof(Mission))).GameOver());
 	}
 
 	public virtual void BulletDestroy(int destroy)
