@@ -104,13 +104,11 @@ public class Level_CL : UnityEngine.MonoBehaviour
 		this.mission_Info_Label = UnityEngine.GameObject.Find("Start_Label");
 		if (this.teachMod == 1)
 		{
-			System.Type type = typeof(LongRange_shooting_Teaching_part_1);
-			this.transform.gameObject.AddComponent(type);
+			this.transform.gameObject.AddComponent(typeof(LongRange_shooting_Teaching_part_1));
 		}
 		else if (this.teachMod == 2)
 		{
-			System.Type type2 = typeof(LongRange_shooting_Teaching_part_2);
-			this.transform.gameObject.AddComponent(type2);
+			this.transform.gameObject.AddComponent(typeof(LongRange_shooting_Teaching_part_2));
 		}
 		if (((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
 		{
@@ -324,8 +322,7 @@ public class Level_CL : UnityEngine.MonoBehaviour
 						}
 						if (gameObject.name == "Target_P")
 						{
-							int num = UnityEngine.Random.Range(1, 1000);
-							if (num == 1)
+							if (UnityEngine.Random.Range(1, 1000) == 1)
 							{
 								gameObject2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Gold_Prefab, gameObject.transform.position, gameObject.transform.rotation);
 								UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
