@@ -151,21 +151,21 @@ public class Level_CL : UnityEngine.MonoBehaviour
 			for (int i = 1; i <= this.target_P_Num; i++)
 			{
 				int j = 0;
-				UnityEngine.GameObject[] array = UnityEngine.GameObject.FindGameObjectsWithTag("TargetP");
-				int length = array.Length;
+				UnityEngine.GameObject[] target_Points = UnityEngine.GameObject.FindGameObjectsWithTag("TargetP");
+				int length = target_Points.Length;
 				while (j < length)
 				{
 					if (this.random_Target_T)
 					{
-						if (((Target_P)array[j].GetComponent(typeof(Target_P))).target_Num == this.random_num)
+						if (((Target_P)target_Points[j].GetComponent(typeof(Target_P))).target_Num == this.random_num)
 						{
-							this.target_P_Update[0] = array[j];
+							this.target_P_Update[0] = target_Points[j];
 							break;
 						}
 					}
-					else if (((Target_P)array[j].GetComponent(typeof(Target_P))).target_Num == i)
+					else if (((Target_P)target_Points[j].GetComponent(typeof(Target_P))).target_Num == i)
 					{
-						this.target_P_Update[i - 1] = array[j];
+						this.target_P_Update[i - 1] = target_Points[j];
 					}
 					j++;
 				}
@@ -298,116 +298,116 @@ public class Level_CL : UnityEngine.MonoBehaviour
 			System.Collections.IEnumerator enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.target_P_Update);
 			while (enumerator.MoveNext())
 			{
-				object obj = enumerator.Current;
-				if (!(obj is UnityEngine.GameObject))
+				object current = enumerator.Current;
+				if (!(current is UnityEngine.GameObject))
 				{
-					obj = RuntimeServices.Coerce(obj, typeof(UnityEngine.GameObject));
+					current = RuntimeServices.Coerce(current, typeof(UnityEngine.GameObject));
 				}
-				UnityEngine.GameObject gameObject = (UnityEngine.GameObject)obj;
+				UnityEngine.GameObject target_Point = (UnityEngine.GameObject)current;
 				if (!this.random_Target_T)
 				{
-					if (((Target_P)gameObject.GetComponent(typeof(Target_P))).target_Num == this.targetNum + 1)
+					if (((Target_P)target_Point.GetComponent(typeof(Target_P))).target_Num == this.targetNum + 1)
 					{
-						UnityEngine.GameObject gameObject2 = null;
-						if (gameObject.name == "Target_P_Basic")
+						UnityEngine.GameObject target_Body = null;
+						if (target_Point.name == "Target_P_Basic")
 						{
-							gameObject2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Basic_Prefab, gameObject.transform.position, gameObject.transform.rotation);
-							UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-							gameObject2.name = "Target_basic";
+							target_Body = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Basic_Prefab, target_Point.transform.position, target_Point.transform.rotation);
+							UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+							target_Body.name = "Target_basic";
 							if (this.teachMod == 1)
 							{
-								((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).teach_Target.Add(gameObject2);
+								((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).teach_Target.Add(target_Body);
 								((LongRange_shooting_Teaching_part_1)this.GetComponent(typeof(LongRange_shooting_Teaching_part_1))).teach_GO = true;
 							}
 						}
-						if (gameObject.name == "Target_P")
+						if (target_Point.name == "Target_P")
 						{
 							if (UnityEngine.Random.Range(1, 1000) == 1)
 							{
-								gameObject2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Gold_Prefab, gameObject.transform.position, gameObject.transform.rotation);
-								UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-								gameObject2.name = "Target_body_Gold";
+								target_Body = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Gold_Prefab, target_Point.transform.position, target_Point.transform.rotation);
+								UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+								target_Body.name = "Target_body_Gold";
 							}
 							else
 							{
-								gameObject2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Prefab, gameObject.transform.position, gameObject.transform.rotation);
-								UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-								gameObject2.name = "Target_body";
+								target_Body = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Prefab, target_Point.transform.position, target_Point.transform.rotation);
+								UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+								target_Body.name = "Target_body";
 							}
 						}
-						gameObject2.collider.enabled = false;
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).prompt_Num = ((Target_P)gameObject.GetComponent(typeof(Target_P))).target_Num;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).moveInfo = ((Target_P)gameObject.GetComponent(typeof(Target_P))).moveInfo;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).startTimer = ((Target_P)gameObject.GetComponent(typeof(Target_P))).startTimer;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).delay = ((Target_P)gameObject.GetComponent(typeof(Target_P))).delay;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).prompt_T = ((Target_P)gameObject.GetComponent(typeof(Target_P))).prompt_T;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).moveX = ((Target_P)gameObject.GetComponent(typeof(Target_P))).moveX;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).time = ((Target_P)gameObject.GetComponent(typeof(Target_P))).time;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).restartTimer = ((Target_P)gameObject.GetComponent(typeof(Target_P))).restartTimer;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).random_Times = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Times;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).random_time_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_time_Min;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).random_time_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_time_Max;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).random_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Max;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).random_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Min;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).pos_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).pos_Max;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						((Target_Move)gameObject2.GetComponent(typeof(Target_Move))).pos_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).pos_Min;
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						this.mission_Targets.Add(gameObject2);
+						target_Body.collider.enabled = false;
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).prompt_Num = ((Target_P)target_Point.GetComponent(typeof(Target_P))).target_Num;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).moveInfo = ((Target_P)target_Point.GetComponent(typeof(Target_P))).moveInfo;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).startTimer = ((Target_P)target_Point.GetComponent(typeof(Target_P))).startTimer;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).delay = ((Target_P)target_Point.GetComponent(typeof(Target_P))).delay;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).prompt_T = ((Target_P)target_Point.GetComponent(typeof(Target_P))).prompt_T;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).moveX = ((Target_P)target_Point.GetComponent(typeof(Target_P))).moveX;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).time = ((Target_P)target_Point.GetComponent(typeof(Target_P))).time;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).restartTimer = ((Target_P)target_Point.GetComponent(typeof(Target_P))).restartTimer;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).random_Times = ((Target_P)target_Point.GetComponent(typeof(Target_P))).random_Times;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).random_time_Min = ((Target_P)target_Point.GetComponent(typeof(Target_P))).random_time_Min;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).random_time_Max = ((Target_P)target_Point.GetComponent(typeof(Target_P))).random_time_Max;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).random_Max = ((Target_P)target_Point.GetComponent(typeof(Target_P))).random_Max;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).random_Min = ((Target_P)target_Point.GetComponent(typeof(Target_P))).random_Min;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).pos_Max = ((Target_P)target_Point.GetComponent(typeof(Target_P))).pos_Max;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						((Target_Move)target_Body.GetComponent(typeof(Target_Move))).pos_Min = ((Target_P)target_Point.GetComponent(typeof(Target_P))).pos_Min;
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						this.mission_Targets.Add(target_Body);
 						this.targetNum = (int)((float)this.targetNum + 1f);
 					}
 				}
 				else
 				{
-					UnityEngine.GameObject gameObject3 = null;
-					if (gameObject.name == "Target_P")
+					UnityEngine.GameObject target_Body = null;
+					if (target_Point.name == "Target_P")
 					{
-						gameObject3 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Prefab, gameObject.transform.position, gameObject.transform.rotation);
-						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-						gameObject3.name = "Target_body";
+						target_Body = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.target_body_Prefab, target_Point.transform.position, target_Point.transform.rotation);
+						UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+						target_Body.name = "Target_body";
 					}
-					gameObject3.collider.enabled = false;
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).moveInfo = ((Target_P)gameObject.GetComponent(typeof(Target_P))).moveInfo;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).startTimer = ((Target_P)gameObject.GetComponent(typeof(Target_P))).startTimer;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).delay = ((Target_P)gameObject.GetComponent(typeof(Target_P))).delay;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator,gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).prompt_T = ((Target_P)gameObject.GetComponent(typeof(Target_P))).prompt_T;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).moveX = ((Target_P)gameObject.GetComponent(typeof(Target_P))).moveX;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).time = ((Target_P)gameObject.GetComponent(typeof(Target_P))).time;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).restartTimer = ((Target_P)gameObject.GetComponent(typeof(Target_P))).restartTimer;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).random_Times = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Times;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).random_time_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_time_Min;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).random_time_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_time_Max;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).random_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Max;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).random_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).random_Min;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).pos_Max = ((Target_P)gameObject.GetComponent(typeof(Target_P))).pos_Max;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
-					((Target_Move)gameObject3.GetComponent(typeof(Target_Move))).pos_Min = ((Target_P)gameObject.GetComponent(typeof(Target_P))).pos_Min;
-					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject);
+					target_Body.collider.enabled = false;
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).moveInfo = ((Target_P)target_Point.GetComponent(typeof(Target_P))).moveInfo;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).startTimer = ((Target_P)target_Point.GetComponent(typeof(Target_P))).startTimer;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).delay = ((Target_P)target_Point.GetComponent(typeof(Target_P))).delay;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator,target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).prompt_T = ((Target_P)target_Point.GetComponent(typeof(Target_P))).prompt_T;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).moveX = ((Target_P)target_Point.GetComponent(typeof(Target_P))).moveX;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).time = ((Target_P)target_Point.GetComponent(typeof(Target_P))).time;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).restartTimer = ((Target_P)target_Point.GetComponent(typeof(Target_P))).restartTimer;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).random_Times = ((Target_P)target_Point.GetComponent(typeof(Target_P))).random_Times;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).random_time_Min = ((Target_P)target_Point.GetComponent(typeof(Target_P))).random_time_Min;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).random_time_Max = ((Target_P)target_Point.GetComponent(typeof(Target_P))).random_time_Max;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).random_Max = ((Target_P)target_Point.GetComponent(typeof(Target_P))).random_Max;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).random_Min = ((Target_P)target_Point.GetComponent(typeof(Target_P))).random_Min;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).pos_Max = ((Target_P)target_Point.GetComponent(typeof(Target_P))).pos_Max;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
+					((Target_Move)target_Body.GetComponent(typeof(Target_Move))).pos_Min = ((Target_P)target_Point.GetComponent(typeof(Target_P))).pos_Min;
+					UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target_Point);
 					this.targetNum = (int)((float)this.targetNum + 1f);
 				}
 				if (this.one_by_one)
