@@ -416,7 +416,7 @@ public class GameManage : MonoBehaviour {
 		}
 		
 		public void Update_data(){
-				GameObject.Find("GameOver_UI/MissionState_UI/Quit").GetComponent<Menu_UI>().StartCoroutine_Auto(GameObject.Find("GameOver_UI/MissionState_UI/Quit").GetComponent<Menu_UI>().QuitGame() );
+				GameObject.Find("GameOver_UI/MissionState_UI/Quit").GetComponent<Menu_UI>().StartCoroutine(GameObject.Find("GameOver_UI/MissionState_UI/Quit").GetComponent<Menu_UI>().QuitGame() );
 		}
 		
 		public IEnumerator Update_UniDDatabase () {
