@@ -234,20 +234,20 @@ public class GameManage : MonoBehaviour {
 			start_EasyIn.GetComponent<UISprite>().color = start_EasyIn_Color;
 			
 			if(pendant_2_Num != 1){
-				foreach(Transform zUI in rifle_Bipod_meshs) {
-			 		zUI.active = false;
+				foreach(Transform mesh in rifle_Bipod_meshs) {
+			 		mesh.active = false;
 				}
 			}
 				
 			if(pendant_2_Num != 3){
-				foreach(Transform zUI in laser_meshs) {
-			 		zUI.active = false;
+				foreach(Transform mesh in laser_meshs) {
+			 		mesh.active = false;
 				}
 			}
 			
 			if(pendant_2_Num != 4){
-				foreach(Transform zUI in rifle_SD_meshs) {
-			 		zUI.active = false;
+				foreach(Transform mesh in rifle_SD_meshs) {
+			 		mesh.active = false;
 				}
 			}
 			
@@ -264,12 +264,12 @@ public class GameManage : MonoBehaviour {
 			
 			if(languageType == 2)start_Label.GetComponent<UILabel>().font = cn_Font;
 			
-			string zUI01 = null;
+			string rangeCard_Mil = null;
 			
 			for(int i = 0; i <= 24; i++){
-				zUI01 += main_Bullet.GetComponent<Bullet_Ray_G>().mil_H[i] + "\n";
+				rangeCard_Mil += main_Bullet.GetComponent<Bullet_Ray_G>().mil_H[i] + "\n";
 			}
-			rangeCard_Label_Mil.GetComponent<UILabel>().text = zUI01;
+			rangeCard_Label_Mil.GetComponent<UILabel>().text = rangeCard_Mil;
 		
 			gameStart = true;		
 			//遊戲設定完成該 Load 的 UI 後 ， Loading_UI 的 panel 要清空，不然玩家就看不到 UI 
