@@ -219,10 +219,10 @@ public class Target_Move : MonoBehaviour
                 iTween.RotateAdd(gameObject, args1339);
             }
             startGo = false;
-            StartCoroutine_Auto(RestartTimer());
+            StartCoroutine(RestartTimer());
             if(prompt_T)
             {
-             StartCoroutine_Auto(Prompt_Mark());
+             StartCoroutine(Prompt_Mark());
             }
         }
 
@@ -372,7 +372,7 @@ public class Target_Move : MonoBehaviour
                 }
                 if(prompt_T)
                 {
-                    StartCoroutine_Auto(Prompt_Mark());
+                    StartCoroutine(Prompt_Mark());
                 }
             }
         }
