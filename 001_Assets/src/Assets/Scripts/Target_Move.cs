@@ -102,85 +102,85 @@ public class Target_Move : MonoBehaviour
             Collider_True();
            if (moveInfo == "FT")
             {
-                Hashtable args963=new Hashtable();
-                args963.Add("x", 90);
-                args963.Add("time", time);
-                args963.Add("easeType", "easeOutElastic");
-                iTween.RotateAdd(gameObject, args963);
+                Hashtable args=new Hashtable();
+                args.Add("x", 90);
+                args.Add("time", time);
+                args.Add("easeType", "easeOutElastic");
+                iTween.RotateAdd(gameObject, args);
             }
             else if(moveInfo == "FT N")
             {
-                Hashtable args978=new Hashtable();
-                args978.Add("x", -90);
-                args978.Add("time", time);
-                args978.Add("easeType", "easeOutElastic");
-                iTween.RotateAdd(gameObject, args978);
+                Hashtable args=new Hashtable();
+                args.Add("x", -90);
+                args.Add("time", time);
+                args.Add("easeType", "easeOutElastic");
+                iTween.RotateAdd(gameObject, args);
             }
             else if(moveInfo == "FT N Loop")
             {
-                Hashtable args1018=new Hashtable();
-                args1018.Add("x", -90);
-                args1018.Add("time", time);
-                args1018.Add("easeType", "easeOutElastic");
-                args1018.Add("looptype", "pingPong"); 
-                args1018.Add("delay", delay);
-                iTween.RotateAdd(gameObject, args1018);
+                Hashtable args=new Hashtable();
+                args.Add("x", -90);
+                args.Add("time", time);
+                args.Add("easeType", "easeOutElastic");
+                args.Add("looptype", "pingPong"); 
+                args.Add("delay", delay);
+                iTween.RotateAdd(gameObject, args);
             }
             else if(moveInfo == "FT N Loop RD")
             {
-                Hashtable args1063=new Hashtable();
-                args1063.Add("x", -90);
-                args1063.Add("time", time);
-                args1063.Add("easeType", "easeOutElastic");
-                args1063.Add("looptype", "pingPong");
-                args1063.Add("delay", UnityEngine.Random.RandomRange(random_Max, random_Min));
-                iTween.RotateAdd(gameObject, args1063);
+                Hashtable args=new Hashtable();
+                args.Add("x", -90);
+                args.Add("time", time);
+                args.Add("easeType", "easeOutElastic");
+                args.Add("looptype", "pingPong");
+                args.Add("delay", UnityEngine.Random.RandomRange(random_Max, random_Min));
+                iTween.RotateAdd(gameObject, args);
             }
             else if(moveInfo == "FT Loop")
             {
-                Hashtable args1092=new Hashtable();
-                args1092.Add("x", 90);
-                args1092.Add("time", time);
-                args1092.Add("easeType", "easeOutElastic");
-                args1092.Add("looptype", "pingPong"); 
-                args1092.Add("delay", delay);
-                iTween.RotateAdd(gameObject, args1092);
+                Hashtable args=new Hashtable();
+                args.Add("x", 90);
+                args.Add("time", time);
+                args.Add("easeType", "easeOutElastic");
+                args.Add("looptype", "pingPong"); 
+                args.Add("delay", delay);
+                iTween.RotateAdd(gameObject, args);
             }
             else if(moveInfo == "FT Loop RD")
             {
-                Hashtable args1119=new Hashtable();
-                args1119.Add("x", 90);
-                args1119.Add("time", time);
-                args1119.Add("easeType", "easeOutElastic");
-                args1119.Add("looptype", "pingPong"); 
-                args1119.Add("delay", UnityEngine.Random.RandomRange(random_Max, random_Min));
-                iTween.RotateAdd(gameObject, args1119);
+                Hashtable args=new Hashtable();
+                args.Add("x", 90);
+                args.Add("time", time);
+                args.Add("easeType", "easeOutElastic");
+                args.Add("looptype", "pingPong"); 
+                args.Add("delay", UnityEngine.Random.RandomRange(random_Max, random_Min));
+                iTween.RotateAdd(gameObject, args);
             }
             else if(moveInfo == "MT H")
             {
-                Hashtable args1151=new Hashtable();
-                args1151.Add("x", moveX);
-                args1151.Add("time", time);
-                args1151.Add("easeType", "linear");
-                iTween.MoveAdd(gameObject, args1151);
+                Hashtable args=new Hashtable();
+                args.Add("x", moveX);
+                args.Add("time", time);
+                args.Add("easeType", "linear");
+                iTween.MoveAdd(gameObject, args);
             }
            else if(moveInfo == "MT H Loop")
             {
-                Hashtable args1185=new Hashtable();
-                args1185.Add("x", moveX);
-                args1185.Add("time", time);
-                args1185.Add("easeType", "linear");
-                args1185.Add("looptype", "pingPong"); 
-                args1185.Add("delay", delay);
-                iTween.MoveAdd(gameObject, args1185);
+                Hashtable args=new Hashtable();
+                args.Add("x", moveX);
+                args.Add("time", time);
+                args.Add("easeType", "linear");
+                args.Add("looptype", "pingPong"); 
+                args.Add("delay", delay);
+                iTween.MoveAdd(gameObject, args);
             }
             else if(moveInfo == "MT H R")
             {
-                Hashtable args1218=new Hashtable();
-                args1218.Add("x", moveX);
-                args1218.Add("time", UnityEngine.Random.RandomRange(random_time_Min, random_time_Max));
-                args1218.Add("easeType", "linear");
-                iTween.MoveAdd(gameObject, args1218);
+                Hashtable args=new Hashtable();
+                args.Add("x", moveX);
+                args.Add("time", UnityEngine.Random.RandomRange(random_time_Min, random_time_Max));
+                args.Add("easeType", "linear");
+                iTween.MoveAdd(gameObject, args);
             }
             else if(moveInfo == "MT H Loop RX")
             {
@@ -188,35 +188,35 @@ public class Target_Move : MonoBehaviour
                 {
                     moveX *= -1; 
                 }
-                Hashtable args1261=new Hashtable();
-                args1261.Add("x", moveX);
-                args1261.Add("time", time);
-                args1261.Add("easeType", "linear");
-                args1261.Add("looptype", "pingPong"); 
-                args1261.Add("delay", delay);
-                iTween.MoveAdd(gameObject, args1261);
+                Hashtable args=new Hashtable();
+                args.Add("x", moveX);
+                args.Add("time", time);
+                args.Add("easeType", "linear");
+                args.Add("looptype", "pingPong"); 
+                args.Add("delay", delay);
+                iTween.MoveAdd(gameObject, args);
             }
             else if(moveInfo == "FT Loop R")
             {
                 random_T = true;
-                Hashtable args1297=new Hashtable();
-                args1297.Add("x", 90);
-                args1297.Add("time", time);
-                args1297.Add("easeType", "easeOutElastic");
-                args1297.Add("looptype", "pingPong"); 
-                args1297.Add("delay", delay);
-                iTween.RotateAdd(gameObject, args1297);
+                Hashtable args=new Hashtable();
+                args.Add("x", 90);
+                args.Add("time", time);
+                args.Add("easeType", "easeOutElastic");
+                args.Add("looptype", "pingPong"); 
+                args.Add("delay", delay);
+                iTween.RotateAdd(gameObject, args);
             }
             else if(moveInfo == "FT N Loop R")
             {
                 random_T = true;
-                Hashtable args1339=new Hashtable();
-                args1339.Add("x", -90);
-                args1339.Add("time", time);
-                args1339.Add("easeType", "easeOutElastic");
-                args1339.Add("looptype", "pingPong"); 
-                args1339.Add("delay", delay);
-                iTween.RotateAdd(gameObject, args1339);
+                Hashtable args=new Hashtable();
+                args.Add("x", -90);
+                args.Add("time", time);
+                args.Add("easeType", "easeOutElastic");
+                args.Add("looptype", "pingPong"); 
+                args.Add("delay", delay);
+                iTween.RotateAdd(gameObject, args);
             }
             startGo = false;
             StartCoroutine(RestartTimer());
@@ -256,85 +256,85 @@ public class Target_Move : MonoBehaviour
                  yield return new WaitForSeconds((restartTimer + b2 + (i*1.0f) ));
                 if (moveInfo == "FT")
                 {
-                    Hashtable args1505=new Hashtable();
-                    args1505.Add("x", 90);
-                    args1505.Add("time", time);
-                    args1505.Add("easeType", "easeOutElastic");
-                    iTween.RotateAdd(gameObject, args1505);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", 90);
+                    args.Add("time", time);
+                    args.Add("easeType", "easeOutElastic");
+                    iTween.RotateAdd(gameObject, args);
                 }
                 else if(moveInfo == "FT N")
                 {
-                    Hashtable args1520=new Hashtable();
-                    args1520.Add("x", -90);
-                    args1520.Add("time", time);
-                    args1520.Add("easeType", "easeOutElastic");
-                    iTween.RotateAdd(gameObject, args1520);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", -90);
+                    args.Add("time", time);
+                    args.Add("easeType", "easeOutElastic");
+                    iTween.RotateAdd(gameObject, args);
                 }
                 else if(moveInfo == "FT N Loop")
                 {
-                    Hashtable args1560=new Hashtable();
-                    args1560.Add("x", -90);
-                    args1560.Add("time", time);
-                    args1560.Add("easeType", "easeOutElastic");
-                    args1560.Add("looptype", "pingPong"); 
-                    args1560.Add("delay", delay);
-                    iTween.RotateAdd(gameObject, args1560);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", -90);
+                    args.Add("time", time);
+                    args.Add("easeType", "easeOutElastic");
+                    args.Add("looptype", "pingPong"); 
+                    args.Add("delay", delay);
+                    iTween.RotateAdd(gameObject, args);
                 }
                 else if(moveInfo == "FT N Loop RD")
                 {
-                    Hashtable args1605=new Hashtable();
-                    args1605.Add("x", -90);
-                    args1605.Add("time", time);
-                    args1605.Add("easeType", "easeOutElastic");
-                    args1605.Add("looptype", "pingPong");
-                    args1605.Add("delay", UnityEngine.Random.RandomRange(random_Max, random_Min));
-                    iTween.RotateAdd(gameObject, args1605);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", -90);
+                    args.Add("time", time);
+                    args.Add("easeType", "easeOutElastic");
+                    args.Add("looptype", "pingPong");
+                    args.Add("delay", UnityEngine.Random.RandomRange(random_Max, random_Min));
+                    iTween.RotateAdd(gameObject, args);
                 }
                 else if(moveInfo == "FT Loop")
                 {
-                    Hashtable args1634=new Hashtable();
-                    args1634.Add("x", 90);
-                    args1634.Add("time", time);
-                    args1634.Add("easeType", "easeOutElastic");
-                    args1634.Add("looptype", "pingPong"); 
-                    args1634.Add("delay", delay);
-                    iTween.RotateAdd(gameObject, args1634);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", 90);
+                    args.Add("time", time);
+                    args.Add("easeType", "easeOutElastic");
+                    args.Add("looptype", "pingPong"); 
+                    args.Add("delay", delay);
+                    iTween.RotateAdd(gameObject, args);
                 }
                 else if(moveInfo == "FT Loop RD")
                 {
-                    Hashtable args1661=new Hashtable();
-                    args1661.Add("x", 90);
-                    args1661.Add("time", time);
-                    args1661.Add("easeType", "easeOutElastic");
-                    args1661.Add("looptype", "pingPong"); 
-                    args1661.Add("delay", UnityEngine.Random.RandomRange(random_Max, random_Min));
-                    iTween.RotateAdd(gameObject, args1661);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", 90);
+                    args.Add("time", time);
+                    args.Add("easeType", "easeOutElastic");
+                    args.Add("looptype", "pingPong"); 
+                    args.Add("delay", UnityEngine.Random.RandomRange(random_Max, random_Min));
+                    iTween.RotateAdd(gameObject, args);
                 }
                 else if(moveInfo == "MT H")
                 {
-                    Hashtable args1693=new Hashtable();
-                    args1693.Add("x", moveX);
-                    args1693.Add("time", time);
-                    args1693.Add("easeType", "linear");
-                    iTween.MoveAdd(gameObject, args1693);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", moveX);
+                    args.Add("time", time);
+                    args.Add("easeType", "linear");
+                    iTween.MoveAdd(gameObject, args);
                 }
                 else if(moveInfo == "MT H Loop")
                 {
-                    Hashtable args1727=new Hashtable();
-                    args1727.Add("x", moveX);
-                    args1727.Add("time", time);
-                    args1727.Add("easeType", "linear");
-                    args1727.Add("looptype", "pingPong"); 
-                    args1727.Add("delay", delay);
-                    iTween.MoveAdd(gameObject, args1727);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", moveX);
+                    args.Add("time", time);
+                    args.Add("easeType", "linear");
+                    args.Add("looptype", "pingPong"); 
+                    args.Add("delay", delay);
+                    iTween.MoveAdd(gameObject, args);
                 }
                 else if(moveInfo == "MT H R")
                 {
-                    Hashtable args1772=new Hashtable();
-                    args1772.Add("x", moveX );
-                    args1772.Add("time", UnityEngine.Random.RandomRange(random_time_Min, random_time_Max));
-                    args1772.Add("easeType", "linear");
-                    iTween.MoveAdd(gameObject, args1772);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", moveX );
+                    args.Add("time", UnityEngine.Random.RandomRange(random_time_Min, random_time_Max));
+                    args.Add("easeType", "linear");
+                    iTween.MoveAdd(gameObject, args);
                 }
                 else if(moveInfo == "MT H Loop RX")
                 {
@@ -342,33 +342,33 @@ public class Target_Move : MonoBehaviour
                     {
                         moveX *= -1; 
                     }
-                    Hashtable args1819=new Hashtable();
-                    args1819.Add("x", moveX);
-                    args1819.Add("time", time);
-                    args1819.Add("easeType", "linear");
-                    args1819.Add("looptype", "pingPong"); 
-                    args1819.Add("delay", delay);
-                    iTween.MoveAdd(gameObject, args1819);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", moveX);
+                    args.Add("time", time);
+                    args.Add("easeType", "linear");
+                    args.Add("looptype", "pingPong"); 
+                    args.Add("delay", delay);
+                    iTween.MoveAdd(gameObject, args);
                 }
                 else if(moveInfo == "FT Loop R")
                 {
-                    Hashtable args1856=new Hashtable();
-                    args1856.Add("x", 90);
-                    args1856.Add("time", time);
-                    args1856.Add("easeType", "easeOutElastic");
-                    args1856.Add("looptype", "pingPong"); 
-                    args1856.Add("delay", delay);
-                    iTween.RotateAdd(gameObject, args1856);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", 90);
+                    args.Add("time", time);
+                    args.Add("easeType", "easeOutElastic");
+                    args.Add("looptype", "pingPong"); 
+                    args.Add("delay", delay);
+                    iTween.RotateAdd(gameObject, args);
                 }
                 else if(moveInfo == "FT N Loop R")
                 {
-                    Hashtable args1899=new Hashtable();
-                    args1899.Add("x", -90);
-                    args1899.Add("time", time);
-                    args1899.Add("easeType", "easeOutElastic");
-                    args1899.Add("looptype", "pingPong"); 
-                    args1899.Add("delay", delay);
-                    iTween.RotateAdd(gameObject, args1899);
+                    Hashtable args=new Hashtable();
+                    args.Add("x", -90);
+                    args.Add("time", time);
+                    args.Add("easeType", "easeOutElastic");
+                    args.Add("looptype", "pingPong"); 
+                    args.Add("delay", delay);
+                    iTween.RotateAdd(gameObject, args);
                 }
                 if(prompt_T)
                 {
