@@ -246,14 +246,14 @@ public class Target_Move : MonoBehaviour
 
     public virtual IEnumerator RestartTimer ()
     {
-        float b2 = UnityEngine.Random.RandomRange(random_Max, random_Min);
-        float randomX2 = UnityEngine.Random.RandomRange(pos_Max, pos_Min);
+        float random_Delay = UnityEngine.Random.RandomRange(random_Max, random_Min);
+        float random_X = UnityEngine.Random.RandomRange(pos_Max, pos_Min);
 
         if (random_T == true)
         {
             for (int i = 0; (i < random_Times); i++)
             {
-                 yield return new WaitForSeconds((restartTimer + b2 + (i*1.0f) ));
+                 yield return new WaitForSeconds((restartTimer + random_Delay + (i*1.0f) ));
                 if (moveInfo == "FT")
                 {
                     Hashtable args=new Hashtable();
