@@ -29,19 +29,19 @@ public class Target_Hited : MonoBehaviour
         Destroy(GetComponent<Target_Move>()); 
         if (name.IndexOf("basic") >= 0)
         {
-            Hashtable args624=new Hashtable();
-            args624.Add("x", 90);
-            args624.Add("time", 0.5f);
-            args624.Add("easetype", "easeOutElastic");
-            iTween.RotateAdd(gameObject, args624);
+            Hashtable args=new Hashtable();
+            args.Add("x", 90);
+            args.Add("time", 0.5f);
+            args.Add("easetype", "easeOutElastic");
+            iTween.RotateAdd(gameObject, args);
         }
         else if (name.IndexOf("body") >= 0)
         {
-            Hashtable args901=new Hashtable();
-            args901.Add("x", -90);
-            args901.Add("time", 0.5f);
-            args901.Add("easetype", "easeOutElastic");
-            iTween.RotateAdd(gameObject, args901);
+            Hashtable args=new Hashtable();
+            args.Add("x", -90);
+            args.Add("time", 0.5f);
+            args.Add("easetype", "easeOutElastic");
+            iTween.RotateAdd(gameObject, args);
         }
         gameMission.GetComponent<Mission>().targetNum = gameMission.GetComponent<Mission>().targetNum + 1; 
 
