@@ -247,7 +247,7 @@ public virtual void  ChangeSC() {
 					back_T = false;
 					ChangeSCTime = 0;
 					main_SC_back.collider.enabled = false;
-					StartCoroutine_Auto(Main_Back_Anima());
+					StartCoroutine(Main_Back_Anima());
 					back_T = false;
 				}
 				
@@ -279,14 +279,14 @@ public virtual void  Group_Button_CL() {
 		}
 		
 		Level_H();
-		StartCoroutine_Auto(View_H());
+		StartCoroutine(View_H());
 		Group_H();
 
 		group = GameObject.Find("Group_" + group_Num);
 		((UIPanelAlpha)group.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
 		if (group_Num == 1) {
 			((UIPanelAlpha)group.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
-			StartCoroutine_Auto(Level_update());
+			StartCoroutine(Level_update());
 		}
 	}
 
@@ -300,13 +300,13 @@ public virtual void  Main_SC2_Back_CL() {
 			Group_H();
 			group_Num = 1;
 			group = GameObject.Find("Group_" + group_Num);
-			StartCoroutine_Auto(View_H());
+			StartCoroutine(View_H());
 		}
 		else {
 			if (group_Num == 1){
 				startGame_T = true;
 				((UIPanelAlpha)GameObject.Find("Level_Group").GetComponent(typeof(UIPanelAlpha))).alpha = 1;
-				StartCoroutine_Auto(Level_update());
+				StartCoroutine(Level_update());
 			} 
 			
 			levelIn_T = false;
