@@ -133,7 +133,7 @@ public virtual void  Start() {
 			}
 		}
 		
-	    Screen.sleepTimeout = (int)(0f);
+	    Screen.sleepTimeout = 0;
 	}
 
 public virtual void  Update() {
