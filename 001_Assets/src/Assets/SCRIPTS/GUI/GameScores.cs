@@ -231,7 +231,7 @@ public class GameScores : MonoBehaviour
 			((GetScores)(Current_Scores.GetComponent(typeof(GetScores)))).lucky_T = lucky_Gold_T;
 			((GetScores)(Current_Scores.GetComponent(typeof(GetScores)))).lucky_Point = lucky_Point;
 			((GetScores)(Current_Scores.GetComponent(typeof(GetScores)))).dist = dist_go;
-			((GetScores)(Current_Scores.GetComponent(typeof(GetScores)))).StartCoroutine_Auto(((GetScores)(Current_Scores.GetComponent(typeof(GetScores)))).DisplayScores(correct, good_T));
+			((GetScores)(Current_Scores.GetComponent(typeof(GetScores)))).StartCoroutine(((GetScores)(Current_Scores.GetComponent(typeof(GetScores)))).DisplayScores(correct, good_T));
 		}
 		print("scores: " + scores);
 		SetScores(scores_c);
