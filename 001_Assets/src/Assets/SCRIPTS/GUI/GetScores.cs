@@ -28,7 +28,7 @@ public class GetScores : MonoBehaviour
 	{
 		gameManager_Prefab = GameObject.Find("GameManager");
 		if (lucky_Gold_T)
-			StartCoroutine_Auto(Lucky_Gold());
+			StartCoroutine(Lucky_Gold());
 	}
 	
 	public virtual void  Update()
@@ -77,10 +77,10 @@ public class GetScores : MonoBehaviour
 		if (random_num <= 15)
 		{
 			gold_c = (int) (10 + UnityEngine.Random.RandomRange(25f, dist * dist / 3000 * 0.5f));
-			StartCoroutine_Auto(DisplayGold());
+			StartCoroutine(DisplayGold());
 		}
 		else if (lucky_T)
-			StartCoroutine_Auto(Lucky_Gold());
+			StartCoroutine(Lucky_Gold());
 	}
 	
 	public virtual IEnumerator DisplayGold()
@@ -134,7 +134,7 @@ public class GetScores : MonoBehaviour
 		{
 			gold_c = (int) (UnityEngine.Random.RandomRange(30f, dist * 0.25f) * lucky_Point);
 			if (gold_c != 0)
-				StartCoroutine_Auto(DisplayGold());
+				StartCoroutine(DisplayGold());
 			yield break;
 		}
 	}
