@@ -211,21 +211,21 @@ public class GameScores : MonoBehaviour
 	public virtual  void  DisplayScores()
 	{
 		scores_T = true;
-		GameObject Current_Scores = (GameObject) UnityEngine.Object.Instantiate(Current_Scores_Prefab, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject Current_Scores = (GameObject) UnityEngine.Object.Instantiate(Current_Scores_Prefab, this.transform.position, this.transform.rotation);
 		Current_Scores.transform.parent = GameObject.FindWithTag("ScoresUI").transform;
 		Current_Scores.transform.localPosition = new Vector3(0, 0, 0);
 		Current_Scores.transform.localScale = new Vector3(1, 1, 1);
 		((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).text = "" + scores_c + "";
 		if (scores_c < 0)
-			((UIWidget)((UILabel)(Current_Scores.GetComponent(typeof(UILabel))))).color = UnityEngine.Color.red;
+			((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = UnityEngine.Color.red;
 		int __temp_a_1 = 1;
 		float __temp_a_5;
 		Color vector;
-		vector = ((UIWidget)((UILabel)(Current_Scores.GetComponent(typeof(UILabel))))).color;
+		vector = ((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color;
 		vector.a = __temp_a_5 = __temp_a_1;
 		Color __temp_color_2;
 		
-		((UIWidget)((UILabel)(Current_Scores.GetComponent(typeof(UILabel))))).color = __temp_color_2 = vector;
+		((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = __temp_color_2 = vector;
 		if (scores_c > 0)
 		{
 			((GetScores)(Current_Scores.GetComponent(typeof(GetScores)))).lucky_T = lucky_Gold_T;
