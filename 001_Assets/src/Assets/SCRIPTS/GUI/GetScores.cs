@@ -40,7 +40,7 @@ public class GetScores : MonoBehaviour
 		if (good_T)
 		{
 			yield return new WaitForSeconds(1f);
-			GameObject Current_Scores = (GameObject) UnityEngine.Object.Instantiate(((GameScores)(gameManager_Prefab.GetComponent(typeof(GameScores)))).Current_Scores_Prefab, this.transform.position, this.transform.rotation) as GameObject;
+			GameObject Current_Scores = (GameObject) UnityEngine.Object.Instantiate(((GameScores)(gameManager_Prefab.GetComponent(typeof(GameScores)))).Current_Scores_Prefab, this.transform.position, this.transform.rotation);
 			Current_Scores.transform.parent = GameObject.FindWithTag("ScoresUI").transform;
 			Current_Scores.transform.localPosition = new Vector3(0, 0, 0);
 			Current_Scores.transform.localScale = new Vector3(1, 1, 1);
@@ -50,11 +50,11 @@ public class GetScores : MonoBehaviour
 			float __temp_a_9;
 			Color b;
 			Color c;
-			c = b = ((UIWidget)((UILabel)(Current_Scores.GetComponent(typeof(UILabel))))).color;
+			c = b = ((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color;
 			c.a = __temp_a_9 = a;
 			Color __temp_color_10;
 			
-			((UIWidget)((UILabel)(Current_Scores.GetComponent(typeof(UILabel))))).color = __temp_color_10 = c;
+			((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = __temp_color_10 = c;
 			scores_c = UnityScript.Lang.UnityBuiltins.parseInt(dist * 0.25f);
 			good_T = false;
 			((GameScores)(gameManager_Prefab.GetComponent(typeof(GameScores)))).SetScores(scores_c);
@@ -86,7 +86,7 @@ public class GetScores : MonoBehaviour
 	public virtual IEnumerator DisplayGold()
 	{
 		yield return new WaitForSeconds(1f);
-		GameObject Current_Gold = (GameObject) UnityEngine.Object.Instantiate(((GameScores)(gameManager_Prefab.GetComponent(typeof(GameScores)))).Current_Scores_Prefab, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject Current_Gold = (GameObject) UnityEngine.Object.Instantiate(((GameScores)(gameManager_Prefab.GetComponent(typeof(GameScores)))).Current_Scores_Prefab, this.transform.position, this.transform.rotation);
 		Current_Gold.transform.parent = GameObject.FindWithTag("ScoresUI").transform;
 		Current_Gold.transform.localPosition = new Vector3(0, 0, 0);
 		Current_Gold.transform.localScale = new Vector3(1, 1, 1);
@@ -103,11 +103,11 @@ public class GetScores : MonoBehaviour
 		float __temp_a_11;
 		Color b;
 		Color c;
-		c = b = ((UIWidget)((UILabel)(Current_Gold.GetComponent(typeof(UILabel))))).color;
+		c = b = ((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).color;
 		c.a = __temp_a_11 = a;
 		Color __temp_color_12;
 		
-		((UIWidget)((UILabel)(Current_Gold.GetComponent(typeof(UILabel))))).color = __temp_color_12 = c;
+		((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).color = __temp_color_12 = c;
 		if (lucky_T)
 		{
 			((GetScores)(Current_Gold.GetComponent(typeof(GetScores)))).lucky_Gold_T = lucky_T;
