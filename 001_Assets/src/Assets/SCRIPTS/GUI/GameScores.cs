@@ -136,73 +136,65 @@ public class GameScores : MonoBehaviour
 	{
 		if (scores < 10)
 		{
-			float __temp_x_7 = 9.25f;
 			Vector3 vector;
 			vector = scores_Label_Back.transform.localScale;
-			vector.x = __temp_x_7;
+			vector.x = 9.25f;
 			
 			scores_Label_Back.transform.localScale = vector;
 		}
 		else if (scores > 9 && scores < 100)
 		{
-			float __temp_x_8 = 10.25f;
 			Vector3 vector;
 			vector = scores_Label_Back.transform.localScale;
-			vector.x = __temp_x_8;
+			vector.x = 10.25f;
 			
 			scores_Label_Back.transform.localScale = vector;
 		}
 		else if (scores > 99 && scores < 1000)
 		{
-			float __temp_x_9 = 11.25f;
 			Vector3 vector;
 			vector = scores_Label_Back.transform.localScale;
-			vector.x = __temp_x_9;
+			vector.x = 11.25f;
 			
 			scores_Label_Back.transform.localScale = vector;
 		}
 		else if (scores > 999 && scores < 10000)
 		{
-			float __temp_x_3 = 12.25f;
 			Vector3 vector;
 			vector = scores_Label_Back.transform.localScale;
-			vector.x = __temp_x_3;
+			vector.x = 12.25f;
 			
 			scores_Label_Back.transform.localScale = vector;
 		}
 		else if (scores > 9999 && scores < 100000)
 		{
-			float __temp_x_4 = 13.25f;
 			Vector3 vector;
 			vector = scores_Label_Back.transform.localScale;
-			vector.x = __temp_x_4;
+			vector.x = 13.25f;
 			
 			scores_Label_Back.transform.localScale = vector;
 		}
 		else if (scores > 99999 && scores < 1000000)
 		{
-			float __temp_x_5 = 14.25f;
 			Vector3 vector;
 			vector = scores_Label_Back.transform.localScale;
-			vector.x = __temp_x_5;
+			vector.x = 14.25f;
 			
 			scores_Label_Back.transform.localScale = vector;
 		}
 		else if (scores > 999999 && scores < 10000000)
 		{
-			float __temp_x_2 = 15.25f;
 			Vector3 vector;
 			vector = scores_Label_Back.transform.localScale;
-			vector.x = __temp_x_2;
+			vector.x = 15.25f;
 			
 			scores_Label_Back.transform.localScale = vector;
 		}
 		else if (scores > 9999999 && scores < 100000000)
 		{
-			float __temp_x_10 = 16.25f;
 			Vector3 vector;
 			vector = scores_Label_Back.transform.localScale;
-			vector.x = __temp_x_10;
+			vector.x = 16.25f;
 			
 			scores_Label_Back.transform.localScale = vector;
 		}
@@ -218,14 +210,11 @@ public class GameScores : MonoBehaviour
 		((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).text = "" + scores_c + "";
 		if (scores_c < 0)
 			((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = UnityEngine.Color.red;
-		int __temp_a_1 = 1;
-		float __temp_a_5;
 		Color vector;
 		vector = ((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color;
-		vector.a = __temp_a_5 = __temp_a_1;
-		Color __temp_color_2;
+		vector.a = 1;
 		
-		((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = __temp_color_2 = vector;
+		((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = vector;
 		if (scores_c > 0)
 		{
 			((GetScores)(Current_Scores.GetComponent(typeof(GetScores)))).lucky_T = lucky_Gold_T;
