@@ -210,11 +210,11 @@ public class GameScores : MonoBehaviour
 		((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).text = "" + scores_c + "";
 		if (scores_c < 0)
 			((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = UnityEngine.Color.red;
-		Color vector;
-		vector = ((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color;
-		vector.a = 1;
+		Color color;
+		color = ((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color;
+		color.a = 1;
 		
-		((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = vector;
+		((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = color;
 		if (scores_c > 0)
 		{
 			((GetScores)(Current_Scores.GetComponent(typeof(GetScores)))).lucky_T = lucky_Gold_T;
