@@ -45,16 +45,11 @@ public class GetScores : MonoBehaviour
 			Current_Scores.transform.localPosition = new Vector3(0, 0, 0);
 			Current_Scores.transform.localScale = new Vector3(1, 1, 1);
 			((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).text = "+" + UnityScript.Lang.UnityBuiltins.parseInt(dist * 0.25f) + "";
-			int a;
-			a = 1;
-			float __temp_a_9;
-			Color b;
 			Color c;
-			c = b = ((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color;
-			c.a = __temp_a_9 = a;
-			Color __temp_color_10;
+			c = ((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color;
+			c.a = 1;
 			
-			((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = __temp_color_10 = c;
+			((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = c;
 			scores_c = UnityScript.Lang.UnityBuiltins.parseInt(dist * 0.25f);
 			good_T = false;
 			((GameScores)(gameManager_Prefab.GetComponent(typeof(GameScores)))).SetScores(scores_c);
@@ -98,16 +93,11 @@ public class GetScores : MonoBehaviour
 		}
 		else
 			((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).text = "+G" + gold_c;
-		int a;
-		a = 1;
-		float __temp_a_11;
-		Color b;
 		Color c;
-		c = b = ((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).color;
-		c.a = __temp_a_11 = a;
-		Color __temp_color_12;
+		c = ((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).color;
+		c.a = 1;
 		
-		((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).color = __temp_color_12 = c;
+		((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).color = c;
 		if (lucky_T)
 		{
 			((GetScores)(Current_Gold.GetComponent(typeof(GetScores)))).lucky_Gold_T = lucky_T;
