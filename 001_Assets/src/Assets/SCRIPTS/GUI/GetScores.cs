@@ -45,11 +45,11 @@ public class GetScores : MonoBehaviour
 			Current_Scores.transform.localPosition = new Vector3(0, 0, 0);
 			Current_Scores.transform.localScale = new Vector3(1, 1, 1);
 			((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).text = "+" + UnityScript.Lang.UnityBuiltins.parseInt(dist * 0.25f) + "";
-			Color c;
-			c = ((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color;
-			c.a = 1;
+			Color color;
+			color = ((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color;
+			color.a = 1;
 			
-			((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = c;
+			((UILabel)(Current_Scores.GetComponent(typeof(UILabel)))).color = color;
 			scores_c = UnityScript.Lang.UnityBuiltins.parseInt(dist * 0.25f);
 			good_T = false;
 			((GameScores)(gameManager_Prefab.GetComponent(typeof(GameScores)))).SetScores(scores_c);
@@ -93,11 +93,11 @@ public class GetScores : MonoBehaviour
 		}
 		else
 			((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).text = "+G" + gold_c;
-		Color c;
-		c = ((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).color;
-		c.a = 1;
+		Color color;
+		color = ((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).color;
+		color.a = 1;
 		
-		((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).color = c;
+		((UILabel)(Current_Gold.GetComponent(typeof(UILabel)))).color = color;
 		if (lucky_T)
 		{
 			((GetScores)(Current_Gold.GetComponent(typeof(GetScores)))).lucky_Gold_T = lucky_T;
