@@ -50,28 +50,28 @@ UniDDatabaseCs.SetIntWhereColumnRowEquals(ddatabase_BulletUnlock, 2, bullet_Num 
 }
  public virtual void Action() => StartCoroutine_Auto(EquipUpdata());
  public virtual void Buy() {
-((UIPanelAlpha)(object)buy_Label.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
-((Buy_Pendant_UI)(object)((UnityEngine.Component)buy_Label.transform.Find("Button_Equip_Buy_Ok")).GetComponent(typeof(Buy_Pendant_UI))).buy_Type = 2;
-((Buy_Pendant_UI)(object)((UnityEngine.Component)buy_Label.transform.Find("Button_Equip_Buy_Ok")).GetComponent(typeof(Buy_Pendant_UI))).sellPrice = sellPrice;
-((Buy_Pendant_UI)(object)((UnityEngine.Component)buy_Label.transform.Find("Button_Equip_Buy_Ok")).GetComponent(typeof(Buy_Pendant_UI))).commodity = ((UnityEngine.Component)this).gameObject;
-((Buy_Pendant_UI)(object)((UnityEngine.Component)buy_Label.transform.Find("Button_Equip_Buy_Ok")).GetComponent(typeof(Buy_Pendant_UI))).displaySellPrice = false;
-((UISprite)(object)((UnityEngine.Component)buy_Label.transform.Find("Item_Image_Forward")).GetComponent(typeof(UISprite))).spriteName = Boo.Lang.Runtime.RuntimeServices.op_Addition(bullet_ID, "_buy");
-((UILabel)(object)((UnityEngine.Component)buy_Label.transform.Find("Item_Name")).GetComponent(typeof(UILabel))).text = UniDDatabaseCs.GetStringWhereColumnRowEquals(ddatabase_ItemInfo, 2, bullet_Num - 1);
-if (((LanguageSwitch)(object)languageSwitch.GetComponent(typeof(LanguageSwitch))).language_T == 1) {
-((UILabel)(object)((UnityEngine.Component)buy_Label.transform.Find("Item_Detail")).GetComponent(typeof(UILabel))).text = bullet_Info_EN;
-((UILabel)(object)((UnityEngine.Component)buy_Label.transform.Find("Item_Name")).GetComponent(typeof(UILabel))).text = bullet_Name_EN;
+((UIPanelAlpha)buy_Label.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
+((Buy_Pendant_UI)buy_Label.transform.Find("Button_Equip_Buy_Ok").GetComponent(typeof(Buy_Pendant_UI))).buy_Type = 2;
+((Buy_Pendant_UI)buy_Label.transform.Find("Button_Equip_Buy_Ok").GetComponent(typeof(Buy_Pendant_UI))).sellPrice = sellPrice;
+((Buy_Pendant_UI)buy_Label.transform.Find("Button_Equip_Buy_Ok").GetComponent(typeof(Buy_Pendant_UI))).commodity = gameObject;
+((Buy_Pendant_UI)buy_Label.transform.Find("Button_Equip_Buy_Ok").GetComponent(typeof(Buy_Pendant_UI))).displaySellPrice = false;
+((UISprite)buy_Label.transform.Find("Item_Image_Forward").GetComponent(typeof(UISprite))).spriteName = Boo.Lang.Runtime.RuntimeServices.op_Addition(bullet_ID, "_buy");
+((UILabel)buy_Label.transform.Find("Item_Name").GetComponent(typeof(UILabel))).text = UniDDatabaseCs.GetStringWhereColumnRowEquals(ddatabase_ItemInfo, 2, bullet_Num - 1);
+if (((LanguageSwitch)languageSwitch.GetComponent(typeof(LanguageSwitch))).language_T == 1) {
+((UILabel)buy_Label.transform.Find("Item_Detail").GetComponent(typeof(UILabel))).text = bullet_Info_EN;
+((UILabel)buy_Label.transform.Find("Item_Name").GetComponent(typeof(UILabel))).text = bullet_Name_EN;
 } else {
-((UILabel)(object)((UnityEngine.Component)buy_Label.transform.Find("Item_Detail")).GetComponent(typeof(UILabel))).font = ((LanguageSwitch)(object)languageSwitch.GetComponent(typeof(LanguageSwitch))).cn_Font;
-((UILabel)(object)((UnityEngine.Component)buy_Label.transform.Find("Item_Name")).GetComponent(typeof(UILabel))).font = ((LanguageSwitch)(object)languageSwitch.GetComponent(typeof(LanguageSwitch))).cn_Font;
-((UILabel)(object)((UnityEngine.Component)buy_Label.transform.Find("Item_Detail")).GetComponent(typeof(UILabel))).text = bullet_Info_CN;
-((UILabel)(object)((UnityEngine.Component)buy_Label.transform.Find("Item_Name")).GetComponent(typeof(UILabel))).text = bullet_Name_CN;
+((UILabel)buy_Label.transform.Find("Item_Detail").GetComponent(typeof(UILabel))).font = ((LanguageSwitch)languageSwitch.GetComponent(typeof(LanguageSwitch))).cn_Font;
+((UILabel)buy_Label.transform.Find("Item_Name").GetComponent(typeof(UILabel))).font = ((LanguageSwitch)languageSwitch.GetComponent(typeof(LanguageSwitch))).cn_Font;
+((UILabel)buy_Label.transform.Find("Item_Detail").GetComponent(typeof(UILabel))).text = bullet_Info_CN;
+((UILabel)buy_Label.transform.Find("Item_Name").GetComponent(typeof(UILabel))).text = bullet_Name_CN;
 }
 }
  public virtual void Receiving() => receiving = true;
  public virtual System.Collections.IEnumerator EquipUpdata() {
 for (var n = 1; n <= 5; n++) {
-((Equip_Bullet)(object)UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Weapon_", (object)weapon_Num), "_Bullet"), "_Button_"), (object)n)).GetComponent(typeof(Equip_Bullet))).equip_T_N = 0;
-((Equip_Bullet)(object)UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Weapon_", (object)weapon_Num), "_Bullet"), "_Button_"), (object)n)).GetComponent(typeof(Equip_Bullet))).UnlockUI();
+((Equip_Bullet)UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Weapon_", weapon_Num), "_Bullet"), "_Button_"), n)).GetComponent(typeof(Equip_Bullet))).equip_T_N = 0;
+((Equip_Bullet)UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Weapon_", weapon_Num), "_Bullet"), "_Button_"), n)).GetComponent(typeof(Equip_Bullet))).UnlockUI();
 }
 yield return null;
 for (var i = 0; i <= 4; i++) UniDDatabaseCs.SetIntWhereColumnRowEquals(ddatabase_BulletUnlock, 3, i, 0);

@@ -19,6 +19,6 @@ UnlockUI();
 }
  public virtual void UnlockUI() {
 Item_Button_UI.Equip_Show(label, unlock && equip_T_N != 0, "EQUIP");
-if (unlock) ((UIWidget)(object)background.GetComponent(typeof(UISprite))).color = background_Color_D;
+if (unlock) ((UIWidget)background.GetComponent(typeof(UISprite))).color = background_Color_D;
 }
 }
