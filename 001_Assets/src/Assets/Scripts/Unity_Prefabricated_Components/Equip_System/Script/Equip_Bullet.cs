@@ -55,7 +55,7 @@ UniDDatabaseCs.SetIntWhereColumnRowEquals(ddatabase_BulletUnlock, 2, bullet_Num 
 ((Buy_Pendant_UI)buy_Label.transform.Find("Button_Equip_Buy_Ok").GetComponent(typeof(Buy_Pendant_UI))).sellPrice = sellPrice;
 ((Buy_Pendant_UI)buy_Label.transform.Find("Button_Equip_Buy_Ok").GetComponent(typeof(Buy_Pendant_UI))).commodity = gameObject;
 ((Buy_Pendant_UI)buy_Label.transform.Find("Button_Equip_Buy_Ok").GetComponent(typeof(Buy_Pendant_UI))).displaySellPrice = false;
-((UISprite)buy_Label.transform.Find("Item_Image_Forward").GetComponent(typeof(UISprite))).spriteName = Boo.Lang.Runtime.RuntimeServices.op_Addition(bullet_ID, "_buy");
+((UISprite)buy_Label.transform.Find("Item_Image_Forward").GetComponent(typeof(UISprite))).spriteName = bullet_ID + "_buy";
 ((UILabel)buy_Label.transform.Find("Item_Name").GetComponent(typeof(UILabel))).text = UniDDatabaseCs.GetStringWhereColumnRowEquals(ddatabase_ItemInfo, 2, bullet_Num - 1);
 if (((LanguageSwitch)languageSwitch.GetComponent(typeof(LanguageSwitch))).language_T == 1) {
 ((UILabel)buy_Label.transform.Find("Item_Detail").GetComponent(typeof(UILabel))).text = bullet_Info_EN;
@@ -70,8 +70,8 @@ if (((LanguageSwitch)languageSwitch.GetComponent(typeof(LanguageSwitch))).langua
  public virtual void Receiving() => receiving = true;
  public virtual System.Collections.IEnumerator EquipUpdata() {
 for (var n = 1; n <= 5; n++) {
-((Equip_Bullet)UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Weapon_", weapon_Num), "_Bullet"), "_Button_"), n)).GetComponent(typeof(Equip_Bullet))).equip_T_N = 0;
-((Equip_Bullet)UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Weapon_", weapon_Num), "_Bullet"), "_Button_"), n)).GetComponent(typeof(Equip_Bullet))).UnlockUI();
+((Equip_Bullet)UnityEngine.GameObject.Find("Weapon_" + weapon_Num + "_Bullet" + "_Button_" + n).GetComponent(typeof(Equip_Bullet))).equip_T_N = 0;
+((Equip_Bullet)UnityEngine.GameObject.Find("Weapon_" + weapon_Num + "_Bullet" + "_Button_" + n).GetComponent(typeof(Equip_Bullet))).UnlockUI();
 }
 yield return null;
 for (var i = 0; i <= 4; i++) UniDDatabaseCs.SetIntWhereColumnRowEquals(ddatabase_BulletUnlock, 3, i, 0);
