@@ -48,7 +48,7 @@ UnlockUI();
 UniDDatabaseCs.SetIntWhereColumnRowEquals(ddatabase_BulletUnlock, 2, bullet_Num - 1, unlock_T_N);
 }
 }
- public virtual void Action() => StartCoroutine_Auto(EquipUpdata());
+ public virtual void Action() => StartCoroutine(EquipUpdata());
  public virtual void Buy() {
 ((UIPanelAlpha)buy_Label.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
 ((Buy_Pendant_UI)buy_Label.transform.Find("Button_Equip_Buy_Ok").GetComponent(typeof(Buy_Pendant_UI))).buy_Type = 2;
