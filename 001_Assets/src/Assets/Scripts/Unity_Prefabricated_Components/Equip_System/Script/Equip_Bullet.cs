@@ -76,7 +76,7 @@ for (var n = 1; n <= 5; n++) {
 yield return null;
 for (var i = 0; i <= 4; i++) UniDDatabaseCs.SetIntWhereColumnRowEquals(ddatabase_BulletUnlock, 3, i, 0);
 UniDDatabaseCs.SetIntWhereColumnRowEquals(ddatabase_BulletUnlock, 3, bullet_Num - 1, 1);
-UniDDatabaseCs.SetFloatWhereColumnRowEquals(ddatabase_Data, 2, 14, UnityScript.Lang.UnityBuiltins.parseFloat(bullet_Num));
+UniDDatabaseCs.SetFloatWhereColumnRowEquals(ddatabase_Data, 2, 14, bullet_Num);
 equip_T_N = 1;
 NGUITools.PlaySound(audioClip, volume, pitch);
 }
