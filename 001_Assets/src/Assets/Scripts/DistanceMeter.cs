@@ -11,7 +11,7 @@ public UnityEngine.GameObject laserPoint;
 public bool dist_M_T;
 public float dist_Timer;
  public DistanceMeter() => trigger = Trigger.OnClick;
- public virtual void OnClick() => ((HitLook)(object)camCL.GetComponent(typeof(HitLook))).fireIn_T = false;
+ public virtual void OnClick() => ((HitLook)camCL.GetComponent(typeof(HitLook))).fireIn_T = false;
  public virtual void DistTimer() {
  if (!(dist_Timer <= 0) && dist_M_T) dist_Timer -= UnityEngine.Time.deltaTime;
  if (!(dist_Timer > 0) && dist_M_T) unlook();

@@ -10,19 +10,19 @@ camCL = UnityEngine.GameObject.Find("Cam_CL");
  public virtual void Update() => DistTimer();
  public virtual void OnPress(bool isPressed) {
  if (!isPressed) return;
-((HitLook)(object)camCL.GetComponent(typeof(HitLook))).fireIn_T = true;
+((HitLook)camCL.GetComponent(typeof(HitLook))).fireIn_T = true;
 look();
 }
  public virtual void look() {
 UnityEngine.RaycastHit hit;
-if (UnityEngine.Physics.Raycast(cam.transform.position, cam.transform.forward, out hit)) ((UILabel)(object)label_Dist_Num.GetComponent(typeof(UILabel))).text = UnityEngine.Vector3.Distance(cam.transform.position, hit.point).ToString("f0") + "M";
-else ((UILabel)(object)label_Dist_Num.GetComponent(typeof(UILabel))).text = "---";
-((UIPanelAlpha)(object)dist_Label.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
+if (UnityEngine.Physics.Raycast(cam.transform.position, cam.transform.forward, out hit)) ((UILabel)label_Dist_Num.GetComponent(typeof(UILabel))).text = UnityEngine.Vector3.Distance(cam.transform.position, hit.point).ToString("f0") + "M";
+else ((UILabel)label_Dist_Num.GetComponent(typeof(UILabel))).text = "---";
+((UIPanelAlpha)dist_Label.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
 dist_M_T = true;
 dist_Timer = dist_Show_Time;
 }
  public virtual void unlook() {
-((UIPanelAlpha)(object)dist_Label.GetComponent(typeof(UIPanelAlpha))).alpha = 0;
+((UIPanelAlpha)dist_Label.GetComponent(typeof(UIPanelAlpha))).alpha = 0;
 dist_M_T = false;
 }
 }
