@@ -4,9 +4,9 @@ public UnityEngine.Transform object_B;
  public Distance_Test() {}
  public virtual void Start() {}
  public virtual void Update() {
- if ((bool)object_B) {
-float a = UnityEngine.Vector3.Distance(object_B.position, ((UnityEngine.Component)this).transform.position);
-UnityEngine.MonoBehaviour.print((object)Boo.Lang.Runtime.RuntimeServices.op_Addition("Distance to object_B: ", (object)a));
+ if (object_B) {
+float a = UnityEngine.Vector3.Distance(object_B.position, transform.position);
+UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("Distance to object_B: ", a));
 }
 }
  public virtual void Main() {}
