@@ -6,7 +6,7 @@ public UnityEngine.Transform object_B;
  public virtual void Update() {
  if (object_B) {
 float a = UnityEngine.Vector3.Distance(object_B.position, transform.position);
-UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("Distance to object_B: ", a));
+UnityEngine.MonoBehaviour.print("Distance to object_B: " + a);
 }
 }
  public virtual void Main() {}
