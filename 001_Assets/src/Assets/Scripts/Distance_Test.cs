@@ -5,8 +5,8 @@ public UnityEngine.Transform object_B;
  public virtual void Start() {}
  public virtual void Update() {
  if (object_B) {
-float a = UnityEngine.Vector3.Distance(object_B.position, transform.position);
-UnityEngine.MonoBehaviour.print("Distance to object_B: " + a);
+float distance = UnityEngine.Vector3.Distance(object_B.position, transform.position);
+UnityEngine.MonoBehaviour.print("Distance to object_B: " + distance);
 }
 }
  public virtual void Main() {}
