@@ -73,7 +73,7 @@ using UnityEngine;
 							if(!targets.GetComponent<Target_Hited>().isdead){
 							
 								targets.GetComponent<Target_Move>().prompt_T = true ;
-								targets.GetComponent<Target_Move>().StartCoroutine_Auto(targets.GetComponent<Target_Move>().Prompt_Mark());
+								targets.GetComponent<Target_Move>().StartCoroutine(targets.GetComponent<Target_Move>().Prompt_Mark());
 							}
 						
 						
