@@ -24,7 +24,7 @@ public class Skip_Level : MonoBehaviour
     {
         if (trigger == Trigger.OnClick)
         {
-            StartCoroutine_Auto(Action());
+            StartCoroutine(Action());
         }
     }
 
@@ -32,7 +32,7 @@ public class Skip_Level : MonoBehaviour
     {
         if (mission.GetComponent<LongRange_shooting_Teaching_part_1>())
         {
-            mission.GetComponent<LongRange_shooting_Teaching_part_1>().StartCoroutine_Auto(mission.GetComponent<LongRange_shooting_Teaching_part_1>().Continue_Games());
+            mission.GetComponent<LongRange_shooting_Teaching_part_1>().StartCoroutine(mission.GetComponent<LongRange_shooting_Teaching_part_1>().Continue_Games());
         }
         yield return null; 
 
