@@ -21,7 +21,7 @@ public class TouchtoStart : MonoBehaviour {
 	}
 
 	public virtual void Action () {
-		mainManager.GetComponent<SC_Main_Manager>().StartCoroutine_Auto(mainManager.GetComponent<SC_Main_Manager>().Main_Back_Anima());
+		mainManager.GetComponent<SC_Main_Manager>().StartCoroutine(mainManager.GetComponent<SC_Main_Manager>().Main_Back_Anima());
 		this.GetComponent<TouchtoStart>().enabled = false;
 		collider.enabled = false;
 		
