@@ -69,11 +69,11 @@ using UnityEngine;
 					
 						for (i = 0; i < gameMission.GetComponent<Level_CL>().mission_Targets.Count; i++) {
 
-						GameObject targets =(GameObject) gameMission.GetComponent<Level_CL>().mission_Targets[i];
-							if(!targets.GetComponent<Target_Hited>().isdead){
+						GameObject target =(GameObject) gameMission.GetComponent<Level_CL>().mission_Targets[i];
+							if(!target.GetComponent<Target_Hited>().isdead){
 							
-								targets.GetComponent<Target_Move>().prompt_T = true ;
-								targets.GetComponent<Target_Move>().StartCoroutine(targets.GetComponent<Target_Move>().Prompt_Mark());
+								target.GetComponent<Target_Move>().prompt_T = true ;
+								target.GetComponent<Target_Move>().StartCoroutine(target.GetComponent<Target_Move>().Prompt_Mark());
 							}
 						
 						
