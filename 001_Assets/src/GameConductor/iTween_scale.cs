@@ -19,10 +19,9 @@ public class iTween_scale : MonoBehaviour
 		{
 			if (temp_label.color.a > 0)
 			{
-				float A_17;
 				Color temp_17;
 				temp_17 = (temp_label.color);
-				A_17 = (temp_17.a = temp_17.a - 0.01f);
+				temp_17.a = temp_17.a - 0.01f;
                 temp_label.color = temp_17;
 			}
 			else
