@@ -19,10 +19,10 @@ public class iTween_scale : MonoBehaviour
 		{
 			if (temp_label.color.a > 0)
 			{
-				Color temp_17;
-				temp_17 = (temp_label.color);
-				temp_17.a = temp_17.a - 0.01f;
-                temp_label.color = temp_17;
+				Color temp_color;
+				temp_color = (temp_label.color);
+				temp_color.a = temp_color.a - 0.01f;
+                temp_label.color = temp_color;
 			}
 			else
 			{
