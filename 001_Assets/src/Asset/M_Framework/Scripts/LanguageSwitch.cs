@@ -66,42 +66,42 @@ using UnityEngine;
 			
 			public virtual void Awake () {
 				language_T = (int)UniDDatabaseCs.GetFloatWhereColumnRowEquals(data_Ddatabase,2,16);
-				gameManager = GameObject.Find("MainManager") as GameObject;
+				gameManager = GameObject.Find("MainManager");
 				data_Ddatabase = Resources.Load("Data/DATA_Data") as TextAsset;
 				text_Language =  Resources.Load ("Data/Text_Language") as TextAsset;
 				
 			
-				hitTargetLabel=GameObject.Find("Label_HitTarget") as GameObject;
+				hitTargetLabel=GameObject.Find("Label_HitTarget");
 				
-				nameLabel=GameObject.Find("Label_Name") as GameObject;
+				nameLabel=GameObject.Find("Label_Name");
 			
-				nickNameLabel=GameObject.Find("Label_NickName") as GameObject;
+				nickNameLabel=GameObject.Find("Label_NickName");
 			
-				ratingLabel=GameObject.Find("Label_Rating") as GameObject;
+				ratingLabel=GameObject.Find("Label_Rating");
 			
-				killsLabel=GameObject.Find("Label_kills") as GameObject;
+				killsLabel=GameObject.Find("Label_kills");
 			
-				headShotsLabel=GameObject.Find("Label_HeadShots") as GameObject;
+				headShotsLabel=GameObject.Find("Label_HeadShots");
 			
-				longestHeadshotLabel=GameObject.Find("Label_LongestHeadshot") as GameObject;
+				longestHeadshotLabel=GameObject.Find("Label_LongestHeadshot");
 			
-				shotFiredLabel=GameObject.Find("Label_ShotFired") as GameObject;
+				shotFiredLabel=GameObject.Find("Label_ShotFired");
 			
-				hitPercentageLabel=GameObject.Find("Label_Hitpercentage") as GameObject;
+				hitPercentageLabel=GameObject.Find("Label_Hitpercentage");
 			
-				lvLabel=GameObject.Find("Label_LV") as GameObject;
+				lvLabel=GameObject.Find("Label_LV");
 			
-				expLabel=GameObject.Find("Label_Exp") as GameObject;
+				expLabel=GameObject.Find("Label_Exp");
 			
-				playTimeLabel=GameObject.Find("Label_PlayTime") as GameObject;
+				playTimeLabel=GameObject.Find("Label_PlayTime");
 				
-				Inform_Panel_item_Name=GameObject.Find("Inform_Panel/Item_Name") as GameObject;
+				Inform_Panel_item_Name=GameObject.Find("Inform_Panel/Item_Name");
 				
-				Inform_Panel_item_Detail =GameObject.Find("Inform_Panel/Item_Detail") as GameObject;
+				Inform_Panel_item_Detail =GameObject.Find("Inform_Panel/Item_Detail");
 				
-				item_PackLabel = GameObject.Find("Item_Pack_Label") as GameObject;
+				item_PackLabel = GameObject.Find("Item_Pack_Label");
 				
-				item_EquipLabel =GameObject.Find("Item_Equip_Label") as GameObject; 
+				item_EquipLabel =GameObject.Find("Item_Equip_Label"); 
 				
 			
 		
