@@ -14,7 +14,7 @@ using UnityEngine;
 				itemName = "";
 			}
 			public virtual void Start () {
-				moveItem_Ico = GameObject.Find("Backpack_Item_Move_Ico") as GameObject;
+				moveItem_Ico = GameObject.Find("Backpack_Item_Move_Ico");
 				
 			
 			}
@@ -58,7 +58,7 @@ using UnityEngine;
 						if(!isEquip){
                                if(item_Main){
 							      if(item_Main.GetComponent<BackPack>().item_Equip_T==true&&hit.collider.GetComponent<BackPack>().item_Equip_T==false){
-							      	   GameObject itemEquip = GameObject.Find("Equip_Item_"+item_Main.GetComponent<BackPack>().item_Equip_Index) as GameObject;
+							      	   GameObject itemEquip = GameObject.Find("Equip_Item_"+item_Main.GetComponent<BackPack>().item_Equip_Index);
 							      		itemEquip.GetComponent<BackPack>().item_Equip_T = false;
 							      	}
 							      	   
