@@ -14,7 +14,7 @@ using UnityEngine;
 			}
 			public virtual void Start () {
 				
-				languageSwitch= GameObject.Find("SwitchLanguage") as GameObject;
+				languageSwitch= GameObject.Find("SwitchLanguage");
 				
 				if(languageSwitch.GetComponent<LanguageSwitch>().language_T!=1&&label){
 					label.GetComponent<UILabel>().font =languageSwitch.GetComponent<LanguageSwitch>().cn_Font ;
