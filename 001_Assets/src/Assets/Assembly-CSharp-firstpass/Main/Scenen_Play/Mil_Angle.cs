@@ -54,15 +54,13 @@ public class Mil_Angle : MonoBehaviour
        {
        if (zero_T == false)
        {
-        float rx1 = fire_Prefab.transform.localEulerAngles.x - zeroing_N;
-		Vector3 rr1 =fire_Prefab.transform.localEulerAngles;rr1.x=rx1;fire_Prefab.transform.localEulerAngles = rr1;	
+		Vector3 rr1 =fire_Prefab.transform.localEulerAngles;rr1.x=fire_Prefab.transform.localEulerAngles.x - zeroing_N;fire_Prefab.transform.localEulerAngles = rr1;	
 	    zero_T = true;		
  	    }		
        }
 	   else if (zero_T == true)
        {
-       float rx1 = fire_Prefab.transform.localEulerAngles.x + zeroing_N;
-	   Vector3 rr1 =fire_Prefab.transform.localEulerAngles;rr1.x=rx1;fire_Prefab.transform.localEulerAngles = rr1;	
+	   Vector3 rr1 =fire_Prefab.transform.localEulerAngles;rr1.x=fire_Prefab.transform.localEulerAngles.x + zeroing_N;fire_Prefab.transform.localEulerAngles = rr1;	
 	    zero_T = false;
 	   }
 
@@ -88,8 +86,7 @@ public class Mil_Angle : MonoBehaviour
 	public void MilCL_UP()
 	
 	{
-	float rx = fire_Prefab.transform.localEulerAngles.x - mil_Angle/10;
-	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.x=rx;fire_Prefab.transform.localEulerAngles = rr;
+	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.x=fire_Prefab.transform.localEulerAngles.x - mil_Angle/10;fire_Prefab.transform.localEulerAngles = rr;
 	
   	label_Mil_V_Num = label_Mil_V_Num + 0.1f;
 	}
@@ -97,8 +94,7 @@ public class Mil_Angle : MonoBehaviour
 	public void MilCL_DN()
 	
 	{
-	float rx = fire_Prefab.transform.localEulerAngles.x + mil_Angle/10;
-	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.x=rx;fire_Prefab.transform.localEulerAngles = rr;
+	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.x=fire_Prefab.transform.localEulerAngles.x + mil_Angle/10;fire_Prefab.transform.localEulerAngles = rr;
 	
   	label_Mil_V_Num = label_Mil_V_Num - 0.1f;
 	}
@@ -106,8 +102,7 @@ public class Mil_Angle : MonoBehaviour
 	public void MilCL_LT()
 	
 	{
-	float ry = fire_Prefab.transform.localEulerAngles.y - mil_Angle/10;
-	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.y=ry;fire_Prefab.transform.localEulerAngles = rr;
+	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.y=fire_Prefab.transform.localEulerAngles.y - mil_Angle/10;fire_Prefab.transform.localEulerAngles = rr;
 	
 	label_Mil_H_Num = label_Mil_H_Num - 0.1f;
 	}
@@ -115,8 +110,7 @@ public class Mil_Angle : MonoBehaviour
 	public void MilCL_RT()
 	
 	{
-	float ry = fire_Prefab.transform.localEulerAngles.y + mil_Angle/10;
-	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.y=ry;fire_Prefab.transform.localEulerAngles = rr;
+	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.y=fire_Prefab.transform.localEulerAngles.y + mil_Angle/10;fire_Prefab.transform.localEulerAngles = rr;
 	
 	label_Mil_H_Num = label_Mil_H_Num + 0.1f;
 	}	
