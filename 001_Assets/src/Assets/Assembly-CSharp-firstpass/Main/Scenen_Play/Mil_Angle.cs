@@ -54,13 +54,13 @@ public class Mil_Angle : MonoBehaviour
        {
        if (zero_T == false)
        {
-		Vector3 rr1 =fire_Prefab.transform.localEulerAngles;rr1.x=fire_Prefab.transform.localEulerAngles.x - zeroing_N;fire_Prefab.transform.localEulerAngles = rr1;	
+		Vector3 angles =fire_Prefab.transform.localEulerAngles;angles.x=fire_Prefab.transform.localEulerAngles.x - zeroing_N;fire_Prefab.transform.localEulerAngles = angles;	
 	    zero_T = true;		
  	    }		
        }
 	   else if (zero_T == true)
        {
-	   Vector3 rr1 =fire_Prefab.transform.localEulerAngles;rr1.x=fire_Prefab.transform.localEulerAngles.x + zeroing_N;fire_Prefab.transform.localEulerAngles = rr1;	
+	   Vector3 angles =fire_Prefab.transform.localEulerAngles;angles.x=fire_Prefab.transform.localEulerAngles.x + zeroing_N;fire_Prefab.transform.localEulerAngles = angles;	
 	    zero_T = false;
 	   }
 
@@ -86,7 +86,7 @@ public class Mil_Angle : MonoBehaviour
 	public void MilCL_UP()
 	
 	{
-	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.x=fire_Prefab.transform.localEulerAngles.x - mil_Angle/10;fire_Prefab.transform.localEulerAngles = rr;
+	Vector3 angles =fire_Prefab.transform.localEulerAngles;angles.x=fire_Prefab.transform.localEulerAngles.x - mil_Angle/10;fire_Prefab.transform.localEulerAngles = angles;
 	
   	label_Mil_V_Num = label_Mil_V_Num + 0.1f;
 	}
@@ -94,7 +94,7 @@ public class Mil_Angle : MonoBehaviour
 	public void MilCL_DN()
 	
 	{
-	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.x=fire_Prefab.transform.localEulerAngles.x + mil_Angle/10;fire_Prefab.transform.localEulerAngles = rr;
+	Vector3 angles =fire_Prefab.transform.localEulerAngles;angles.x=fire_Prefab.transform.localEulerAngles.x + mil_Angle/10;fire_Prefab.transform.localEulerAngles = angles;
 	
   	label_Mil_V_Num = label_Mil_V_Num - 0.1f;
 	}
@@ -102,7 +102,7 @@ public class Mil_Angle : MonoBehaviour
 	public void MilCL_LT()
 	
 	{
-	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.y=fire_Prefab.transform.localEulerAngles.y - mil_Angle/10;fire_Prefab.transform.localEulerAngles = rr;
+	Vector3 angles =fire_Prefab.transform.localEulerAngles;angles.y=fire_Prefab.transform.localEulerAngles.y - mil_Angle/10;fire_Prefab.transform.localEulerAngles = angles;
 	
 	label_Mil_H_Num = label_Mil_H_Num - 0.1f;
 	}
@@ -110,7 +110,7 @@ public class Mil_Angle : MonoBehaviour
 	public void MilCL_RT()
 	
 	{
-	Vector3 rr =fire_Prefab.transform.localEulerAngles;rr.y=fire_Prefab.transform.localEulerAngles.y + mil_Angle/10;fire_Prefab.transform.localEulerAngles = rr;
+	Vector3 angles =fire_Prefab.transform.localEulerAngles;angles.y=fire_Prefab.transform.localEulerAngles.y + mil_Angle/10;fire_Prefab.transform.localEulerAngles = angles;
 	
 	label_Mil_H_Num = label_Mil_H_Num + 0.1f;
 	}	
