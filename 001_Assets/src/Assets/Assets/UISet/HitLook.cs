@@ -48,8 +48,7 @@ public class HitLook : MonoBehaviour {
 				{
 				 print(hit.collider);
 					
-				 Vector3 v1 = hit.point - transform.position;
-				 rotation = Quaternion.LookRotation(v1);
+				 rotation = Quaternion.LookRotation(hit.point - transform.position);
 				
 				 cam.transform.localEulerAngles = Vector3.zero;
 				 
