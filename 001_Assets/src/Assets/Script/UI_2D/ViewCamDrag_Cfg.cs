@@ -5,8 +5,8 @@ public class ViewCamDrag_Cfg : MonoBehaviour {
 	public string cam;
 
 	public virtual void Start () {
-		GameObject pl = GameObject.Find(cam + "View_Camera");
-		GetComponent<UIDragCamera>().draggableCamera=pl.GetComponent<UIDraggableCamera>();
+		GameObject viewCamera = GameObject.Find(cam + "View_Camera");
+		GetComponent<UIDragCamera>().draggableCamera=viewCamera.GetComponent<UIDraggableCamera>();
 	}
 
 	public virtual void Update () {
