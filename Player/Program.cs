@@ -19,10 +19,10 @@ public static class Program
 		Host.Frame();
 		string line;
 		while (!Host.Quit && (line = Console.ReadLine()) != null) {
-			string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-			if (w.Length == 0 || w[0].StartsWith("#")) continue;
-			if (w[0] == "quit") break;
-			try { Command(w); }
+			string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			if (words.Length == 0 || words[0].StartsWith("#")) continue;
+			if (words[0] == "quit") break;
+			try { Command(words); }
 			catch (Exception e) { Console.WriteLine("! " + line + ": " + e.Message); }
 		}
 		return 0;
@@ -36,16 +36,16 @@ public static class Program
 		return go;
 	}
 
-	static void Command (string[] w) {
-		string rest = w.Length > 1 ? string.Join(" ", w, 1, w.Length - 1) : "";
-		switch (w[0]) {
-			case "wait": Host.Wait(Number(w[1])); break;
+	static void Command (string[] words) {
+		string rest = words.Length > 1 ? string.Join(" ", words, 1, words.Length - 1) : "";
+		switch (words[0]) {
+			case "wait": Host.Wait(Number(words[1])); break;
 			case "click": Host.Click(Target(rest)); Host.Frame(); break;
 			case "press": Host.Press(Target(rest)); Host.Frame(); break;
 			case "release": Host.Release(Target(rest)); Host.Frame(); break;
-			case "key": Host.Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1])); break;
-			case "mouse": Host.Mouse(Number(w[1]), Number(w[2]), w.Length < 4 ? 0 : w[3] == "down" ? 1 : 2); Host.Frame(); break;
-			case "tilt": Host.Tilt(new Vector3(Number(w[1]), Number(w[2]), Number(w[3]))); Host.Frame(); break;
+			case "key": Host.Key((KeyCode)Enum.Parse(typeof(KeyCode), words[1])); break;
+			case "mouse": Host.Mouse(Number(words[1]), Number(words[2]), words.Length < 4 ? 0 : words[3] == "down" ? 1 : 2); Host.Frame(); break;
+			case "tilt": Host.Tilt(new Vector3(Number(words[1]), Number(words[2]), Number(words[3]))); Host.Frame(); break;
 			case "show": Console.WriteLine("> " + rest + ": " + Scenes.Show(Target(rest))); break;
 			default: throw new ArgumentException("unknown command");
 		}
