@@ -156,24 +156,24 @@ public static partial class Scenes
 				for (int n = 1; n <= 5; n++) {
 					string id = ids[k][n - 1];
 					if (k < 2) {
-						Equip_Pendant p = C<Equip_Pendant>(Face(Button("Weapon_" + w + "_Pendant_" + (k + 1) + "_Button_" + n, row, typeof(Equip_Pendant)), ""));
-						p.ddatabase_PendantUnlock = Data("PENDANT_" + (k + 1) + "_Unlock_Weapon_" + w);
-						p.ddatabase_Data = data;
-						p.background_Color_D = shown;
-						p.weapon_Num = w; p.pendant_type = k + 1; p.pendant_Num = n;
-						p.pendant_ID = id; p.pendant_Name_EN = id; p.pendant_Name_CN = cn[k] + id;
-						p.pendant_Info_EN = id + " for " + weapon_Names[w - 1]; p.pendant_Info_CN = cn[k] + id;
-						p.sellPrice = 300 * (n - 1);
+						Equip_Pendant pendant = C<Equip_Pendant>(Face(Button("Weapon_" + w + "_Pendant_" + (k + 1) + "_Button_" + n, row, typeof(Equip_Pendant)), ""));
+						pendant.ddatabase_PendantUnlock = Data("PENDANT_" + (k + 1) + "_Unlock_Weapon_" + w);
+						pendant.ddatabase_Data = data;
+						pendant.background_Color_D = shown;
+						pendant.weapon_Num = w; pendant.pendant_type = k + 1; pendant.pendant_Num = n;
+						pendant.pendant_ID = id; pendant.pendant_Name_EN = id; pendant.pendant_Name_CN = cn[k] + id;
+						pendant.pendant_Info_EN = id + " for " + weapon_Names[w - 1]; pendant.pendant_Info_CN = cn[k] + id;
+						pendant.sellPrice = 300 * (n - 1);
 					} else {
-						Equip_Bullet b = C<Equip_Bullet>(Face(Button("Weapon_" + w + "_Bullet_Button_" + n, row, typeof(Equip_Bullet)), ""));
-						b.ddatabase_BulletUnlock = Data("Bullet_1_Unlock_Weapon_" + w);
-						b.ddatabase_ItemInfo = Data("Bullet_Item_Info");
-						b.ddatabase_Data = data;
-						b.background_Color_D = shown;
-						b.weapon_Num = w; b.bullet_Num = n;
-						b.bullet_ID = id; b.bullet_Name_EN = id.Substring(7) + " bullet"; b.bullet_Name_CN = cn[k] + id.Substring(7);
-						b.bullet_Info_EN = id + " rounds"; b.bullet_Info_CN = cn[k] + id;
-						b.sellPrice = 100 * (n - 1);
+						Equip_Bullet bullet = C<Equip_Bullet>(Face(Button("Weapon_" + w + "_Bullet_Button_" + n, row, typeof(Equip_Bullet)), ""));
+						bullet.ddatabase_BulletUnlock = Data("Bullet_1_Unlock_Weapon_" + w);
+						bullet.ddatabase_ItemInfo = Data("Bullet_Item_Info");
+						bullet.ddatabase_Data = data;
+						bullet.background_Color_D = shown;
+						bullet.weapon_Num = w; bullet.bullet_Num = n;
+						bullet.bullet_ID = id; bullet.bullet_Name_EN = id.Substring(7) + " bullet"; bullet.bullet_Name_CN = cn[k] + id.Substring(7);
+						bullet.bullet_Info_EN = id + " rounds"; bullet.bullet_Info_CN = cn[k] + id;
+						bullet.sellPrice = 100 * (n - 1);
 					}
 				}
 			}
