@@ -82,24 +82,24 @@ public static partial class Scenes
 		float[] distances = teach > 0 ? new float[] { 100, 200, 300 } : new float[] { 100, 150, 200 };
 		bool moving = level == 1 && point >= 4; // from point 4 on the targets move
 		for (int i = 0; i < 3; i++) {
-			GameObject p = At(Make(teach == 1 ? "Target_P_Basic" : "Target_P", null, typeof(Target_P)), (i - 1) * 5, 1, distances[i]);
-			p.tag = "TargetP";
-			p.transform.localEulerAngles = new Vector3(90, 0, 0);
-			Target_P t = p.GetComponent<Target_P>();
-			t.target_Num = i + 1;
-			t.moveInfo = "FT N";
-			t.time = 0.5f;
+			GameObject target_Point = At(Make(teach == 1 ? "Target_P_Basic" : "Target_P", null, typeof(Target_P)), (i - 1) * 5, 1, distances[i]);
+			target_Point.tag = "TargetP";
+			target_Point.transform.localEulerAngles = new Vector3(90, 0, 0);
+			Target_P target = target_Point.GetComponent<Target_P>();
+			target.target_Num = i + 1;
+			target.moveInfo = "FT N";
+			target.time = 0.5f;
 			if (moving && i == 1) { // the second stands, crossing 4 m and back, with its prompt mark
-				p.transform.localEulerAngles = Vector3.zero;
-				t.moveInfo = "MT H Loop";
-				t.moveX = 4;
-				t.time = 2;
-				t.prompt_T = true;
+				target_Point.transform.localEulerAngles = Vector3.zero;
+				target.moveInfo = "MT H Loop";
+				target.moveX = 4;
+				target.time = 2;
+				target.prompt_T = true;
 			}
 			if (moving && i == 2) { // the third pops up and down
-				t.moveInfo = "FT N Loop";
-				t.time = 1;
-				t.delay = 2;
+				target.moveInfo = "FT N Loop";
+				target.time = 1;
+				target.delay = 2;
 			}
 		}
 		At(Make("Teach_Target_P", null), 750, 1, 0); // part 2's target, 750 m to the right (the lesson turns it to face the camera)
@@ -192,9 +192,9 @@ public static partial class Scenes
 		Button("Reload_Button", panel, typeof(Reload_UI));
 		GameObject arrows = Panel("Arrow_Group", panel, 0);
 		foreach (string arrow in new[] { "Up", "Dn", "Lt", "Rt" }) {
-			Arrow_CL_UI a = Button("Arrow_" + arrow, arrows, typeof(Arrow_CL_UI)).GetComponent<Arrow_CL_UI>();
-			a.arrowTpye = arrow;
-			a.transTpye = "Cross";
+			Arrow_CL_UI arrow_Button = Button("Arrow_" + arrow, arrows, typeof(Arrow_CL_UI)).GetComponent<Arrow_CL_UI>();
+			arrow_Button.arrowTpye = arrow;
+			arrow_Button.transTpye = "Cross";
 		}
 		Hold_UI hold_UI = Button("Hold_Button", panel, typeof(Hold_UI)).GetComponent<Hold_UI>();
 		hold_UI.item_Shake = new[] { hold, bipod };
@@ -203,8 +203,8 @@ public static partial class Scenes
 		hold_UI.holdNextTime_D = 3;
 		Button("Zeroing_Button", Panel("Mil_CL_Button", panel, 0), typeof(Zeroing_UI));
 		GameObject mil = Panel("Panel_Mil", panel, 0);
-		foreach (string[] b in new[] { new[] { "Mil_V_Up_Button", "UP" }, new[] { "Mil_V_Dn_Button", "DN" }, new[] { "Mil_H_Lt_Button", "LT" }, new[] { "Mil_H_Rt_Button", "RT" } })
-			Button(b[0], mil, typeof(Mil_CL_UI)).GetComponent<Mil_CL_UI>().mil_Angle_CL = b[1];
+		foreach (string[] button in new[] { new[] { "Mil_V_Up_Button", "UP" }, new[] { "Mil_V_Dn_Button", "DN" }, new[] { "Mil_H_Lt_Button", "LT" }, new[] { "Mil_H_Rt_Button", "RT" } })
+			Button(button[0], mil, typeof(Mil_CL_UI)).GetComponent<Mil_CL_UI>().mil_Angle_CL = button[1];
 		Label("Label_Mil_V_Num", mil, "0.0");
 		Label("Label_Mil_H_Num", mil, "0.0");
 		Panel("S-Bolt_UI", panel, 0);
@@ -248,9 +248,9 @@ public static partial class Scenes
 	}
 
 	static GameObject Shake (string name, float x, float y) {
-		Item_Sedative s = Prefab(name, typeof(Item_Sedative)).GetComponent<Item_Sedative>();
-		s.shakeXMin = 0; s.shakeXMax = x; s.shakeYMin = -y; s.shakeYMax = y;
-		return s.gameObject;
+		Item_Sedative shake = Prefab(name, typeof(Item_Sedative)).GetComponent<Item_Sedative>();
+		shake.shakeXMin = 0; shake.shakeXMax = x; shake.shakeYMin = -y; shake.shakeYMax = y;
+		return shake.gameObject;
 	}
 
 	// A target 1 m wide, 2 m high, lying (it stands up when it starts): its score rings are thin boxes on layer 10,
