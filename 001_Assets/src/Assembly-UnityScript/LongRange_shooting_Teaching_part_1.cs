@@ -214,7 +214,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 					((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).default_Shake = ((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).item_Shake[(int)(((int)(0)))];
 					if ((bool)(((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).sight_Switch))
 					{
-						((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).StartCoroutine_Auto((IEnumerator)((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).Action());
+						((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).StartCoroutine((IEnumerator)((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).Action());
 					}
 				}
 			}
@@ -262,7 +262,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 		{
 			if ((bool)(((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).sight_Switch))
 			{
-				StartCoroutine_Auto((IEnumerator)Teach_Sight_part_1());
+				StartCoroutine((IEnumerator)Teach_Sight_part_1());
 			}
 		}
 		if (isFire_T)
@@ -289,7 +289,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 		EasyInTimer();
 		if (!pause_T)
 		{
-			StartCoroutine_Auto((IEnumerator)Label_Step());
+			StartCoroutine((IEnumerator)Label_Step());
 			Label_Text_Update();
 		}
 	}
@@ -417,7 +417,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 						}
 						start_Label.AddComponent("TypewriterEffect");
 						((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
-						((fire)cam.GetComponent(typeof(fire))).StartCoroutine_Auto((IEnumerator)((fire)cam.GetComponent(typeof(fire))).Reload());
+						((fire)cam.GetComponent(typeof(fire))).StartCoroutine((IEnumerator)((fire)cam.GetComponent(typeof(fire))).Reload());
 						label_Switch = true;
 						label_Timer = (float)(((int)(2)));
 						start_Label.active = true;
@@ -524,7 +524,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 										((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(1)));
 										((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(0)));
 										yield return null;
-										((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).StartCoroutine_Auto((IEnumerator)((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).Action());
+										((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).StartCoroutine((IEnumerator)((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).Action());
 									}
 									else
 									{
@@ -637,7 +637,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 															label_Switch = true;
 															label_Timer = (float)(((int)(5)));
 															start_Label.active = true;
-															((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine_Auto((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_X_Up());
+															((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_X_Up());
 														}
 														else
 														{
@@ -659,7 +659,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 																label_Switch = true;
 																label_Timer = (float)(((int)(5)));
 																start_Label.active = true;
-																((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine_Auto((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_X_Dn());
+																((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_X_Dn());
 															}
 															else
 															{
@@ -681,7 +681,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 																	label_Switch = true;
 																	label_Timer = (float)(((int)(5)));
 																	start_Label.active = true;
-																	((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine_Auto((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_Y_Lt());
+																	((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_Y_Lt());
 																}
 																else
 																{
@@ -703,7 +703,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 																		label_Switch = true;
 																		label_Timer = (float)(((int)(5)));
 																		start_Label.active = true;
-																		((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine_Auto((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_Y_Rt());
+																		((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_Y_Rt());
 																	}
 																	else
 																	{
