@@ -128,7 +128,7 @@ public class LongRange_shooting_Teaching_part_2 : MonoBehaviour
 					gameManager_Panel.GetComponent<GameManage>().default_Shake = gameManager_Panel.GetComponent<GameManage>().item_Shake[0];
 					gameManager_Panel.GetComponent<GameManage>().Teach_RangeCard();
 					if(sight_UI.GetComponent<Sight_UI>().sight_Switch)
-					sight_UI.GetComponent<Sight_UI>().StartCoroutine_Auto(sight_UI.GetComponent<Sight_UI>().Action());
+					sight_UI.GetComponent<Sight_UI>().StartCoroutine(sight_UI.GetComponent<Sight_UI>().Action());
 					for(int i=1;i<=mission_Panel.GetComponent<Level_CL>().targetNum_Max;i++)
 					Destroy(GameObject.Find("Target_body"));
 					
@@ -177,7 +177,7 @@ public class LongRange_shooting_Teaching_part_2 : MonoBehaviour
 
 		//瞄准教学
 		if(isOpen_Sight_T==true&&sight_UI.GetComponent<Sight_UI>().sight_Switch==true)
-		StartCoroutine_Auto(Teach_Sight_part_1());
+		StartCoroutine(Teach_Sight_part_1());
 
 		//射击教学
 		if(isFire_T==true&&cam.GetComponent<fire>().fire_T==true)
@@ -203,7 +203,7 @@ public class LongRange_shooting_Teaching_part_2 : MonoBehaviour
 		//距离判断
 		if(isOpen_RangeCard_T==true&&rangeCard_UI.GetComponent<RangeCard_Button_UI>().isopen_T==true)
 		{
-			StartCoroutine_Auto(Teach_Sight_part_4());
+			StartCoroutine(Teach_Sight_part_4());
 		}
 
 
@@ -218,7 +218,7 @@ public class LongRange_shooting_Teaching_part_2 : MonoBehaviour
 		{
 			if(zeroing_UI.GetComponent<Zeroing_UI>().zero_T==true)
 			{
-				StartCoroutine_Auto(Teach_Sight_part_6());
+				StartCoroutine(Teach_Sight_part_6());
 			}
 		}
 
@@ -248,7 +248,7 @@ public class LongRange_shooting_Teaching_part_2 : MonoBehaviour
 
 		if(pause_T==false)
 		{
-			StartCoroutine_Auto(Label_Step());
+			StartCoroutine(Label_Step());
 			Label_Text_Update();
 		}
 		
@@ -356,7 +356,7 @@ public class LongRange_shooting_Teaching_part_2 : MonoBehaviour
 				start_Label.AddComponent("TypewriterEffect");
 				start_Label.GetComponent<TypewriterEffect>().charsPerSecond=(int)label_DownTime;
 				cam.GetComponent<fire>().bullet_N=99;
-				cam.GetComponent<fire>().StartCoroutine_Auto(cam.GetComponent<fire>().Reload());
+				cam.GetComponent<fire>().StartCoroutine(cam.GetComponent<fire>().Reload());
 				label_Switch=true;
 				label_Timer=2;
 					start_Label.active=true;
@@ -453,7 +453,7 @@ public class LongRange_shooting_Teaching_part_2 : MonoBehaviour
 				label_Timer=8;
 				start_Label.active=true;
 				target_pos = target_body.transform.position+new Vector3(0,15f,0);
-				cam.GetComponent<fire>().StartCoroutine_Auto(cam.GetComponent<fire>().Reload());
+				cam.GetComponent<fire>().StartCoroutine(cam.GetComponent<fire>().Reload());
 			}
 			else if(label_num==9)
 			{
@@ -725,7 +725,7 @@ public class LongRange_shooting_Teaching_part_2 : MonoBehaviour
 				label_Timer=8;
 				start_Label.active=true;
 				target_pos = target_body.transform.position+new Vector3(0,4,0);
-				cam.GetComponent<fire>().StartCoroutine_Auto(cam.GetComponent<fire>().Reload());
+				cam.GetComponent<fire>().StartCoroutine(cam.GetComponent<fire>().Reload());
 				GameObject.Find("Fire_Button").collider.enabled=false;
 			}
 			else if(label_num==24)
