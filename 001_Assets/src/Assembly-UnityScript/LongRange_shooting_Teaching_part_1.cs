@@ -121,60 +121,60 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 
 	public LongRange_shooting_Teaching_part_1()
 	{
-		easyIn_Timer = ((float)2);
-		label_num = (int)(((int)(-1)));
+		easyIn_Timer = 2;
+		label_num = -1;
 		this.teach_Target = new ArrayList();
 	}
 
 	public virtual void Start()
 	{
-		gameManager_Panel = (GameObject)GameObject.Find("GameManager");
-		start_EasyIn = (GameObject)GameObject.Find("Start_EaseIn");
-		mission_Panel = (GameObject)GameObject.Find("GameMission");
-		camCL = (GameObject)GameObject.Find("Cam_CL");
-		cam = (GameObject)GameObject.Find("Cam");
-		main_Panel = (GameObject)GameObject.Find("Panel");
-		sight_UI = (GameObject)GameObject.Find("Sight_Button");
-		mil_UI = (GameObject)GameObject.Find("Mil_CL_Button");
-		zeroing_UI = (GameObject)GameObject.Find("Zeroing_Button");
-		rangeCard_UI = (GameObject)GameObject.Find("RangeCard_Button");
-		rangeCard_Button_UI = (GameObject)GameObject.Find("RangeCard_Button_UI");
-		mil_V_Label_UI = (GameObject)GameObject.Find("Label_Mil_V_Num");
-		mil_Up_Button_UI = (GameObject)GameObject.Find("Mil_V_Up_Button");
-		mil_Dn_Button_UI = (GameObject)GameObject.Find("Mil_V_Dn_Button");
-		mil_Lt_Button_UI = (GameObject)GameObject.Find("Mil_H_Lt_Button");
-		mil_Rt_Button_UI = (GameObject)GameObject.Find("Mil_H_Rt_Button");
-		start_Label = (GameObject)GameObject.Find("Start_Label");
-		select_Panel = (GameObject)GameObject.Find("Select_Panel");
-		teach_SightUI = (GameObject)GameObject.Find("Teach_Sight_UI");
-		teach_Phone_UI = (GameObject)GameObject.Find("Phone_UI");
-		teach_Hands = (GameObject)GameObject.Find("Hands_UI");
-		teach_Hands_Indicator = (Transform)teach_Hands.transform.Find("Indicator");
-		teach_Hands_Wireframe = (Transform)teach_Hands.transform.Find("Wireframe");
-		teach_Hands_Wireframe_Round = (Transform)teach_Hands.transform.Find("Wireframe_Round");
+		gameManager_Panel = GameObject.Find("GameManager");
+		start_EasyIn = GameObject.Find("Start_EaseIn");
+		mission_Panel = GameObject.Find("GameMission");
+		camCL = GameObject.Find("Cam_CL");
+		cam = GameObject.Find("Cam");
+		main_Panel = GameObject.Find("Panel");
+		sight_UI = GameObject.Find("Sight_Button");
+		mil_UI = GameObject.Find("Mil_CL_Button");
+		zeroing_UI = GameObject.Find("Zeroing_Button");
+		rangeCard_UI = GameObject.Find("RangeCard_Button");
+		rangeCard_Button_UI = GameObject.Find("RangeCard_Button_UI");
+		mil_V_Label_UI = GameObject.Find("Label_Mil_V_Num");
+		mil_Up_Button_UI = GameObject.Find("Mil_V_Up_Button");
+		mil_Dn_Button_UI = GameObject.Find("Mil_V_Dn_Button");
+		mil_Lt_Button_UI = GameObject.Find("Mil_H_Lt_Button");
+		mil_Rt_Button_UI = GameObject.Find("Mil_H_Rt_Button");
+		start_Label = GameObject.Find("Start_Label");
+		select_Panel = GameObject.Find("Select_Panel");
+		teach_SightUI = GameObject.Find("Teach_Sight_UI");
+		teach_Phone_UI = GameObject.Find("Phone_UI");
+		teach_Hands = GameObject.Find("Hands_UI");
+		teach_Hands_Indicator = teach_Hands.transform.Find("Indicator");
+		teach_Hands_Wireframe = teach_Hands.transform.Find("Wireframe");
+		teach_Hands_Wireframe_Round = teach_Hands.transform.Find("Wireframe_Round");
 		mil_Hide = true;
-		languageType = (int)((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).languageType;
-		main_UI_Cam = (Camera)GameObject.Find("UI_2D/Camera").camera;
-		main_Cam = (Camera)cam.camera;
+		languageType = ((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).languageType;
+		main_UI_Cam = GameObject.Find("UI_2D/Camera").camera;
+		main_Cam = cam.camera;
 	}
 
 	public virtual void Update()
 	{
-		GameObject gameObject = (GameObject)null;
-		int num = (int)(((Level_CL)this.GetComponent(typeof(Level_CL))).targetNum - 1);
+		GameObject gameObject = null;
+		int num = ((Level_CL)this.GetComponent(typeof(Level_CL))).targetNum - 1;
 		if (teach_Tap)
 		{
 			if (num >= 0)
 			{
-				gameObject = (GameObject)((GameObject)RuntimeServices.Coerce(teach_Target[num], typeof(GameObject)));
-				if ((bool)target_center)
+				gameObject = (GameObject)RuntimeServices.Coerce(teach_Target[num], typeof(GameObject));
+				if (target_center)
 				{
-					screenPos = (Vector3)main_Cam.WorldToScreenPoint(target_center.position);
+					screenPos = main_Cam.WorldToScreenPoint(target_center.position);
 				}
 				if (teach_Tap)
 				{
-					teach_Hands_Indicator.position = (Vector3)main_UI_Cam.ScreenToWorldPoint(new Vector3((float)(screenPos.x + 37), (float)(screenPos.y - 37), (float)0));
-					teach_Hands_Wireframe_Round.position = (Vector3)main_UI_Cam.ScreenToWorldPoint(new Vector3((float)screenPos.x, (float)screenPos.y, (float)0));
+					teach_Hands_Indicator.position = main_UI_Cam.ScreenToWorldPoint(new Vector3(screenPos.x + 37, screenPos.y - 37, 0));
+					teach_Hands_Wireframe_Round.position = main_UI_Cam.ScreenToWorldPoint(new Vector3(screenPos.x, screenPos.y, 0));
 				}
 			}
 			if (teach_GO)
@@ -182,7 +182,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 				teach_GO = false;
 				((Indicator_UI)teach_Hands_Indicator.GetComponent(typeof(Indicator_UI))).Itween_PP();
 				((Indicator_UI)teach_Hands_Wireframe_Round.GetComponent(typeof(Indicator_UI))).Itween_Loop();
-				target_center = (Transform)gameObject.transform.Find("Target_10/target_Niceshoot");
+				target_center = gameObject.transform.Find("Target_10/target_Niceshoot");
 			}
 		}
 		if (easyIn_T)
@@ -191,30 +191,30 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 			{
 				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a >= 1))
 				{
-					float num2 = (float)(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a + Time.deltaTime * 0.500f);
-					Color color = (Color)((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
+					float num2 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a + Time.deltaTime * 0.500f;
+					Color color = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
 					float num3;
-					color.a = (float)(num3 = (float)num2);
+					color.a = num3 = num2;
 					Color color2;
-					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = (Color)(color2 = (Color)color);
+					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color2 = color;
 				}
 				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a < 1))
 				{
 					easyIn_Switch = true;
 					look_Lock = true;
 					panel_Hide = true;
-					((fire)cam.GetComponent(typeof(fire))).bullet_N = (int)(((int)(3)));
-					((Level_CL)this.GetComponent(typeof(Level_CL))).bulletNum_Max = (int)(((int)(3)));
-					Vector3 vector = (Vector3)new Vector3((float)0, (float)0, (float)0);
-					Quaternion rotation = (Quaternion)cam.transform.rotation;
+					((fire)cam.GetComponent(typeof(fire))).bullet_N = 3;
+					((Level_CL)this.GetComponent(typeof(Level_CL))).bulletNum_Max = 3;
+					Vector3 vector = new Vector3(0, 0, 0);
+					Quaternion rotation = cam.transform.rotation;
 					Vector3 eulerAngles;
-					rotation.eulerAngles = (Vector3)(eulerAngles = (Vector3)vector);
+					rotation.eulerAngles = eulerAngles = vector;
 					Quaternion quaternion;
-					cam.transform.rotation = (Quaternion)(quaternion = (Quaternion)rotation);
-					((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).default_Shake = ((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).item_Shake[(int)(((int)(0)))];
-					if ((bool)(((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).sight_Switch))
+					cam.transform.rotation = quaternion = rotation;
+					((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).default_Shake = ((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).item_Shake[0];
+					if (((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).sight_Switch)
 					{
-						((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).StartCoroutine((IEnumerator)((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).Action());
+						((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).StartCoroutine(((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).Action());
 					}
 				}
 			}
@@ -222,18 +222,18 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 			{
 				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a <= 0))
 				{
-					float num4 = (float)(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a - Time.deltaTime * 0.500f);
-					Color color3 = (Color)((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
+					float num4 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a - Time.deltaTime * 0.500f;
+					Color color3 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
 					float num5;
-					color3.a = (float)(num5 = (float)num4);
+					color3.a = num5 = num4;
 					Color color4;
-					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = (Color)(color4 = (Color)color3);
+					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color4 = color3;
 				}
 				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a > 0))
 				{
 					start_Label.active = true;
 					easyIn_T = false;
-					label_num = (int)(((int)(0)));
+					label_num = 0;
 				}
 			}
 		}
@@ -244,11 +244,11 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 		}
 		if (panel_Hide)
 		{
-			((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)0;
+			((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = 0;
 		}
 		if (mil_Hide)
 		{
-			((UIPanelAlpha)mil_UI.GetComponent(typeof(UIPanelAlpha))).alpha = (float)0;
+			((UIPanelAlpha)mil_UI.GetComponent(typeof(UIPanelAlpha))).alpha = 0;
 		}
 		if (rangeCard_Button_UI_Hide)
 		{
@@ -260,14 +260,14 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 		}
 		if (isOpen_Sight_T)
 		{
-			if ((bool)(((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).sight_Switch))
+			if (((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).sight_Switch)
 			{
-				StartCoroutine((IEnumerator)Teach_Sight_part_1());
+				StartCoroutine(Teach_Sight_part_1());
 			}
 		}
 		if (isFire_T)
 		{
-			if ((bool)(((fire)cam.GetComponent(typeof(fire))).fire_T))
+			if (((fire)cam.GetComponent(typeof(fire))).fire_T)
 			{
 				if (label_num == 4)
 				{
@@ -282,14 +282,14 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 				Teach_Sight_part_3();
 			}
 		}
-		if ((bool)target_body)
+		if (target_body)
 		{
-			cam.transform.LookAt((Vector3)target_pos);
+			cam.transform.LookAt(target_pos);
 		}
 		EasyInTimer();
 		if (!pause_T)
 		{
-			StartCoroutine((IEnumerator)Label_Step());
+			StartCoroutine(Label_Step());
 			Label_Text_Update();
 		}
 	}
@@ -297,42 +297,42 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 	public virtual void EasyGO()
 	{
 		easyIn_T = true;
-		int red = (int)(((int)(0)));
-		Color color = (Color)((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
+		int red = 0;
+		Color color = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
 		float num;
-		color.r = (float)(num = (float)red);
+		color.r = num = red;
 		Color color2;
-		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = (Color)(color2 = (Color)color);
-		int green = (int)(((int)(0)));
-		Color color3 = (Color)((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
+		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color2 = color;
+		int green = 0;
+		Color color3 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
 		float num2;
-		color3.g = (float)(num2 = (float)green);
+		color3.g = num2 = green;
 		Color color4;
-		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = (Color)(color4 = (Color)color3);
-		int blue = (int)(((int)(0)));
-		Color color5 = (Color)((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
+		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color4 = color3;
+		int blue = 0;
+		Color color5 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
 		float num3;
-		color5.b = (float)(num3 = (float)blue);
+		color5.b = num3 = blue;
 		Color color6;
-		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = (Color)(color6 = (Color)color5);
+		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color6 = color5;
 	}
 
 	public virtual void EasyInTimer()
 	{
 		if (!(easyIn_Timer <= 0))
 		{
-			if ((bool)easyIn_Switch)
+			if (easyIn_Switch)
 			{
 				easyIn_Timer -= Time.deltaTime;
 			}
 		}
 		if (!(easyIn_Timer >= 0))
 		{
-			if ((bool)easyIn_Switch)
+			if (easyIn_Switch)
 			{
 				easyIn_Switch = false;
 				easyIn_N = true;
-				easyIn_Timer = (float)(((int)(0)));
+				easyIn_Timer = 0;
 			}
 		}
 	}
@@ -341,14 +341,14 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 	{
 		if (!(label_Timer <= 0))
 		{
-			if ((bool)label_Switch)
+			if (label_Switch)
 			{
 				label_Timer -= Time.deltaTime;
 			}
 		}
 		if (!(label_Timer > 0))
 		{
-			if ((bool)label_Switch)
+			if (label_Switch)
 			{
 				label_Switch = false;
 			}
@@ -357,7 +357,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 
 	public virtual IEnumerator Label_Step()
 	{
-		if (!(bool)label_Switch)
+		if (!label_Switch)
 		{
 			if (label_num == 0)
 			{
@@ -375,8 +375,8 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 				((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 				label_num++;
 				label_Switch = true;
-				label_Timer = (float)(((int)(8)));
-				((UIPanelAlpha)select_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(1)));
+				label_Timer = 8;
+				((UIPanelAlpha)select_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
 				start_Label.active = true;
 			}
 			else
@@ -397,8 +397,8 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 					((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 					label_num++;
 					label_Switch = true;
-					label_Timer = (float)(((int)(8)));
-					((UIPanelAlpha)select_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(0)));
+					label_Timer = 8;
+					((UIPanelAlpha)select_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = 0;
 					start_Label.active = true;
 				}
 				else
@@ -417,15 +417,15 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 						}
 						start_Label.AddComponent("TypewriterEffect");
 						((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
-						((fire)cam.GetComponent(typeof(fire))).StartCoroutine((IEnumerator)((fire)cam.GetComponent(typeof(fire))).Reload());
+						((fire)cam.GetComponent(typeof(fire))).StartCoroutine(((fire)cam.GetComponent(typeof(fire))).Reload());
 						label_Switch = true;
-						label_Timer = (float)(((int)(2)));
+						label_Timer = 2;
 						start_Label.active = true;
 						isOpen_Sight_T = true;
 						pause_T = true;
 						panel_Hide = false;
 						teach_Tap = true;
-						((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(1)));
+						((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
 					}
 					else
 					{
@@ -445,7 +445,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 							((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 							label_num++;
 							label_Switch = true;
-							label_Timer = (float)(((int)(8)));
+							label_Timer = 8;
 							start_Label.active = true;
 						}
 						else
@@ -466,14 +466,14 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 								((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 								panel_Hide = false;
 								label_Switch = true;
-								label_Timer = (float)(((int)(2)));
+								label_Timer = 2;
 								start_Label.active = true;
 								isFire_T = true;
 								pause_T = true;
-								((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(1)));
-								((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(0)));
+								((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
+								((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = 0;
 								((Indicator_UI)teach_Hands_Wireframe.GetComponent(typeof(Indicator_UI))).Itween_PP();
-								teach_Hands_Wireframe.localPosition = (Vector3)new Vector3((float)(((int)(16))), (float)-10.500f, (float)(((int)(0))));
+								teach_Hands_Wireframe.localPosition = new Vector3(16, -10.500f, 0);
 								yield return null;
 								sight_UI.collider.enabled = false;
 							}
@@ -493,10 +493,10 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 									}
 									start_Label.AddComponent("TypewriterEffect");
 									((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
-									target_body = (GameObject)null;
+									target_body = null;
 									label_num++;
 									label_Switch = true;
-									label_Timer = (float)(((int)(8)));
+									label_Timer = 8;
 									start_Label.active = true;
 								}
 								else
@@ -515,16 +515,16 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 										}
 										start_Label.AddComponent("TypewriterEffect");
 										((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
-										((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(1)));
+										((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
 										label_num++;
 										label_Switch = true;
-										label_Timer = (float)(((int)(8)));
+										label_Timer = 8;
 										start_Label.active = true;
 										panel_Hide = false;
-										((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(1)));
-										((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(0)));
+										((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
+										((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = 0;
 										yield return null;
-										((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).StartCoroutine((IEnumerator)((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).Action());
+										((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).StartCoroutine(((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).Action());
 									}
 									else
 									{
@@ -544,12 +544,12 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 											((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 											pause_T = true;
 											label_Switch = true;
-											label_Timer = (float)(((int)(2)));
+											label_Timer = 2;
 											start_Label.active = true;
 											isReload_T = true;
 											((Reload_UI_G)cam.GetComponent(typeof(Reload_UI_G))).enabled = true;
 											((Indicator_UI)teach_Hands_Indicator.GetComponent(typeof(Indicator_UI))).Itween_Move();
-											teach_Hands_Indicator.localPosition = (Vector3)new Vector3((float)(((int)(0))), (float)(((int)(-10))), (float)(((int)(0))));
+											teach_Hands_Indicator.localPosition = new Vector3(0, -10, 0);
 										}
 										else
 										{
@@ -569,7 +569,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 												((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 												label_num++;
 												label_Switch = true;
-												label_Timer = (float)(((int)(8)));
+												label_Timer = 8;
 												start_Label.active = true;
 												sight_UI.collider.enabled = false;
 												GameObject.Find("Fire_Button").collider.enabled = false;
@@ -592,7 +592,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 													((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 													label_num++;
 													label_Switch = true;
-													label_Timer = (float)(((int)(8)));
+													label_Timer = 8;
 													start_Label.active = true;
 												}
 												else
@@ -613,9 +613,9 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 														((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 														label_num++;
 														label_Switch = true;
-														label_Timer = (float)(((int)(12)));
+														label_Timer = 12;
 														start_Label.active = true;
-														teach_Phone_UI.transform.localPosition = (Vector3)new Vector3((float)(((int)(0))), (float)(((int)(0))), (float)-30);
+														teach_Phone_UI.transform.localPosition = new Vector3(0, 0, -30);
 													}
 													else
 													{
@@ -635,9 +635,9 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 															((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 															label_num++;
 															label_Switch = true;
-															label_Timer = (float)(((int)(5)));
+															label_Timer = 5;
 															start_Label.active = true;
-															((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_X_Up());
+															((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine(((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_X_Up());
 														}
 														else
 														{
@@ -657,9 +657,9 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 																((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 																label_num++;
 																label_Switch = true;
-																label_Timer = (float)(((int)(5)));
+																label_Timer = 5;
 																start_Label.active = true;
-																((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_X_Dn());
+																((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine(((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_X_Dn());
 															}
 															else
 															{
@@ -679,9 +679,9 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 																	((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 																	label_num++;
 																	label_Switch = true;
-																	label_Timer = (float)(((int)(5)));
+																	label_Timer = 5;
 																	start_Label.active = true;
-																	((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_Y_Lt());
+																	((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine(((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_Y_Lt());
 																}
 																else
 																{
@@ -701,9 +701,9 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 																		((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 																		label_num++;
 																		label_Switch = true;
-																		label_Timer = (float)(((int)(5)));
+																		label_Timer = 5;
 																		start_Label.active = true;
-																		((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine((IEnumerator)((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_Y_Rt());
+																		((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).StartCoroutine(((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Rot_Y_Rt());
 																	}
 																	else
 																	{
@@ -723,7 +723,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 																			((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
 																			label_num++;
 																			label_Switch = true;
-																			label_Timer = (float)(((int)(12)));
+																			label_Timer = 12;
 																			start_Label.active = true;
 																		}
 																		else
@@ -742,9 +742,9 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 																				}
 																				start_Label.AddComponent("TypewriterEffect");
 																				((TypewriterEffect)start_Label.GetComponent(typeof(TypewriterEffect))).charsPerSecond = (int)label_DownTime;
-																				((UIPanelAlpha)select_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(1)));
+																				((UIPanelAlpha)select_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
 																				label_Switch = true;
-																				label_Timer = (float)(((int)(10)));
+																				label_Timer = 10;
 																				start_Label.active = true;
 																				((Indicator_UI)teach_Phone_UI.GetComponent(typeof(Indicator_UI))).Itween_Del();
 																			}
@@ -771,18 +771,18 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 	{
 		if (label_num <= 17)
 		{
-			((fire)cam.GetComponent(typeof(fire))).bullet_N = (int)(((int)(3)));
-			((Level_CL)this.GetComponent(typeof(Level_CL))).bulletNum_Max = (int)(((int)(3)));
+			((fire)cam.GetComponent(typeof(fire))).bullet_N = 3;
+			((Level_CL)this.GetComponent(typeof(Level_CL))).bulletNum_Max = 3;
 		}
 		panel_Hide = false;
-		((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(1)));
+		((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
 		yield return null;
 		look_Lock = false;
 		((AccelerationLook)camCL.GetComponent(typeof(AccelerationLook))).enabled = true;
 		((HitLook)camCL.GetComponent(typeof(HitLook))).enabled = true;
 		sight_UI.collider.enabled = true;
 		GameObject.Find("Fire_Button").collider.enabled = true;
-		((Level_CL)this.GetComponent(typeof(Level_CL))).teachMod = (int)(((int)(-1)));
+		((Level_CL)this.GetComponent(typeof(Level_CL))).teachMod = -1;
 		yield break;
 	}
 
@@ -796,12 +796,12 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 		((Indicator_UI)teach_Hands_Wireframe_Round.GetComponent(typeof(Indicator_UI))).Itween_Del();
 		sight_UI.collider.enabled = false;
 		((Reload_UI_G)cam.GetComponent(typeof(Reload_UI_G))).enabled = false;
-		target_body = (GameObject)target_center.gameObject;
-		target_pos = (Vector3)target_center.position;
-		yield return (WaitForSeconds)new WaitForSeconds((float)0.500f);
-		((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(0)));
+		target_body = target_center.gameObject;
+		target_pos = target_center.position;
+		yield return new WaitForSeconds(0.500f);
+		((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = 0;
 		panel_Hide = true;
-		((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(1)));
+		((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
 		yield break;
 	}
 
@@ -811,8 +811,8 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 		isFire_T = false;
 		label_num++;
 		((Indicator_UI)teach_Hands_Wireframe.GetComponent(typeof(Indicator_UI))).Itween_Del();
-		((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(0)));
-		((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = (float)(((int)(1)));
+		((UIPanelAlpha)main_Panel.GetComponent(typeof(UIPanelAlpha))).alpha = 0;
+		((UIPanelAlpha)teach_SightUI.GetComponent(typeof(UIPanelAlpha))).alpha = 1;
 		panel_Hide = true;
 	}
 
