@@ -193,10 +193,8 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 				{
 					float num2 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a + Time.deltaTime * 0.500f;
 					Color color = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
-					float num3;
-					color.a = num3 = num2;
-					Color color2;
-					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color2 = color;
+					color.a = num2;
+					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color;
 				}
 				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a < 1))
 				{
@@ -207,10 +205,8 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 					((Level_CL)this.GetComponent(typeof(Level_CL))).bulletNum_Max = 3;
 					Vector3 vector = new Vector3(0, 0, 0);
 					Quaternion rotation = cam.transform.rotation;
-					Vector3 eulerAngles;
-					rotation.eulerAngles = eulerAngles = vector;
-					Quaternion quaternion;
-					cam.transform.rotation = quaternion = rotation;
+					rotation.eulerAngles = vector;
+					cam.transform.rotation = rotation;
 					((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).default_Shake = ((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).item_Shake[0];
 					if (((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).sight_Switch)
 					{
@@ -224,10 +220,8 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 				{
 					float num4 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a - Time.deltaTime * 0.500f;
 					Color color3 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
-					float num5;
-					color3.a = num5 = num4;
-					Color color4;
-					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color4 = color3;
+					color3.a = num4;
+					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color3;
 				}
 				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a > 0))
 				{
@@ -299,22 +293,16 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 		easyIn_T = true;
 		int red = 0;
 		Color color = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
-		float num;
-		color.r = num = red;
-		Color color2;
-		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color2 = color;
+		color.r = red;
+		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color;
 		int green = 0;
 		Color color3 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
-		float num2;
-		color3.g = num2 = green;
-		Color color4;
-		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color4 = color3;
+		color3.g = green;
+		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color3;
 		int blue = 0;
 		Color color5 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
-		float num3;
-		color5.b = num3 = blue;
-		Color color6;
-		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color6 = color5;
+		color5.b = blue;
+		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color5;
 	}
 
 	public virtual void EasyInTimer()
