@@ -160,13 +160,13 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		GameObject gameObject = null;
-		int num = ((Level_CL)this.GetComponent(typeof(Level_CL))).targetNum - 1;
+		GameObject target = null;
+		int target_Index = ((Level_CL)this.GetComponent(typeof(Level_CL))).targetNum - 1;
 		if (teach_Tap)
 		{
-			if (num >= 0)
+			if (target_Index >= 0)
 			{
-				gameObject = (GameObject)RuntimeServices.Coerce(teach_Target[num], typeof(GameObject));
+				target = (GameObject)RuntimeServices.Coerce(teach_Target[target_Index], typeof(GameObject));
 				if (target_center)
 				{
 					screenPos = main_Cam.WorldToScreenPoint(target_center.position);
@@ -182,7 +182,7 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 				teach_GO = false;
 				((Indicator_UI)teach_Hands_Indicator.GetComponent(typeof(Indicator_UI))).Itween_PP();
 				((Indicator_UI)teach_Hands_Wireframe_Round.GetComponent(typeof(Indicator_UI))).Itween_Loop();
-				target_center = gameObject.transform.Find("Target_10/target_Niceshoot");
+				target_center = target.transform.Find("Target_10/target_Niceshoot");
 			}
 		}
 		if (easyIn_T)
@@ -191,10 +191,10 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 			{
 				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a >= 1))
 				{
-					float num2 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a + Time.deltaTime * 0.500f;
-					Color color = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
-					color.a = num2;
-					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color;
+					float fadeIn_Alpha = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a + Time.deltaTime * 0.500f;
+					Color fadeIn_Color = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
+					fadeIn_Color.a = fadeIn_Alpha;
+					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = fadeIn_Color;
 				}
 				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a < 1))
 				{
@@ -203,9 +203,9 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 					panel_Hide = true;
 					((fire)cam.GetComponent(typeof(fire))).bullet_N = 3;
 					((Level_CL)this.GetComponent(typeof(Level_CL))).bulletNum_Max = 3;
-					Vector3 vector = new Vector3(0, 0, 0);
+					Vector3 cam_Angles = new Vector3(0, 0, 0);
 					Quaternion rotation = cam.transform.rotation;
-					rotation.eulerAngles = vector;
+					rotation.eulerAngles = cam_Angles;
 					cam.transform.rotation = rotation;
 					((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).default_Shake = ((GameManage)gameManager_Panel.GetComponent(typeof(GameManage))).item_Shake[0];
 					if (((Sight_UI)sight_UI.GetComponent(typeof(Sight_UI))).sight_Switch)
@@ -218,10 +218,10 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 			{
 				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a <= 0))
 				{
-					float num4 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a - Time.deltaTime * 0.500f;
-					Color color3 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
-					color3.a = num4;
-					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color3;
+					float fadeOut_Alpha = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a - Time.deltaTime * 0.500f;
+					Color fadeOut_Color = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
+					fadeOut_Color.a = fadeOut_Alpha;
+					((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = fadeOut_Color;
 				}
 				if (!(((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color.a > 0))
 				{
@@ -292,17 +292,17 @@ public class LongRange_shooting_Teaching_part_1 : MonoBehaviour
 	{
 		easyIn_T = true;
 		int red = 0;
-		Color color = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
-		color.r = red;
-		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color;
+		Color color_R = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
+		color_R.r = red;
+		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color_R;
 		int green = 0;
-		Color color3 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
-		color3.g = green;
-		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color3;
+		Color color_G = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
+		color_G.g = green;
+		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color_G;
 		int blue = 0;
-		Color color5 = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
-		color5.b = blue;
-		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color5;
+		Color color_B = ((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color;
+		color_B.b = blue;
+		((UIWidget)start_EasyIn.GetComponent(typeof(UISprite))).color = color_B;
 	}
 
 	public virtual void EasyInTimer()
