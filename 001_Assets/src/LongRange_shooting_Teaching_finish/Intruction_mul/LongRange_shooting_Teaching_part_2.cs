@@ -258,17 +258,17 @@ public class LongRange_shooting_Teaching_part_2 : MonoBehaviour
 	public virtual void  EasyGO (){
 		
 		easyIn_T=true;
-		var a=0;
+		var red=0;
 		Color color_R = start_EasyIn.GetComponent<UISprite>().color;
-		color_R.r = a;
+		color_R.r = red;
 		start_EasyIn.GetComponent<UISprite>().color = color_R;
-		var b=0;
+		var green=0;
 		Color color_G = start_EasyIn.GetComponent<UISprite>().color;
-		color_G.g = b;
+		color_G.g = green;
 		start_EasyIn.GetComponent<UISprite>().color = color_G;
-		var c=0;
+		var blue=0;
 		Color color_B = start_EasyIn.GetComponent<UISprite>().color;
-		color_B.b = c;
+		color_B.b = blue;
 		start_EasyIn.GetComponent<UISprite>().color = color_B;
 	}
 	
