@@ -97,7 +97,7 @@ public class Sight_UI : MonoBehaviour
             yield return new WaitForSeconds(rifle.transform.root.animation["Sight"].clip.length);
             if (sight_Switch)
             {
-                for (int index = 0, loopLength1 = rifle_meshs.Length; index < loopLength1; index++)
+                for (int index = 0, loopLength = rifle_meshs.Length; index < loopLength; index++)
                 {
                     var mesh = (Transform) rifle_meshs[index];
                     mesh.active = false;
@@ -116,33 +116,33 @@ public class Sight_UI : MonoBehaviour
             ((HitLook) camCL.GetComponent(typeof(HitLook))).fireIn_T = false;
             if (!sight_Switch)
             {
-                for (int index_1 = 0, loopLength2 = rifle_meshs.Length; index_1 < loopLength2; index_1++)
+                for (int index = 0, loopLength = rifle_meshs.Length; index < loopLength; index++)
                 {
-                    var mesh_1 = (Transform) rifle_meshs[index_1];
-                    mesh_1.active = true;
+                    var mesh = (Transform) rifle_meshs[index];
+                    mesh.active = true;
                 }
                 if (((GameManage) gameManager.GetComponent(typeof(GameManage))).pendant_2_Num != 1)
                 {
-                    for (int index_2 = 0, loopLength3 = bipod_meshs.Length; index_2 < loopLength3; index_2++)
+                    for (int index = 0, loopLength = bipod_meshs.Length; index < loopLength; index++)
                     {
-                        var mesh_2 = (Transform) bipod_meshs[index_2];
-                        mesh_2.active = false;
+                        var mesh = (Transform) bipod_meshs[index];
+                        mesh.active = false;
                     }
                 }
                 if (((GameManage) gameManager.GetComponent(typeof(GameManage))).pendant_2_Num != 3)
                 {
-                    for (int index_3 = 0, loopLength4 = laser_meshs.Length; index_3 < loopLength4; index_3++)
+                    for (int index = 0, loopLength = laser_meshs.Length; index < loopLength; index++)
                     {
-                        var mesh_3 = (Transform) laser_meshs[index_3];
-                        mesh_3.active = false;
+                        var mesh = (Transform) laser_meshs[index];
+                        mesh.active = false;
                     }
                 }
                 if (((GameManage) gameManager.GetComponent(typeof(GameManage))).pendant_2_Num != 4)
                 {
-                    for (int index_4 = 0, loopLength5 = sd_meshs.Length; index_4 < loopLength5; index_4++)
+                    for (int index = 0, loopLength = sd_meshs.Length; index < loopLength; index++)
                     {
-                        var mesh_4 = (Transform) sd_meshs[index_4];
-                        mesh_4.active = false;
+                        var mesh = (Transform) sd_meshs[index];
+                        mesh.active = false;
                     }
                 }
                 SetAlpha(sight01, 0);
@@ -163,33 +163,33 @@ public class Sight_UI : MonoBehaviour
             sight_Switch = false;
             Hold_False();
             ((HitLook) camCL.GetComponent(typeof(HitLook))).fireIn_T = false;
-            for (int index_6 = 0, loopLength6 = rifle_meshs.Length; index_6 < loopLength6; index_6++)
+            for (int index = 0, loopLength = rifle_meshs.Length; index < loopLength; index++)
             {
-                var mesh_6 = (Transform) rifle_meshs[index_6];
-                mesh_6.active = true;
+                var mesh = (Transform) rifle_meshs[index];
+                mesh.active = true;
             }
             if (((GameManage) gameManager.GetComponent(typeof(GameManage))).pendant_2_Num != 1)
             {
-                for (int index_7 = 0, loopLength7 = bipod_meshs.Length; index_7 < loopLength7; index_7++)
+                for (int index = 0, loopLength = bipod_meshs.Length; index < loopLength; index++)
                 {
-                    var mesh_7 = (Transform) bipod_meshs[index_7];
-                    mesh_7.active = false;
+                    var mesh = (Transform) bipod_meshs[index];
+                    mesh.active = false;
                 }
             }
             if (((GameManage) gameManager.GetComponent(typeof(GameManage))).pendant_2_Num != 3)
             {
-                for (int index_8 = 0, loopLength8 = laser_meshs.Length; index_8 < loopLength8; index_8++)
+                for (int index = 0, loopLength = laser_meshs.Length; index < loopLength; index++)
                 {
-                    var mesh_8 = (Transform) laser_meshs[index_8];
-                    mesh_8.active = false;
+                    var mesh = (Transform) laser_meshs[index];
+                    mesh.active = false;
                 }
             }
             if (((GameManage) gameManager.GetComponent(typeof(GameManage))).pendant_2_Num != 4)
             {
-                for (int index_9 = 0, loopLength9 = sd_meshs.Length; index_9 < loopLength9; index_9++)
+                for (int index = 0, loopLength = sd_meshs.Length; index < loopLength; index++)
                 {
-                    var mesh_9 = (Transform) sd_meshs[index_9];
-                    mesh_9.active = false;
+                    var mesh = (Transform) sd_meshs[index];
+                    mesh.active = false;
                 }
             }
             SetAlpha(sight01, 0);
