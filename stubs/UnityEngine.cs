@@ -373,7 +373,6 @@ namespace UnityEngine
 			c.Step();
 			return c;
 		}
-		public Coroutine StartCoroutine_Auto (IEnumerator routine) { return StartCoroutine(routine); }
 		public static void print (object message) { Debug.Log(message); }
 		internal override void Cloned () { awoken_T = false; started_T = false; routines = new List<Coroutine>(); }
 	}

@@ -1,5 +1,5 @@
 // Stand-in for the Boo and UnityScript runtimes (Boo.Lang.dll, UnityScript.Lang.dll) that code converted from
-// UnityScript calls: string concatenation and coercion, the growable Array, parseInt / parseFloat, and the
+// UnityScript calls: coercion, the growable Array, parseInt, and the
 // enumerator helpers of a "for (x in array)" loop.
 using System;
 using System.Collections;
@@ -8,8 +8,6 @@ namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
 	{
-		public static string op_Addition (string lhs, string rhs) { return lhs + rhs; }
-		public static string op_Addition (string lhs, object rhs) { return lhs + rhs; }
 		public static object Coerce (object value, Type toType) {
 			if (value == null || toType.IsInstanceOfType(value)) return value;
 			return Convert.ChangeType(value, toType);
@@ -40,7 +38,6 @@ namespace UnityScript.Lang
 	public static class UnityBuiltins
 	{
 		public static int parseInt (float value) { return (int)value; }
-		public static float parseFloat (int value) { return value; }
 	}
 
 	public static class UnityRuntimeServices
