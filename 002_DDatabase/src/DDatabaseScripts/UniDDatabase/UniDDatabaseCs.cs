@@ -443,7 +443,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -453,7 +453,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName)
 				{
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfKeys(tableName,currentDatabaseTable,i);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfKeys(databaseName,currentDatabaseTable,i);
 				}
 			}
 			
@@ -479,7 +479,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -490,7 +490,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName)
 				{
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfKeyByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfKeyByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -518,7 +518,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -529,7 +529,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName)
 				{
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfKeyByStringPattern(tableName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfKeyByStringPattern(databaseName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
 				}
 				
 			}
@@ -555,7 +555,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -567,7 +567,7 @@ public static class UniDDatabaseCs
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName)
 				{
 					string stringPattern = intPattern.ToString();
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfKeyByStringPattern(tableName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfKeyByStringPattern(databaseName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
 				}
 				
 			}
@@ -593,7 +593,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -605,7 +605,7 @@ public static class UniDDatabaseCs
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName)
 				{
 					string stringPattern = floatPattern.ToString();
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfKeyByStringPattern(tableName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfKeyByStringPattern(databaseName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
 				}
 				
 			}
@@ -631,7 +631,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -642,27 +642,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName)
 				{
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName)
 				{
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName)
 				{
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName)
 				{
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName)
 				{
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName)
 				{
-					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					ddKeyQueue = DDatabaseCs.EnQueueColumnOfDbKeyByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -762,7 +762,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -773,7 +773,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="WwwAddress_UniAssetBundle")
 				{
-					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfData(tableName,currentDatabaseTable,i);
+					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfData(databaseName,currentDatabaseTable,i);
 				}
 			}
 			
@@ -799,7 +799,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -811,7 +811,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="WwwAddress_UniAssetBundle")
 				{
-					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(tableName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
+					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(databaseName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
 				}
 				
 			}
@@ -838,7 +838,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -850,7 +850,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="WwwAddress_UniAssetBundle")
 				{
-					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -877,7 +877,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -889,27 +889,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="WwwAddress_UniAssetBundle")
 				{
-					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="WwwAddress_UniAssetBundle")
 				{
-					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="WwwAddress_UniAssetBundle")
 				{
-					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="WwwAddress_UniAssetBundle")
 				{
-					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="WwwAddress_UniAssetBundle")
 				{
-					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="WwwAddress_UniAssetBundle")
 				{
-					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					wwwaddressQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -936,7 +936,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -947,7 +947,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TEXT")
 				{
-					textQueue = DDatabaseCs.EnQueueColumnOfData(tableName,currentDatabaseTable,i);
+					textQueue = DDatabaseCs.EnQueueColumnOfData(databaseName,currentDatabaseTable,i);
 				}
 				
 			}
@@ -974,7 +974,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -986,7 +986,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TEXT")
 				{
-					textQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(tableName,currentDatabaseTable,i,typeOfOperationString,stringPattern);
+					textQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(databaseName,currentDatabaseTable,i,typeOfOperationString,stringPattern);
 				}
 				
 			}
@@ -1013,7 +1013,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1025,7 +1025,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TEXT")
 				{
-					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -1052,7 +1052,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1064,7 +1064,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TEXT")
 				{
-					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -1091,7 +1091,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1103,27 +1103,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TEXT")
 				{
-					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TEXT")
 				{
-					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TEXT")
 				{
-					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
+					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TEXT")
 				{
-					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TEXT")
 				{
-					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TEXT")
 				{
-					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					textQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -1161,7 +1161,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -1172,7 +1172,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="DATE_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfData(tableName,currentDatabaseTable,i);
+					dateQueue = DDatabaseCs.EnQueueColumnOfData(databaseName,currentDatabaseTable,i);
 				}
 			}
 			
@@ -1198,7 +1198,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1210,7 +1210,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="DATE_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(tableName,currentDatabaseTable,i,typeOfOperationString,stringPattern);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(databaseName,currentDatabaseTable,i,typeOfOperationString,stringPattern);
 				}
 				
 			}
@@ -1237,7 +1237,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1249,7 +1249,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="DATE_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -1276,7 +1276,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1288,7 +1288,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="DATE_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -1315,7 +1315,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1327,27 +1327,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="DATE_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="DATE_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="DATE_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="DATE_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="DATE_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="DATE_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -1374,7 +1374,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -1385,7 +1385,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TIME_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfData(tableName,currentDatabaseTable,i);
+					dateQueue = DDatabaseCs.EnQueueColumnOfData(databaseName,currentDatabaseTable,i);
 				}
 			}
 			
@@ -1411,7 +1411,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1423,7 +1423,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TIME_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(tableName,currentDatabaseTable,i,typeOfOperationString,stringPattern);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(databaseName,currentDatabaseTable,i,typeOfOperationString,stringPattern);
 				}
 				
 			}
@@ -1450,7 +1450,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1462,7 +1462,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TIME_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -1489,7 +1489,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1501,7 +1501,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TIME_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -1528,7 +1528,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1540,27 +1540,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TIME_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TIME_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TIME_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TIME_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TIME_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="TIME_Uni")
 				{
-					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					dateQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -1587,7 +1587,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -1598,7 +1598,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="INT")
 				{
-					intQueue = DDatabaseCs.EnQueueColumnOfData(tableName,currentDatabaseTable,i);
+					intQueue = DDatabaseCs.EnQueueColumnOfData(databaseName,currentDatabaseTable,i);
 				}
 				
 			}
@@ -1625,7 +1625,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1638,7 +1638,7 @@ public static class UniDDatabaseCs
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="INT")
 				{
 					string stringPattern = intPattern.ToString();
-					intQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(tableName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
+					intQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(databaseName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
 				}
 				
 			}
@@ -1665,7 +1665,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1677,7 +1677,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="INT")
 				{
-					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -1704,7 +1704,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1716,7 +1716,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="INT")
 				{
-					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -1743,7 +1743,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1755,27 +1755,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="INT")
 				{
-					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,intUserInput);
+					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,intUserInput);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="INT")
 				{
-					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intUserInput);
+					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intUserInput);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="INT")
 				{
-					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intUserInput);
+					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intUserInput);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="INT")
 				{
-					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intUserInput);
+					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intUserInput);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="INT")
 				{
-					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intUserInput);
+					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intUserInput);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="INT")
 				{
-					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intUserInput);
+					intQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intUserInput);
 				}
 				
 			}
@@ -1814,7 +1814,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -1825,7 +1825,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="FLOAT")
 				{
-					floatQueue = DDatabaseCs.EnQueueColumnOfData(tableName,currentDatabaseTable,i);
+					floatQueue = DDatabaseCs.EnQueueColumnOfData(databaseName,currentDatabaseTable,i);
 				}
 				
 			}
@@ -1852,7 +1852,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1865,7 +1865,7 @@ public static class UniDDatabaseCs
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="FLOAT")
 				{
 					string stringPattern =floatPattern.ToString();
-					floatQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(tableName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
+					floatQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(databaseName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
 				}
 				
 			}
@@ -1892,7 +1892,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1904,7 +1904,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="FLOAT")
 				{
-					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -1931,7 +1931,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1943,7 +1943,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="FLOAT")
 				{
-					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -1970,7 +1970,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -1982,27 +1982,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="FLOAT")
 				{
-					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="FLOAT")
 				{
-					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="FLOAT")
 				{
-					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
+					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="FLOAT")
 				{
-					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="FLOAT")
 				{
-					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="FLOAT")
 				{
-					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					floatQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -2041,7 +2041,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -2052,7 +2052,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Texture2D_Uni")
 				{
-					pngQueue = DDatabaseCs.EnQueueColumnOfTexturedData(tableName,currentDatabaseTable,i);
+					pngQueue = DDatabaseCs.EnQueueColumnOfTexturedData(databaseName,currentDatabaseTable,i);
 				}
 				
 			}
@@ -2080,7 +2080,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2092,7 +2092,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Texture2D_Uni")
 				{
-					pngQueue = DDatabaseCs.EnQueueColumnOfTexturedDataByPattern(tableName,currentDatabaseTable,i,stringPattern);
+					pngQueue = DDatabaseCs.EnQueueColumnOfTexturedDataByPattern(databaseName,currentDatabaseTable,i,stringPattern);
 				}
 				
 			}
@@ -2119,7 +2119,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2131,7 +2131,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Texture2D_Uni")
 				{
-					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -2158,7 +2158,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2170,7 +2170,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Texture2D_Uni")
 				{
-					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -2197,7 +2197,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2209,27 +2209,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Texture2D_Uni")
 				{
-					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
+					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Texture2D_Uni")
 				{
-					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Texture2D_Uni")
 				{
-					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
+					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Texture2D_Uni")
 				{
-					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Texture2D_Uni")
 				{
-					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Texture2D_Uni")
 				{
-					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					pngQueue = DDatabaseCs.EnQueueColumnOfTextureByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -2267,7 +2267,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -2278,7 +2278,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Audio_Uni")
 				{
-					audioQueue = DDatabaseCs.EnQueueColumnOfAudioData(tableName,currentDatabaseTable,i);
+					audioQueue = DDatabaseCs.EnQueueColumnOfAudioData(databaseName,currentDatabaseTable,i);
 				}
 				
 			}
@@ -2305,7 +2305,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2317,7 +2317,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Audio_Uni")
 				{
-					audioQueue = DDatabaseCs.EnQueueColumnOfAudioDataByPattern(tableName,currentDatabaseTable,i,stringPattern);
+					audioQueue = DDatabaseCs.EnQueueColumnOfAudioDataByPattern(databaseName,currentDatabaseTable,i,stringPattern);
 				}
 				
 			}
@@ -2345,7 +2345,7 @@ public static class UniDDatabaseCs
 		string typeOfOperationString = typeOfOperation.ToString();
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -2356,7 +2356,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Audio_Uni")
 				{
-					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -2383,7 +2383,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2395,7 +2395,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Audio_Uni")
 				{
-					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -2422,7 +2422,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2434,27 +2434,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Audio_Uni")
 				{
-					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
+					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Audio_Uni")
 				{
-					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Audio_Uni")
 				{
-					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
+					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Audio_Uni")
 				{
-					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Audio_Uni")
 				{
-					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Audio_Uni")
 				{
-					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					audioQueue = DDatabaseCs.EnQueueColumnOfAudioByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -2494,7 +2494,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -2505,7 +2505,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Prefab_uni")
 				{
-					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabData(tableName,currentDatabaseTable,i);
+					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabData(databaseName,currentDatabaseTable,i);
 				}
 				
 			}
@@ -2532,7 +2532,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2544,7 +2544,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Prefab_uni")
 				{
-					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabDataByPattern(tableName,currentDatabaseTable,i,stringPattern);
+					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabDataByPattern(databaseName,currentDatabaseTable,i,stringPattern);
 				}
 				
 			}
@@ -2571,7 +2571,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2583,7 +2583,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Prefab_uni")
 				{
-					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(tableName,currentDatabaseTable,i,typeOfOperationString,lowerLimit,upperLimit);
+					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(databaseName,currentDatabaseTable,i,typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -2610,7 +2610,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2622,27 +2622,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Prefab_uni")
 				{
-					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Prefab_uni")
 				{
-					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Prefab_uni")
 				{
-					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Prefab_uni")
 				{
-					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Prefab_uni")
 				{
-					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Prefab_uni")
 				{
-					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					prefabQueue = DDatabaseCs.EnQueueColumnOfPrefabPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -2680,7 +2680,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -2691,7 +2691,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Position_Uni")
 				{
-					positionQueue = DDatabaseCs.EnQueueColumnOfVectorData(tableName,currentDatabaseTable,i);
+					positionQueue = DDatabaseCs.EnQueueColumnOfVectorData(databaseName,currentDatabaseTable,i);
 				}
 				
 			}
@@ -2718,7 +2718,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2730,7 +2730,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Position_Uni")
 				{
-					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPattern(tableName,currentDatabaseTable,i,stringPattern);
+					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPattern(databaseName,currentDatabaseTable,i,stringPattern);
 				}
 				
 			}
@@ -2757,7 +2757,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2769,7 +2769,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Position_Uni")
 				{
-					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -2796,7 +2796,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2808,7 +2808,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Position_Uni")
 				{
-					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -2835,7 +2835,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2847,27 +2847,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Position_Uni")
 				{
-					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Position_Uni")
 				{
-					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Position_Uni")
 				{
-					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Position_Uni")
 				{
-					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Position_Uni")
 				{
-					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Position_Uni")
 				{
-					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					positionQueue = DDatabaseCs.EnQueueColumnOfVectorDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -2905,7 +2905,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -2916,7 +2916,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Rotation_Uni")
 				{
-					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationData(tableName,currentDatabaseTable,i);
+					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationData(databaseName,currentDatabaseTable,i);
 				}
 				
 			}
@@ -2943,7 +2943,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2955,7 +2955,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Rotation_Uni")
 				{
-					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPattern(tableName,currentDatabaseTable,i,stringPattern);
+					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPattern(databaseName,currentDatabaseTable,i,stringPattern);
 				}
 				
 			}
@@ -2982,7 +2982,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -2994,7 +2994,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Rotation_Uni")
 				{
-					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -3021,7 +3021,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -3033,27 +3033,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Rotation_Uni")
 				{
-					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Rotation_Uni")
 				{
-					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Rotation_Uni")
 				{
-					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Rotation_Uni")
 				{
-					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Rotation_Uni")
 				{
-					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="Rotation_Uni")
 				{
-					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					rotationQueue = DDatabaseCs.EnQueueColumnOfRotationDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -3091,7 +3091,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			GUIContent[] listOfColumnNames = DDatabaseCs.GetListOfColumnNames();
@@ -3102,7 +3102,7 @@ public static class UniDDatabaseCs
 			{
 				if(listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="BOOL")
 				{
-					boolQueue = DDatabaseCs.EnQueueColumnOfData(tableName,currentDatabaseTable,i);
+					boolQueue = DDatabaseCs.EnQueueColumnOfData(databaseName,currentDatabaseTable,i);
 				}
 				
 			}
@@ -3129,7 +3129,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -3141,7 +3141,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="BOOL")
 				{
-					boolQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(tableName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
+					boolQueue = DDatabaseCs.EnQueueColumnOfDataByStringPattern(databaseName,currentDatabaseTable,i, typeOfOperationString,stringPattern);
 				}
 				
 			}
@@ -3168,7 +3168,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -3180,7 +3180,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="BOOL")
 				{
-					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -3207,7 +3207,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -3219,7 +3219,7 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Between" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="BOOL")
 				{
-					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
+					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString,lowerLimit,upperLimit);
 				}
 				
 			}
@@ -3246,7 +3246,7 @@ public static class UniDDatabaseCs
 	{
 		if(OpenDDatabase(ddatabase))
 		{
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string typeOfOperationString = typeOfOperation.ToString();
 			int totalColumns = DDatabaseCs.GetTotalFields();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
@@ -3258,27 +3258,27 @@ public static class UniDDatabaseCs
 			{
 				if(typeOfOperationString == "Equals" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="BOOL")
 				{
-					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Contains" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="BOOL")
 				{
-					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "Greater" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="BOOL")
 				{
-					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "GreaterThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="BOOL")
 				{
-					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThan" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="BOOL")
 				{
-					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				else if(typeOfOperationString == "LessThanOrEqual" && listOfColumnNames[i].text == columnName && listOfColumnTypeOfData[i].text =="BOOL")
 				{
-					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(tableName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
+					boolQueue = DDatabaseCs.EnQueueColumnOfDataByPrimaryKey(databaseName,currentDatabaseTable,i, typeOfOperationString, intKeyInTable);
 				}
 				
 			}
@@ -4108,7 +4108,7 @@ public static class UniDDatabaseCs
 			Queue typeOfData = new Queue();
 			int totalFields = DDatabaseCs.GetTotalFields();
 			int totalRecords = DDatabaseCs.GetTotalRecords();
-			string tableName = DDatabaseCs.GetDatabaseName();
+			string databaseName = DDatabaseCs.GetDatabaseName();
 			string currentDatabaseTable = DDatabaseCs.GetCurrentTableName();
 			
 			
@@ -4118,11 +4118,11 @@ public static class UniDDatabaseCs
 				{
 					for(int j = 0; j < totalFields; j++)
 					{
-						string cellKeyTypeOfData = DDatabaseCs.GetCellTypeOfDataKeyStatic(tableName,currentDatabaseTable,j,i);
+						string cellKeyTypeOfData = DDatabaseCs.GetCellTypeOfDataKeyStatic(databaseName,currentDatabaseTable,j,i);
 						string typeOfDataAssociatedWithKey = DDatabaseCs.GetValueAssociatedWithKey(cellKeyTypeOfData);
 						typeOfData.Enqueue(typeOfDataAssociatedWithKey);
 						
-						string cellKeyData = DDatabaseCs.GetCellDataKeyStatic(tableName,currentDatabaseTable,j,i);
+						string cellKeyData = DDatabaseCs.GetCellDataKeyStatic(databaseName,currentDatabaseTable,j,i);
 						string cellDataAssociatedWithKey = DDatabaseCs.GetCellDataAssociatedWithKey(cellKeyData);
 						cellData.Enqueue(cellDataAssociatedWithKey);
 					} // end for
