@@ -2014,9 +2014,9 @@ public static class UniDDatabaseCs
 				return null;
 			}
 			
-			float[] float1 = FloatQueueToFloatArray(floatQueue);
+			float[] floatArray = FloatQueueToFloatArray(floatQueue);
 			DDatabaseCs.CloseDDatabaseStatic();
-			return float1;
+			return floatArray;
 			
 		}
 		else
