@@ -3307,8 +3307,8 @@ public static class UniDDatabaseCs
 		bool[] tempbool = new bool[countLocal];
 		for (int i = 0; i < countLocal; i++)
 		{
-			string tempIntString = boolQueue.Dequeue() as string;
-			if(tempIntString == "True")
+			string tempBoolString = boolQueue.Dequeue() as string;
+			if(tempBoolString == "True")
 			{
 				tempbool[i] = true;
 			}
