@@ -4369,9 +4369,9 @@ public static class UniDDatabaseCs
 			if(cellTypeOfData == currentTypeOfData)
 			{
 				string cellDataString = DDatabaseCs.GetCellDataAssociatedWithKey(cellDataKey);
-				Vector3 cellDatafloat = DDatabaseCs.SetPosition_X_Y_Z_Input(cellDataString);
+				Vector3 cellDataPosition = DDatabaseCs.SetPosition_X_Y_Z_Input(cellDataString);
 				DDatabaseCs.CloseDDatabaseStatic();
-				return cellDatafloat;
+				return cellDataPosition;
 			}
 			else
 			{
@@ -4402,9 +4402,9 @@ public static class UniDDatabaseCs
 			if(cellTypeOfData == currentTypeOfData)
 			{
 				string cellDataString = DDatabaseCs.GetCellDataAssociatedWithKey(cellDataKey);
-				Quaternion cellDatafloat = DDatabaseCs.SetRotation_X_Y_Z_Input(cellDataString);
+				Quaternion cellDataRotation = DDatabaseCs.SetRotation_X_Y_Z_Input(cellDataString);
 				DDatabaseCs.CloseDDatabaseStatic();
-				return cellDatafloat;
+				return cellDataRotation;
 			}
 			else
 			{
