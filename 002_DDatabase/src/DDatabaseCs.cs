@@ -2904,10 +2904,10 @@ public class DDatabaseCs {
       			while(primaryKeyIndex < rowOfDataPrimaryKeys.Length) {
 
       			int currentPrimary = Convert.ToInt32(rowOfDataPrimaryKeys[primaryKeyIndex].text);
-			    int deprecateDelimiter = primaryKeyIndex + totalFieldsCount;
+			    int nextPrimaryKeyIndex = primaryKeyIndex + totalFieldsCount;
 			    
-			    if(deprecateDelimiter <= rowOfDataPrimaryKeys.Length-1) {
-				  nextRowValue = Convert.ToInt32(rowOfDataPrimaryKeys[deprecateDelimiter].text);
+			    if(nextPrimaryKeyIndex <= rowOfDataPrimaryKeys.Length-1) {
+				  nextRowValue = Convert.ToInt32(rowOfDataPrimaryKeys[nextPrimaryKeyIndex].text);
 			    }
 
 			    if(currentPrimary > nextRowValue) {
@@ -2916,10 +2916,10 @@ public class DDatabaseCs {
 			        currentRowIndex = GetCurrentRowNumber(primaryKeyIndex, totalFieldsCount);
 			        tempQueueA = GetQueueOfColumnOfData(databaseName, tableNameString, currentRowIndex, primaryKeyIndex);
 
-			        currentRowIndex = GetCurrentRowNumber(deprecateDelimiter, totalFieldsCount);
-			        tempQueueB = GetQueueOfColumnOfData(databaseName, tableNameString, currentRowIndex, deprecateDelimiter);
+			        currentRowIndex = GetCurrentRowNumber(nextPrimaryKeyIndex, totalFieldsCount);
+			        tempQueueB = GetQueueOfColumnOfData(databaseName, tableNameString, currentRowIndex, nextPrimaryKeyIndex);
 
-			        SwapTwoTableColumns(primaryKeyIndex, deprecateDelimiter, tempQueueA, tempQueueB);
+			        SwapTwoTableColumns(primaryKeyIndex, nextPrimaryKeyIndex, tempQueueA, tempQueueB);
 
 			      } else {
 			        //Calculate which column number we are in.
@@ -2928,12 +2928,12 @@ public class DDatabaseCs {
 			        EnQueueLineOfData(databaseName, tableNameString, currentRowIndex, ref tempQueueA);
 
 			        //Calculate which column number we are in.
-			        currentRowIndex = GetCurrentColumnNumber(deprecateDelimiter, totalFieldsCount);
+			        currentRowIndex = GetCurrentColumnNumber(nextPrimaryKeyIndex, totalFieldsCount);
 			        tempQueueB.Clear();
 			        EnQueueLineOfData(databaseName, tableNameString, currentRowIndex, ref tempQueueB);
 
 			        //Now call method that loads data into tables and refreshes UI:
-			        SwapTwoTableColumns(primaryKeyIndex, deprecateDelimiter, tempQueueA, tempQueueB);
+			        SwapTwoTableColumns(primaryKeyIndex, nextPrimaryKeyIndex, tempQueueA, tempQueueB);
 			      }
 
 			    }
@@ -3075,12 +3075,12 @@ public class DDatabaseCs {
 
       			while(primaryKeyIndex < rowOfDataPrimaryKeys.Length) {
       			int currentPrimary = Convert.ToInt32(rowOfDataPrimaryKeys[primaryKeyIndex].text);
-			    int deprecateDelimiter = primaryKeyIndex + totalFieldsCount;
+			    int nextPrimaryKeyIndex = primaryKeyIndex + totalFieldsCount;
 			    
 			    //We dont want to read outside the arrays length. Since we are comparing the current value against the next value and swapping
 			    //positions when the next value is less then the current value.
-			    if(deprecateDelimiter <= rowOfDataPrimaryKeys.Length-1) {
-				  nextRowValue = Convert.ToInt32(rowOfDataPrimaryKeys[deprecateDelimiter].text);
+			    if(nextPrimaryKeyIndex <= rowOfDataPrimaryKeys.Length-1) {
+				  nextRowValue = Convert.ToInt32(rowOfDataPrimaryKeys[nextPrimaryKeyIndex].text);
 			    }
 
 			    if(currentPrimary > nextRowValue) {
