@@ -825,11 +825,11 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 			return nullInput;
 		}  else if (cellData.Contains ("[@_IPK_@]")) {
 			cellData = cellData.Replace ("[@_IPK_@]", string.Empty);
-			int masterTempInt = Convert.ToInt32 (cellData);
+			int cellPrimaryKeyInt = Convert.ToInt32 (cellData);
 			int currentIntegerPrimaryKeyInt = pseudoDb.GetIntegerPrimaryKey ();
 
-			if (masterTempInt > currentIntegerPrimaryKeyInt) {
-				pseudoDb.SetIntegerPrimaryKey (masterTempInt);
+			if (cellPrimaryKeyInt > currentIntegerPrimaryKeyInt) {
+				pseudoDb.SetIntegerPrimaryKey (cellPrimaryKeyInt);
 			}
 		}
 		pseudoDb.SetPseudoCellData (keyCellData, cellData); 
