@@ -137,8 +137,8 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 			SimplerAES pseudo = new SimplerAES ();
 			string stringInput = string.Empty;
 
-			FileInfo theSourceString = new FileInfo (path);
-			StreamWriter sw = theSourceString.CreateText ();
+			FileInfo fileInfo = new FileInfo (path);
+			StreamWriter sw = fileInfo.CreateText ();
 
 			//First save the current DDatabase file name so DDatabase 
 			//file input can be loaded later
@@ -188,8 +188,8 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 		string ddatabaseName = DDatabaseCs.GetDatabaseName ();
 		string tableName = DDatabaseCs.GetCurrentTableName ();
 		ddatabaseName = ddatabaseName.Replace (".txt", string.Empty);
-		FileInfo theSourceString = new FileInfo (path);
-		StreamWriter sw = theSourceString.CreateText ();
+		FileInfo fileInfo = new FileInfo (path);
+		StreamWriter sw = fileInfo.CreateText ();
 
 		string stringInput = "BEGIN TRANSACTION;";
 		sw.WriteLine (stringInput);
