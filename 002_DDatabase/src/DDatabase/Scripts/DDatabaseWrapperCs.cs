@@ -134,7 +134,7 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 		} else {
 			
 			string SqliteDatabaseName = Path.GetFileName (path);  	//Name of the UDD file e.g Users.uddb
-			SimplerAES pseudo = new SimplerAES ();
+			SimplerAES crypt = new SimplerAES ();
 			string stringInput = string.Empty;
 
 			FileInfo fileInfo = new FileInfo (path);
@@ -146,14 +146,14 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 			stringInput = "<fileGps>" + currentDDatabase + "</fileGps>";
 
 			if (!IsMacOrWindowsEditor ()) {
-				stringInput = pseudo.Encrypt (stringInput);
+				stringInput = crypt.Encrypt (stringInput);
 			}
 
 			sw.WriteLine (stringInput);
 			stringInput = "@_[_@" + SqliteDatabaseName + " @_]_@";
 
 			if (!IsMacOrWindowsEditor ()) {
-				stringInput = pseudo.Encrypt (stringInput);
+				stringInput = crypt.Encrypt (stringInput);
 			}
 
 			sw.WriteLine (stringInput);
@@ -162,21 +162,21 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 			stringInput = "@_{_@" + currentTableName + " @_}_@";
 
 			if (!IsMacOrWindowsEditor ()) {
-				stringInput = pseudo.Encrypt (stringInput);
+				stringInput = crypt.Encrypt (stringInput);
 			}
 
 			sw.WriteLine (stringInput);
 			
 
 			GUIContent[] listOfRowNames = DDatabaseCs.GetListOfColumnNames ();   			//Data values of rows, e.g.. age, name etc.
-			DDatabaseCs.CommitRowData (listOfRowNames, ref sw, ref pseudo);         		//Add Data values of rows, e.g.. age, name etc.
+			DDatabaseCs.CommitRowData (listOfRowNames, ref sw, ref crypt);         		//Add Data values of rows, e.g.. age, name etc.
 
 			GUIContent[] listOfRowTypeOfData = DDatabaseCs.GetListOfColumnTypeOfdata ();  	//Type of Data values, e.g. INT, TEXT, DATE_Uni, etc.
-			DDatabaseCs.CommitRowTypeOfData (listOfRowTypeOfData, ref sw, ref pseudo);  	//Add Type of Data values, e.g. INT, TEXT, DATE_Uni, etc.
+			DDatabaseCs.CommitRowTypeOfData (listOfRowTypeOfData, ref sw, ref crypt);  	//Add Type of Data values, e.g. INT, TEXT, DATE_Uni, etc.
 		
 			GUIContent[] lidtOfCellData = DDatabaseCs.GetCellData ();
 			GUIContent[] listOfCellTypeOfData = DDatabaseCs.GetCellTypeOfData ();
-			DDatabaseCs.CommitCellDataStatic (lidtOfCellData, listOfCellTypeOfData, ref sw, ref pseudo);
+			DDatabaseCs.CommitCellDataStatic (lidtOfCellData, listOfCellTypeOfData, ref sw, ref crypt);
 
 			sw.Close ();
 			SetPseudoLinqTransactionStatus (false);
@@ -667,12 +667,12 @@ public class DDatabaseWrapperCs : MonoBehaviour {
 				string cellData = string.Empty;
 				string cellTypeOfData = string.Empty;
 				
-				SimplerAES pseudo = new SimplerAES ();
+				SimplerAES crypt = new SimplerAES ();
 				
 				while ((lineOfInputString = sr.ReadLine()) != null) {
 
 					if (!IsMacOrWindowsEditor ()) {
-						lineOfInputString = pseudo.Decrypt (lineOfInputString);
+						lineOfInputString = crypt.Decrypt (lineOfInputString);
 						SqliteDatabaseName = assetText.name + ".uddb";
 					} else {
 						SqliteDatabaseName = assetText.name + ".txt";
