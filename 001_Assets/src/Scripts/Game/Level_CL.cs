@@ -112,16 +112,16 @@ public class Level_CL : UnityEngine.MonoBehaviour
 		}
 		if (((GameManage)this.gameManager.GetComponent(typeof(GameManage))).languageType == 1)
 		{
-			this.mission_Info = new StringBuilder("TRAINING ").Append((object)this.level_Point).Append("\n").Append("Shoot all targets.").Append("\n").Append("Clearance conditions:\nCompleted or more than ")
-				.Append((object)this.completeScores)
+			this.mission_Info = new StringBuilder("TRAINING ").Append(this.level_Point).Append("\n").Append("Shoot all targets.").Append("\n").Append("Clearance conditions:\nCompleted or more than ")
+				.Append(this.completeScores)
 				.Append(" scores.")
 				.Append("\n").Append("End condition:\nThe bullet finished or timeout.")
 				.ToString();
 		}
 		else
 		{
-			this.mission_Info = new StringBuilder("训练 ").Append((object)this.level_Point).Append("\n").Append("射击所有目标.").Append("\n").Append("获胜条件:\n达到或超过 ")
-				.Append((object)this.completeScores)
+			this.mission_Info = new StringBuilder("训练 ").Append(this.level_Point).Append("\n").Append("射击所有目标.").Append("\n").Append("获胜条件:\n达到或超过 ")
+				.Append(this.completeScores)
 				.Append(" 分数.")
 				.Append("\n").Append("结束条件:\n时间或子弹耗尽.")
 				.ToString();
@@ -177,7 +177,7 @@ public class Level_CL : UnityEngine.MonoBehaviour
 			this.StartTarget();
 		}
 		UnityEngine.Debug.Log(new StringBuilder().Append(this.target_P_Update).Append(" ").Append("target_P = ")
-			.Append((object)this.target_P_Update.length)
+			.Append(this.target_P_Update.length)
 			.ToString());
 		this.ratingScores_A = (int)((float)(this.ratingScores_S - this.completeScores) * 0.6f + (float)this.completeScores);
 		this.ratingScores_B = (int)((float)(this.ratingScores_S - this.completeScores) * 0.4f + (float)this.completeScores);
@@ -215,9 +215,9 @@ public class Level_CL : UnityEngine.MonoBehaviour
 		{
 			((UILabel)this.main_Timer_Label.GetComponent(typeof(UILabel))).text = "无限";
 		}
-		((UILabel)this.main_Bullet_Label.GetComponent(typeof(UILabel))).text = new StringBuilder().Append((object)(this.bulletNum_Max - this.bulletNum)).Append("/").Append((object)this.bulletNum_Max)
+		((UILabel)this.main_Bullet_Label.GetComponent(typeof(UILabel))).text = new StringBuilder().Append((this.bulletNum_Max - this.bulletNum)).Append("/").Append(this.bulletNum_Max)
 			.ToString();
-		((UILabel)this.main_CompleteScores_Label.GetComponent(typeof(UILabel))).text = new StringBuilder().Append((object)this.completeScores).Append(string.Empty).ToString();
+		((UILabel)this.main_CompleteScores_Label.GetComponent(typeof(UILabel))).text = new StringBuilder().Append(this.completeScores).Append(string.Empty).ToString();
 		if (((Mission)this.GetComponent(typeof(Mission))).targetNum == this.targetNum_Max || this.bulletNum == this.bulletNum_Max)
 		{
 			if (!((Mission)this.GetComponent(typeof(Mission))).gameOver && ((Mission)this.GetComponent(typeof(Mission))).shotFired == this.bulletNum && this.gameTimer_T)
